@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class kong : MonoBehaviour 
+{
+	// Use this for initialization
+	public virtual void Start () 
+	{
+		
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () 
+	{
+		
+	}
+	
+	public virtual void Main(){
+		
+		}
+		}

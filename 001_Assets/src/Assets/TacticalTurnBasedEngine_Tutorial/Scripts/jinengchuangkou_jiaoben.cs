@@ -1,0 +1,103 @@
+using UnityEngine;
+
+[System.Serializable]
+public class jinengchuangkou_jiaoben : MonoBehaviour
+{
+	public youxi_jiaoben youxi;
+	public caizhi_jiaoben caizhiqiu;
+	public jinengshu_jiaoben jinengshu;
+	public GameObject juese1_hp;
+	public GameObject juese2_hp;
+	public GameObject juese3_hp;
+	public GameObject juese4_hp;
+
+
+	public float xuetiao1;
+	public float xuetiao2;
+	public float xuetiao3;
+	public float xuetiao4;
+
+	public GameObject wupin_tubiao;
+	public TextMesh wupin_tishi;
+	public int dangqian_wupin_tubiao_bianhao;
+
+
+	// Use this for initialization
+	public void Main () {
+		youxi = (youxi_jiaoben)GameObject.Find ("youxi").GetComponent ("youxi_jiaoben");
+
+		caizhiqiu=(caizhi_jiaoben)GameObject.Find ("caizhi_jineng").GetComponent ("caizhi_jiaoben");
+
+		juese1_hp=GameObject.Find ("juese1_hp");
+		juese2_hp=GameObject.Find ("juese2_hp");
+		juese3_hp=GameObject.Find ("juese3_hp");
+		juese4_hp=GameObject.Find ("juese4_hp");
+
+
+		wupin_tubiao=transform.FindChild ("wupin_tubiao").gameObject;
+		wupin_tishi=(TextMesh)transform.FindChild ("wupin_tishi").gameObject.GetComponent(typeof(TextMesh));
+		
+		
+		wupin_tubiao.GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("putong");
+	}
+	
+	public Texture huoqutietu(string tietumingzi){
+
+		return (Texture)Resources.Load ("jinengtubiao/"+tietumingzi,typeof(Texture));
+	}
+
+	public void Hp_xianshi() {
+		xuetiao1 += (youxi.p_shuxing [0].hp * 0.00036f - xuetiao1)/10;
+		float n = xuetiao1;
+		Vector3 a = juese1_hp.transform.localScale;
+		juese1_hp.transform.localScale = a = new Vector3 (n, a.y, a.z);
+		
+		xuetiao2 += (youxi.p_shuxing [1].hp * 0.00036f - xuetiao2)/10;
+		float m = xuetiao2;
+		Vector3 b = juese2_hp.transform.localScale;
+		juese2_hp.transform.localScale = b = new Vector3 (m, b.y, b.z);
+		
+		xuetiao3 += (youxi.p_shuxing [2].hp * 0.00036f - xuetiao3)/10;
+		float k = xuetiao3;
+		Vector3 c = juese3_hp.transform.localScale;
+		juese3_hp.transform.localScale = c = new Vector3 (k, c.y, c.z);
+		
+		xuetiao4 += (youxi.p_shuxing [3].hp * 0.00036f - xuetiao4)/10;
+		float l = xuetiao4;
+		Vector3 d = juese4_hp.transform.localScale;
+		juese4_hp.transform.localScale =d = new Vector3 (l, d.y, d.z);
+
+	}
+	// Update is called once per frame
+	public void Update () {
+		Hp_xianshi ();	
+
+		xianshiwuping();
+		
+	}
+
+
+	public void xianshiwuping(){
+		if (jinengshu.jineng_fangkuai_shuxing.Length == 0)
+			return;
+
+
+		if (dangqian_wupin_tubiao_bianhao != (int)jinengshu.jineng_fangkuai_shuxing [jinengshu.dangqianxuanzhong].wupin_id) {
+			if(jinengshu.jineng_fangkuai_shuxing[jinengshu.dangqianxuanzhong].wupin_id!=SHUXINGID.无物品){
+				
+				wupin_tubiao.GetComponent<MeshRenderer>().material.mainTexture=huoqutietu(""+jinengshu.jineng_fangkuai_shuxing[jinengshu.dangqianxuanzhong].wupin_id);
+			}else{
+				
+				wupin_tubiao.GetComponent<MeshRenderer>().material.mainTexture=huoqutietu("putong");
+			}
+			
+			dangqian_wupin_tubiao_bianhao = (int)jinengshu.jineng_fangkuai_shuxing [jinengshu.dangqianxuanzhong].wupin_id;
+			
+		}
+		
+		
+		
+	}
+
+
+}
