@@ -98,6 +98,36 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		juli=999999999;
 		dangqianjuli=999999999;
 	}
+	//随机函数
+	public int r(int r1,int r2){return Random.Range(r1,r2+1);}
+	public float px(){return transform.position.x;}
+	public float py(){return transform.position.y;}
+	public float pz(){return transform.position.z;}
+	public object uu(object a,object b){return (dynamic)a*10000+(dynamic)b;}
+	//转向:朝目标所在的一边走(向左90,向右-90)
+	public void zhuanxiang(){
+		if(mubiao==null)return;
+		if(mubiao.transform.position.x<px())jiaodu=90;
+		else jiaodu=-90;
+		this.transform.eulerAngles=new Vector3(this.transform.eulerAngles.x , this.transform.eulerAngles.y , jiaodu);
+	}
+	//受击(被碰撞到的一方),血量到0由yunxing处理
+	public void shouji(float gongjili , float x , float y){
+		if(!cunzai)return;
+		if(wudi>0||wuxiao>0)return;
+		if(this.tag=="diren"){
+			hp-=gongjili;
+			yishouji=1;
+			float wenzidaxiao=80+gongjili*0.05f;
+			if(!(wenzidaxiao<=200))wenzidaxiao=200;
+			youxi.xianshi_dongtaiwenzi(x+r(-3,3) , y+r(-3,3) , ""+Mathf.Floor(gongjili) , wenzidaxiao);
+			txkz.bofang(x , y , uu(3 , r(1 , 6)));
+		}
+		else{
+			//子弹弹幕每碰一次掉穿透值的血
+			hp-=chuantouli;
+		}
+	}
 	public  void yinxiao(string bianhao){
 		if(bianhao!=string.Empty){
 			this.GetComponent<AudioSource>().clip=((AudioClip) Resources.Load("yinxiao/guaiwuyinxiao/"+bianhao , typeof(AudioClip)));

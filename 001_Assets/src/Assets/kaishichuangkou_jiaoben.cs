@@ -184,16 +184,16 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 					dangqian_ye-=1;
 					shengcheng_jinengtubiao(dangqian_ye);
 				}else if (hit.collider.name == "guanka_anniu1") {
-					youxi.kaiqixinyouxi(dangqian_ye*4+1);
+					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu2") {
-					youxi.kaiqixinyouxi(dangqian_ye*4+2);
+					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu3") {
-					youxi.kaiqixinyouxi(dangqian_ye*4+3);
+					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu4") {
-					youxi.kaiqixinyouxi(dangqian_ye*4+4);
+					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				//选存档位按钮
 				}else if (hit.collider.name == "jilu_1") {

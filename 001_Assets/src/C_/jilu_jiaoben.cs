@@ -88,6 +88,13 @@ public long jilu3_yinchang;
 
 public long xiaohao_jineng_id;
 
+public long beibao_yuansu4;//背包里元素4的数量，买僚机用 21
+
+public long jieju_id;//结局进度 22
+public long jieju_id_niuniu;//23
+public long jieju_id_nvpu;//24
+public long jieju_id_xingjianshi;//25
+
 public virtual void dangqianjilu_chushihua(){
 
 	for(int i = 0;i<jiluchangdu;i++) dangqianjilu[i] = ((long)10e17);
@@ -189,6 +196,11 @@ public virtual void baocun(){
 	
 	dangqianjilu[19] = dangqianjilu[19] + dangqian_jiluwenjian;
 	dangqianjilu[20] = dangqianjilu[20] + jilu_xingyu;
+	dangqianjilu[21] = dangqianjilu[21] + beibao_yuansu4;
+	dangqianjilu[22] = dangqianjilu[22] + jieju_id;
+	dangqianjilu[23] = dangqianjilu[23] + jieju_id_niuniu;
+	dangqianjilu[24] = dangqianjilu[24] + jieju_id_nvpu;
+	dangqianjilu[25] = dangqianjilu[25] + jieju_id_xingjianshi;
 	
 	baocun_shenchengshuju();
 	
@@ -223,7 +235,7 @@ public virtual void duqu(string path){
 	//读取
 	duqu_neirong = File.ReadAllText(path);
 	int a;
-	a = jiluchangdu*19-1;
+	a = jiluchangdu*19;
 
 		//第一次游戏的时候，新的存档是什么，第二次游戏的时候都是那东西
 	if(duqu_neirong.Length < a) duqu_neirong = xinshuju;
@@ -321,6 +333,11 @@ public virtual void duqu(string path){
 	
 	dangqian_jiluwenjian = dangqianjilu[19]-((long)10e17);
 	jilu_xingyu = dangqianjilu[20]-((long)10e17);
+	beibao_yuansu4 = dangqianjilu[21]-((long)10e17);
+	jieju_id = dangqianjilu[22]-((long)10e17);
+	jieju_id_niuniu = dangqianjilu[23]-((long)10e17);
+	jieju_id_nvpu = dangqianjilu[24]-((long)10e17);
+	jieju_id_xingjianshi = dangqianjilu[25]-((long)10e17);
 
 }//自定义函数，用文件流读取路径内文件信息，把数据存储到longs里面
 
@@ -355,7 +372,7 @@ public virtual void congyouxizhongduqu(){
 		//把ID复制过去，把状态复制过去
 		jilu_jinengge_id[i] = youxi.jinengshu.jineng_fangkuai_shuxing[i].id;
 		jilu_jinengge_zhuangtai[i] = youxi.jinengshu.jineng_fangkuai_shuxing[i].zhuangtai;
-		jilu_jinengge_biaoji[i] = youxi.jinengshu.jineng_fangkuai_shuxing[i].dangqian_biaoji;
+		jilu_jinengge_biaoji[i] = youxi.jinengshu.jineng_fangkuai_shuxing[i].biaoji;
 		jilu_jinengge_lv[i] = youxi.jinengshu.jineng_fangkuai_shuxing[i].lv;
 	}
 	baocun();
@@ -392,6 +409,10 @@ public virtual void Update(){
 	if(langshi_chengjiu>=45) youxi.chengjiu.wancheng_chengjiu(langshi_chengjiu);
 	
 	if(youxi.paihang.paihangmingci != 0) jilu_paiming = youxi.paihang.paihangmingci;
+}
+
+public virtual void wancheng_chengjiu(int id){
+	youxi.chengjiu.wancheng_chengjiu(id);
 }
 
 public virtual void keyi_xiaohao_jineng(){

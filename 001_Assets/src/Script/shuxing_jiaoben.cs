@@ -53,6 +53,80 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		shijian = System.Convert.ToInt32 (shijian) + 1;
 		return shijian;
 	}
+	//行为脚本,shijian=ai*10000+帧数
+	public virtual System.Object xingwei_hanshu (System.Object shijian)
+	{
+		if (System.Object.Equals (shijian, 1)) {
+			shijian = 0;
+		} else if (gameObject.tag == "diren") {
+			object guaiwu = System.Convert.ToInt32 (shijian) / 10000;
+			if (System.Object.Equals (shijian, uu (guaiwu, 1))) {
+				//选目标(杂兵按顺序,boss随机),转向并前进
+				if (ai < 200) {
+					juese_beimiaozhun ("shunxu");
+				} else {
+					juese_beimiaozhun ("suiji");
+				}
+				mubiao = youxi.p_shuxing [miaozhun_juese].gameObject;
+				zhuanxiang ();
+				sudu = jichu_sudu;
+			} else if (System.Object.Equals (shijian, uu (guaiwu, 2))) {
+				//走到攻击距离(刷怪时按站位给的direnlei)停下
+				if (Mathf.Abs (mubiao.transform.position.x - px ()) > direnlei) {
+					shijian = uu (guaiwu, 1);
+				} else {
+					sudu = 0;
+				}
+			} else if (System.Object.Equals (shijian, uu (guaiwu, 3))) {
+				//攻击cd,到0时攻击目标角色
+				direngongjicd--;
+				if (direngongjicd > 0) {
+					shijian = uu (guaiwu, 2);
+				} else {
+					bofang ("gongji", 0);
+					yinxiao (string.Empty + jizhongxiaoguo);
+					youxi.p_shuxing [miaozhun_juese].shouji (gongjili, ai % 3 + 1);
+					txkz.bofang (youxi.p_shuxing [miaozhun_juese].px (), youxi.p_shuxing [miaozhun_juese].py (), uu (3, r (1, 6)));
+					direngongjicd = r (400, 500);
+					shijian = uu (guaiwu, 0);
+				}
+			}
+		}
+		shijian = System.Convert.ToInt32 (shijian) + 1;
+		return shijian;
+	}
+	//被击杀
+	public virtual void beijisha ()
+	{
+		if (gameObject.tag == "diren") {
+			//得分
+			youxi.jishashuliang++;
+			youxi.jishadefen++;
+			youxi.zhandoudefen = youxi.zhandoudefen + Mathf.Floor (zuidahp * 0.01f);
+			//掉落
+			if (diaoluo != 0) {
+				dlkz.shuachudiaoluo (px (), py (), diaoluo, 1);
+			}
+			txkz.bofang (px (), py (), 3);
+		} else if (gameObject.tag == "danmu") {
+			txkz.bofang (px (), py (), uu (4, 1));
+		}
+		//死亡效果,例如导弹的爆炸
+		if (siwangxiaoguo != 0) {
+			youxi.fashezidan ((int)gongjili, "zidan", siwangxiaoguo + "_texiao1", 0, siwangxiaoguo, 10, px (), py (), pz (), 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, daxiao * 3, 1, 5, 999, 0, 0, 0, 0, -1, 0, 0, "wu", 0, 0, 0, 0, 0, 1, 10, 0, 0);
+		}
+		xiaoshi ();
+	}
+	public virtual void Update ()
+	{
+		//特效在暂停的地图上也要播完
+		if (youxi.zanting && gameObject.tag != "texiao") {
+			donghuasudu (0);
+		} else {
+			donghuasudu (1);
+			yunxing ();
+		}
+	}
 	public virtual void yunxing ()
 	{//判断是否存在，仿主角的代码
 		if (!(cunzai)) {
@@ -234,6 +308,13 @@ public partial class shuxing_jiaoben : MonoBehaviour
 	{
 		if (!(cunzai)) {
 			return;
+		}
+		//特效有自己的寿命;子弹,弹幕和敌人离开战场就收回
+		if (gameObject.tag == "texiao") {
+			return;
+		}
+		if ((transform.position.x < -2000) || (transform.position.x > 2000) || (transform.position.y < -1000) || (transform.position.y > 2000)) {
+			xiaoshi ();
 		}
 	}
 	public virtual void donghuasudu (float a)

@@ -859,7 +859,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             fangkai_miaoshu.transform.position = pos;
             if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"), 1000)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"), 5000)))
             {
-                Material tmpm = ((Renderer)(((MeshRenderer)(fangkuai_miaoshu_diban.GetComponent(typeof(MeshRenderer))))).material); //方块说明底板
+                Material tmpm = (((Renderer)((MeshRenderer)(fangkuai_miaoshu_diban.GetComponent(typeof(MeshRenderer))))).material); //方块说明底板
                 fangkuaiyouxi_jiaoben self = this; //方块游戏脚本
                 object tmp = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"));
                 if (!(tmp is string)) tmp = Boo.Lang.Runtime.RuntimeServices.Coerce(tmp, typeof(string));

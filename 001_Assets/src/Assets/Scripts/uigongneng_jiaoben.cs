@@ -22,6 +22,7 @@ public class uigongneng_jiaoben : MonoBehaviour
 	public GameObject jinruqueren_chuangkou;
 	public int lording_cd;
 	public bool keyunxing;
+	public bool goumaicunzai;
 	public virtual void zhuanhuan()
 	{
 		if (youxi.jilu.jilu_yuyanid == 5)

@@ -19,6 +19,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	public uigongneng_jiaoben uigongneng;
 	public paihang_jiaoben paihang;
 	public chengjiu_jiaoben chengjiu;
+	public liaoji2_jiaoben liaoji2; //玩家的僚机
 	public fangkuaiyouxi_jiaoben fangkuaiyouxi;
 	public zhuangbei_jiaoben zhuangbei;
 	public AudioSource guaiwuduihua;
@@ -1084,12 +1085,13 @@ public class youxi_jiaoben : MonoBehaviour {
 	
 	public virtual void kaiqixinyouxi (int jilu_id){
 		jilu.xiaohao_jineng();
+		jilu.dangqian_jiluwenjian=jilu_id;
+		zhuangbei.qingchu_benceng_ewai_shuxing();
 		p_shuxing[0].juese_chongzhi1();
 		p_shuxing[1].juese_chongzhi1();
 		p_shuxing[2].juese_chongzhi1();
 		p_shuxing[3].juese_chongzhi1();
 		jilu.jilu_cunzai=1;
-		jilu.dangqian_jiluwenjian=jilu_id;
 		if ((jilu.dangqian_jiluwenjian == 1)) {
 			jinengshu.ditudengji=((int)(jilu.jilu1_ceng));
 			if ((jilu.jilu1_dituleixing > 400)) {
@@ -1136,7 +1138,6 @@ public class youxi_jiaoben : MonoBehaviour {
 		jinengshu.dangqianxuanzhong=(((jinengshu.bianchang*jinengshu.bianchang)/2));
 		xuanze_lv(jinengshu.ditudengji);
 		jilu.jilu_defen=0;
-		zhuangbei.qingchu_benceng_ewai_shuxing();
 		zhuangbei.qingchu_benceng_jineng_jiesuo();
 		zhuangbei.jinengliebiao_zhuanhuan();
 	}
@@ -1831,6 +1832,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		uigongneng=(uigongneng_jiaoben) GameObject.Find("UI").GetComponent("uigongneng_jiaoben");
 		paihang=(paihang_jiaoben)GameObject.Find("paihang").gameObject.GetComponent("paihang_jiaoben");
 		chengjiu=(chengjiu_jiaoben)GameObject.Find("chengjiu").GetComponent("chengjiu_jiaoben");
+		liaoji2=(liaoji2_jiaoben)GameObject.Find("p1_liaoji").GetComponent("liaoji2_jiaoben");
 		fangkuaiyouxi=(fangkuaiyouxi_jiaoben)GameObject.Find("fangkuaiyouxi").GetComponent("fangkuaiyouxi_jiaoben");
 		zhuangbei=(zhuangbei_jiaoben)GameObject.Find("zhuangbei").GetComponent("zhuangbei_jiaoben");
 		guaiwuduihua=(AudioSource)(GameObject.Find("guaiwuduihua")).GetComponent(typeof(AudioSource));

@@ -95,6 +95,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     public MeshRenderer[] jiesuojineng;
     public GameObject zhandou_jiesuotubiao;
     public MeshRenderer[] zhandou_jiesuojineng;
+    public long[] ewai_gongjili;
 
     public virtual int r(int r1, int r2)
     {
@@ -598,6 +599,37 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         jiantou.SetActive(false);
     }
 
+    public virtual void xianshi_zhandou()
+    {
+        zhandou_zhuangbeizu.SetActive(true);
+        zhandou_daojuzu.SetActive(true);
+        zhandou_diban.SetActive(true);
+        zhuangbei_xiangji.gameObject.SetActive(true);
+        zhandou_xuanfu.SetActive(true);
+        zanting_anniu.SetActive(true);
+        zhandou_jiesuotubiao.SetActive(true);
+    }
+
+    public virtual void xianshi_feizhandou()
+    {
+        feizhandou_zhuangbeizu.SetActive(true);
+        feizhandou_daojuzu.SetActive(true);
+        beibaozu.SetActive(true);
+        juese_caidan.SetActive(true);
+        zhuangbei_diban.SetActive(true);
+        zhuangbei_xiangji.gameObject.SetActive(true);
+        saolei_xuanfu.SetActive(true);
+        wanfatishi_xuanfukuang.SetActive(true);
+        leiqu_tishikuang.SetActive(true);
+        fanhuizhucaidan_anniu.SetActive(true);
+        jineng_jiesuotubiao.SetActive(true);
+        youjian_tishi.SetActive(true);
+        leiqu_xuanfu.SetActive(true);
+        beibaoman_tankuangtishi.SetActive(true);
+        xingyu.SetActive(true);
+        jiantou.SetActive(true);
+    }
+
     public virtual void jineng_cd()
     {
         jineng131_cd--;
@@ -949,6 +981,24 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             Vector3 k;
             zhandou_xuanfu.transform.localScale = k = d;
         }
+    }
+
+    public virtual void xianshi_leiquxuanfu()
+    {
+        if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f))
+            if (hit.collider.name == "leiqu_tishikuang")
+            {
+                leiqu_xuanfu_jishi = 5;
+                Vector3 a = leiqu_xuanfu.transform.localScale;
+                a.x = 20;
+                a.y = 20;
+                leiqu_xuanfu.transform.localScale = a;
+                Vector3 b = leiqu_xuanfu.transform.position;
+                b.x = hit.collider.transform.position.x;
+                b.y = hit.collider.transform.position.y;
+                leiqu_xuanfu.transform.position = b;
+                ((MeshRenderer)leiqu_xuanfukuang.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu("ui_wenzi/" + youxi.yuyanid + "/leiqu_tishi");
+            }
     }
 
     public virtual void yincang_leiquxuanfu()
@@ -1480,6 +1530,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         chushihua_zhuangbeifangkuai();
         jineng_jiesuo = new bool[1000];
         juese_jineng_dengji = new int[5];
+        ewai_gongjili = new long[4];
         jineng131_cd = 0;
         jineng133_cd = 0;
         jineng134_cd = 0;

@@ -45,6 +45,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 	public float[]jichu_jineng_weili;//技能威力
 	public float putong_gongji_weili;//技能威力
 	public int jineng_id=0;//技能序号
+	public float sudu=10;//移动速度
 	
 	//随机函数
 	public int r(int r1,int r2){return Random.Range(r1,r2+1);}
@@ -198,6 +199,31 @@ public partial class juese_jiaoben : MonoBehaviour {
 		//播放的动画已经完成的情况
 		if(donghua[dangqiandonghua].normalizedTime==0)bofang("daiji");
 	}
+	//攻击行为:执行gongji()设定的攻击(普通攻击 角色*1000+1,技能 角色*1000+101~106),做完清除gongji_id
+	public void gongjixingwei(){
+		if(gongji_id==0)return;
+		gongjishijian++;
+		int jineng=gongji_id%1000-101;
+		if(gongjishijian==1){
+			if(jineng<0)bofang("gongji");
+			else if(jineng<3)bofang("gongji2");
+			else bofang("gongji3");
+		}
+		if(gongjishijian==20){
+			//威力:攻击倍数*威力翻倍*关卡基数血量
+			float weili;
+			if(jineng>=0 && jineng<6)weili=jineng_weili[jineng];
+			else weili=putong_gongji_weili;
+			weili=weili*weilifanbei*gk.jishu_hp*0.25f;
+			//瞄准目标
+			float jiaodu=-90;
+			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(px()-mubiao.transform.position.x,mubiao.transform.position.y-py())*180/System.Math.PI);
+			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,px()+30,py()+30,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
+			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,px()+30,py()+30,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
+			bofang_shejiyinxiao(""+gongji_id);
+		}
+		if(gongjishijian>=40)gongji_id=0;
+	}
 	//敌人位置
 	public float dieren_juli(){
 		float juli=1000000000;
@@ -323,9 +349,11 @@ public partial class juese_jiaoben : MonoBehaviour {
 				}
 			}
 		shijian++;
+		hp+=hphuifu;
 		if(!(hp<=zuidahp))hp=zuidahp;
 		wudi--;
 		wuxiao--;
+		chuansong_cd--;
 		gongjixingwei();
 		donghuakongzhi();
 		

@@ -2,6 +2,27 @@ using UnityEngine;
 
 public partial class juese_jiaoben : MonoBehaviour
 {
+	//商店有关
+	public int jinbi;//金币
+	public int dangqianwuqi;//当前武器
+	public int dangqianzhadan;//当前炸弹
+	public int shejishuliang;//射击数量
+	public float shejisudu;//射击速度
+	public float hphuifu;//每帧回复的血量
+	public int baohuguanghuan;//保护光环
+	public int chuansong_cd;//传送冷却时间
+	public float dps;//每秒伤害
+	
+	//换枪
+	public virtual void huanqiang(int wuqi){
+		dangqianwuqi = wuqi;
+	}
+	
+	//拿到炸弹
+	public virtual void zhadan(int id){
+		dangqianzhadan = id;
+	}
+	
 	public virtual void gongji(object id){
 		gongji_id = System.Convert.ToInt32(id);
 		this.gongjishijian=0;

@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's AudioClip: a sound asset; a placeholder clip lasts 1 second.
+namespace UnityEngine
+{
+	public class AudioClip : Object
+	{
+		float seconds = 1f;
+
+		public float length
+		{
+			get { return seconds; }
+			internal set { seconds = value; }
+		}
+	}
+}
