@@ -61,7 +61,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		} else if (gameObject.tag == "diren") {
 			object guaiwu = System.Convert.ToInt32 (shijian) / 10000;
 			if (System.Object.Equals (shijian, uu (guaiwu, 1))) {
-				//选目标(杂兵按顺序,boss随机),转向并前进
+				//选目标(杂兵按顺序,boss随机)并转向
 				if (ai < 200) {
 					juese_beimiaozhun ("shunxu");
 				} else {
@@ -69,10 +69,10 @@ public partial class shuxing_jiaoben : MonoBehaviour
 				}
 				mubiao = youxi.p_shuxing [miaozhun_juese].gameObject;
 				zhuanxiang ();
-				sudu = jichu_sudu;
 			} else if (System.Object.Equals (shijian, uu (guaiwu, 2))) {
-				//走到攻击距离(刷怪时按站位给的direnlei)停下
+				//前进,到攻击距离(刷怪时按站位给的direnlei)停下
 				if (Mathf.Abs (mubiao.transform.position.x - px ()) > direnlei) {
+					sudu = jichu_sudu;
 					shijian = uu (guaiwu, 1);
 				} else {
 					sudu = 0;

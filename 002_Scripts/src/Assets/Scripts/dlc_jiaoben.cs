@@ -14,6 +14,13 @@ public class dlc_jiaoben : MonoBehaviour {
 
 	// Use this for initialization
 	public void Start () {
+		DLCCount = SteamApps.GetDLCCount ();
+		namechangdu = 128;
+		for (int i = 0; i < DLCCount && i < yongyou_dlc.Length; i++) {		//按DLC的顺序记下是否拥有
+			if (SteamApps.BGetDLCDataByIndex (i, out appId, out available, out name, namechangdu)) {
+				yongyou_dlc [i] = SteamApps.BIsDlcInstalled (appId);
+			}
+		}
 	}
 
 }

@@ -215,11 +215,13 @@ public partial class juese_jiaoben : MonoBehaviour {
 			if(jineng>=0 && jineng<6)weili=jineng_weili[jineng];
 			else weili=putong_gongji_weili;
 			weili=weili*weilifanbei*gk.jishu_hp*0.25f;
-			//瞄准目标
+			//从枪口瞄准目标
+			float x=px()+30;
+			float y=py()+30;
 			float jiaodu=-90;
-			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(px()-mubiao.transform.position.x,mubiao.transform.position.y-py())*180/System.Math.PI);
-			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,px()+30,py()+30,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
-			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,px()+30,py()+30,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
+			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
+			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
+			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			bofang_shejiyinxiao(""+gongji_id);
 		}
 		if(gongjishijian>=40)gongji_id=0;

@@ -460,7 +460,7 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		long num7 = default(long);
 		for (num6 = 0; num6 < num; num6++)
 		{
-			num7 = (long)((float)array[num6] * Mathf.Pow(10, num6 * 2));
+			num7 = array[num6] * (long)Mathf.Pow(10, num6 * 2);
 			num5 += num7;
 		}
 		float num8 = lv * 0.1f + 1f;
