@@ -13,5 +13,9 @@ public class QidongTests
 		Assert.False(string.IsNullOrEmpty(Qidong.Wenzi("tiaozhan_tishipai/paiming_1")));
 		Assert.Equal("" + youxi.jilu.jilu_zuigaocengshu, Qidong.Wenzi("tiaozhan_tishipai/zuigaocengshu_1"));
 		Assert.Equal("" + youxi.yinliang, Qidong.Wenzi("yinliang_anniu/yinliang_1"));
+		Assert.Empty(Player.Errors);
+		Player.Frames(120);
+		Assert.True(youxi.beijingyinyue.isPlaying);
+		Assert.Same(youxi.bgm1, youxi.beijingyinyue.clip);
 	}
 }

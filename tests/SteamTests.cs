@@ -4,9 +4,18 @@ using Steamworks;
 using UnityEngine;
 using Xunit;
 
-public class SteamTests
+public class SteamTests : System.IDisposable
 {
 	const string Paihang = "sanxiao_paihang";
+
+	// Steam outlives the scene: leave it as a fresh user finds it.
+	public void Dispose()
+	{
+		SteamUserStats.ClearLeaderboards();
+		SteamUserStats.ResetAllStats(true);
+		SteamApps.SetDlc(480001, "Character Pack", false);
+		SteamApps.SetDlc(480002, "Character Pack2", false);
+	}
 
 	static youxi_jiaoben Youxi
 	{
@@ -21,11 +30,22 @@ public class SteamTests
 		SteamUserStats.SetLeaderboardScore(Paihang, 3, 800000);
 	}
 
-	// Steps down one floor in slot 1 the way the map's stairs do.
+	// Slot 1 from the start menu: the map of its floor.
+	static void Jinru()
+	{
+		Player.Click("kaishiyouxi_anniu");
+		Player.Click("jilu_1");
+		Player.Click("jinruqueren_anniu");
+		Player.Frames(2);
+	}
+
+	// The stairs, taken as cleared, clicked (selected, then entered): one floor down.
 	static void Xialou()
 	{
-		Youxi.jilu.dangqian_jiluwenjian = 1;
-		Youxi.jinengshu.xialou();
+		jinengfangkuai_jiaoben louti = Youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.id == 1000);
+		louti.zhuangtai = 3;
+		Player.Click("jineng_fangkuai_ceshi(Clone)", louti.bianhao + 1);
+		Player.Click("jineng_fangkuai_ceshi(Clone)", louti.bianhao + 1);
 		Player.Frame();
 	}
 
@@ -45,8 +65,10 @@ public class SteamTests
 	{
 		LiangweiQianmian();
 		Qidong.Kaishi();
+		Jinru();
 		Youxi.jilu.jilu_zuigaodefen = 850000L * 500;
 		Xialou();
+		Assert.Equal(2, Youxi.jinengshu.ditudengji);
 		Assert.Equal(850000, SteamUserStats.GetLeaderboardScore(Paihang, SteamUserStats.LocalUser));
 		Assert.Equal(2, Youxi.paihang.paihangmingci);
 		Assert.Equal(2, Youxi.jilu.jilu_paiming);
@@ -57,13 +79,15 @@ public class SteamTests
 	{
 		LiangweiQianmian();
 		Qidong.Kaishi();
+		Jinru();
+		SteamUserStats.SetLeaderboardScore(Paihang, 4, (int)(Youxi.jilu.jilu_zuigaodefen / 500));
 		Xialou();
 		Xialou();
 		Assert.Equal(3, Youxi.paihang.paihangmingci);
 		SteamUserStats.SetLeaderboardScore(Paihang, 4, 700000);
 		Xialou();
 		Assert.Equal(4, Youxi.paihang.paihangmingci);
-		Youxi.uigongneng.zhixing("kaishicaidan");
+		Player.Click("fanhuizhucaidan_anniu");
 		Player.Frames(5);
 		Assert.Equal("4", Qidong.Wenzi("tiaozhan_tishipai/paiming_1"));
 	}
@@ -75,15 +99,18 @@ public class SteamTests
 		SteamUserStats.ClearLeaderboards();
 		GameObject.Find("sdk_kaiguan").GetComponent<MeshRenderer>().enabled = true;
 		int mingci = Youxi.paihang.paihangmingci;
-		Youxi.uigongneng.zhixing("kaishicaidan");
+		Jinru();
+		Xialou();
+		Player.Click("fanhuizhucaidan_anniu");
 		Player.Frames(5);
+		Assert.NotNull(GameObject.Find("kaishichuangkou"));
 		Assert.Null(SteamUserStats.GetLeaderboardScore(Paihang, SteamUserStats.LocalUser));
 		Assert.Equal(mingci, Youxi.paihang.paihangmingci);
 	}
 
 	static string[] Chengjiu()
 	{
-		return SteamUserStats.StoredAchievements().OrderBy(m => m).ToArray();
+		return SteamUserStats.StoredAchievements().OrderBy(m => m, System.StringComparer.Ordinal).ToArray();
 	}
 
 	[Fact]
@@ -91,14 +118,96 @@ public class SteamTests
 	{
 		Qidong.Kaishi();
 		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Youxi.jilu.beibao_yuansu4 = 10;
+		Player.Key(KeyCode.J);
+		Player.Frames(3);
+		Player.Axis("Vertical", 1);
+		Player.Frame();
+		Player.Axis("Vertical", 0);
+		Player.Frames(30);
+		Player.Key(KeyCode.J);
+		Player.Frames(2);
+		Player.Key(KeyCode.J);
+		Player.Frames(2);
+		Assert.Equal(new[] { "chengjiu_23" }, Chengjiu());
+		Player.Key(KeyCode.K);
+		Jinru();
 		Youxi.luolie_jiesuo(1101);
 		Youxi.luolie_jiesuo(10131);
-		Youxi.jilu.jilu2_ceng = 3;
+		Xialou();
+		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_23" }, Chengjiu());
+		Xialou();
+		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_23", "chengjiu_45" }, Chengjiu());
+	}
+
+	[Fact]
+	public void Each_achievement_is_set_once_and_only_for_the_best_floor()
+	{
+		Qidong.Kaishi();
+		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Youxi.luolie_jiesuo(1101);
+		Youxi.luolie_jiesuo(10100);
+		Youxi.jilu.jilu1_ceng = 2;
+		Player.Frames(3);
+		Assert.Equal(new[] { "chengjiu_1" }, Chengjiu());
+		Youxi.jilu.jilu3_ceng = 7;
+		Player.Frames(3);
+		Youxi.jilu.jilu1_ceng = 30;
+		Player.Frames(3);
+		Assert.Equal(new[] { "chengjiu_1", "chengjiu_49", "chengjiu_60" }, Chengjiu());
+	}
+
+	[Fact]
+	public void Reset_clears_the_achievements_until_they_are_reached_again()
+	{
+		Qidong.Kaishi();
+		Youxi.luolie_jiesuo(4106);
+		Youxi.jilu.jilu1_ceng = 4;
 		Player.Frame();
-		xuanliaoji_jiaoben liaoji = GameObject.Find("liaojichuangkou").GetComponent<xuanliaoji_jiaoben>();
+		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Assert.Empty(Chengjiu());
 		Player.Frame();
-		liaoji.xuanzhongliaoji = 2;
-		liaoji.xuanzheliaoji_queren();
-		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_24", "chengjiu_45" }, Chengjiu());
+		Assert.Equal(new[] { "chengjiu_46" }, Chengjiu());
+	}
+
+	// The app's two character packs, with this user's ownership; then the game up to the character select.
+	static dlc_jiaoben Dlc(bool pack1, bool pack2)
+	{
+		SteamApps.SetDlc(480001, "Character Pack", pack1);
+		SteamApps.SetDlc(480002, "Character Pack2", pack2);
+		Qidong.Kaishi();
+		dlc_jiaoben dlc = GameObject.Find("dlc").GetComponent<dlc_jiaoben>();
+		Player.Frame();
+		return dlc;
+	}
+
+	// D moves the character select that many characters right of Shine: the hint it shows.
+	static string Xuanjuese(int you)
+	{
+		for (int i = 0; i < you; i++)
+		{
+			Player.Key(KeyCode.D);
+		}
+		Player.Frames(2);
+		return Qidong.Wenzi("xuanjuese_dlctishi");
+	}
+
+	[Fact]
+	public void Dlc_not_owned_keeps_the_dlc_characters_locked()
+	{
+		dlc_jiaoben dlc = Dlc(false, false);
+		Assert.Equal(2, dlc.DLCCount);
+		Assert.Equal(new[] { false, false, false, false }, dlc.yongyou_dlc);
+		Assert.Equal("需要购买dlc:Character Pack", Xuanjuese(1));
+		Assert.NotEqual(2, GameObject.Find("juese0").GetComponent<juese_jiaoben>().dangqianjuese);
+	}
+
+	[Fact]
+	public void Dlc_flags_follow_ownership()
+	{
+		dlc_jiaoben dlc = Dlc(false, true);
+		Assert.Equal(new[] { false, true, false, false }, dlc.yongyou_dlc);
+		Assert.Equal("你已拥有dlc:Character Pack2", Xuanjuese(2));
+		Assert.Equal(3, GameObject.Find("juese0").GetComponent<juese_jiaoben>().dangqianjuese);
 	}
 }

@@ -30,8 +30,13 @@ namespace Steamworks
 				return Ranked().FindIndex(e => e.Key == user) + 1;
 			}
 
+			// An upload of the same score keeps the entry where it was.
 			internal void Put(ulong user, int score)
 			{
+				if (entries.Any(e => e.Key == user && e.Value == score))
+				{
+					return;
+				}
 				entries.RemoveAll(e => e.Key == user);
 				entries.Add(new KeyValuePair<ulong, int>(user, score));
 			}

@@ -6,7 +6,9 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		Alpha1 = 49, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+		A = 97, D = 100, J = 106, K = 107, S = 115, W = 119,
 		Z = 122,
+		UpArrow = 273, DownArrow, RightArrow, LeftArrow,
 		F1 = 282, F2, F3, F4, F5, F6, F7, F8, F9
 	}
 

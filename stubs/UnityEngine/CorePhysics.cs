@@ -7,13 +7,16 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			return new Ray(position);
+			Ray ray = new Ray(position);
+			ray.camera = this;
+			return ray;
 		}
 	}
 
 	public struct Ray
 	{
 		internal Vector3 screenPoint;
+		internal Camera camera;
 
 		internal Ray(Vector3 screenPoint)
 		{
@@ -30,12 +33,32 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		// No geometry here: whatever the player points at is what the ray meets (it needs no Collider of its own in scene.txt).
+		// A camera placed inside a window (under a parent) looks at that window's part of the world: it meets only objects under
+		// the same top object. A top-level camera meets all. Inactive objects have no collider in the world.
+		static bool Sees(Camera camera, GameObject g)
+		{
+			if (camera is null || camera.transform.parentTransform is null)
+			{
+				return true;
+			}
+			Transform a = camera.transform, b = g.transform;
+			while (!(a.parentTransform is null))
+			{
+				a = a.parentTransform;
+			}
+			while (!(b.parentTransform is null))
+			{
+				b = b.parentTransform;
+			}
+			return ReferenceEquals(a, b);
+		}
+
+		// No geometry here: what the player points at is what the ray meets, when that camera sees it (it needs no Collider of its own in scene.txt).
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = new RaycastHit();
 			GameObject pointed = Input.pointed;
-			if (pointed == null || !pointed.InScene)
+			if (pointed == null || !pointed.ActiveInScene || !Sees(ray.camera, pointed))
 			{
 				return false;
 			}

@@ -133,7 +133,7 @@ namespace UnityEngine
 					TextMesh mesh = (TextMesh)g.Existing(typeof(TextMesh));
 					UnityEngine.UI.Text ui = (UnityEngine.UI.Text)g.Existing(typeof(UnityEngine.UI.Text));
 					string text = !(mesh is null) ? mesh.text : !(ui is null) ? ui.text : null;
-					string texture = r is null || r.shown == null || r.shown.mainTexture == null ? null : r.shown.mainTexture.name;
+					string texture = r is null || r.shown == null || r.shown.mainTexture == null ? null : r.shown.mainTexture.path ?? r.shown.mainTexture.name;
 					if (!string.IsNullOrEmpty(text) || !string.IsNullOrEmpty(texture))
 					{
 						lines.Add(path + " | " + (text ?? "").Replace("\n", "\\n") + " | " + texture);

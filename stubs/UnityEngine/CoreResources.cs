@@ -31,6 +31,10 @@ namespace UnityEngine
 			{
 				asset = (Object)Activator.CreateInstance(type, true);
 				asset.name = last;
+				if (asset is Texture texture)
+				{
+					texture.path = path;
+				}
 			}
 			loaded[key] = asset;
 			return asset;

@@ -3,5 +3,7 @@ namespace UnityEngine
 {
 	public class Texture : Object
 	{
+		// The Resources path it was loaded from (its name is the last part); the host shows it, folder included.
+		internal string path;
 	}
 }

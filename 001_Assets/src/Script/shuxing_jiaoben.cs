@@ -313,7 +313,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		if (gameObject.tag == "texiao") {
 			return;
 		}
-		if ((transform.position.x < -2000) || (transform.position.x > 2000) || (transform.position.y < -1000) || (transform.position.y > 2000)) {
+		if ((transform.position.x < -3000) || (transform.position.x > 3000) || (transform.position.y < -1000) || (transform.position.y > 2000)) {
 			xiaoshi ();
 		}
 	}

@@ -957,7 +957,6 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         fangkuai = new GameObject[fangkuai_shuliang];
         fangkuai_shuxing = new fangkuai_jiaoben[fangkuai_shuliang];
         fangkuai_dangqianshuliang = 0;
-        xiaoditu_chuangjian();
         dongtai_dengguang = GameObject.Find("dongtai_dengguang");
         dongtai_dengguang2 = GameObject.Find("dongtai_dengguang2");
         fangkuaiyouxi_yinxiao = ((AudioSource)(((Component)this).gameObject.transform.Find("fangkuaiyouxi_yinxiao")).GetComponent(typeof(AudioSource)));

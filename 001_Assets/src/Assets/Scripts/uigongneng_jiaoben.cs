@@ -23,6 +23,8 @@ public class uigongneng_jiaoben : MonoBehaviour
 	public int lording_cd;
 	public bool keyunxing;
 	public bool goumaicunzai;
+	public GameObject liaojichuangkou;
+	public GameObject CGchuangkou;
 	public virtual void zhuanhuan()
 	{
 		if (youxi.jilu.jilu_yuyanid == 5)
@@ -77,6 +79,7 @@ public class uigongneng_jiaoben : MonoBehaviour
 			youxi.jiesuanzhong = true;
 			zhandousiwang_chuangkou.SetActive(true);
 			UnityRuntimeServices.Invoke(zhandousiwang_chuangkou.GetComponent("jiesuan_jiaoben"), "chushihua", new object[]{}, typeof(MonoBehaviour));
+			UnityRuntimeServices.Invoke(zhandousiwang_chuangkou.GetComponent("jiesuanchuangkou_jiaoben"), "xianshi_jiesuanjiemian", new object[]{}, typeof(MonoBehaviour));
 			youxi.zanting = true;
 			youxi.jilu.jilu_cunzai = 0;
 			youxi.jilu.congyouxizhongduqu();
@@ -134,6 +137,7 @@ public class uigongneng_jiaoben : MonoBehaviour
 			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(kaishichuangkou.GetComponent("kaishichuangkou_jiaoben"), "caidan_3d"), "SetActive", new object[]{true}, typeof(MonoBehaviour));
 			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(kaishichuangkou.GetComponent("kaishichuangkou_jiaoben"), "xuanguan_3d"), "SetActive", new object[]{false}, typeof(MonoBehaviour));
 			youxi.zhuangtai = "kaishijiemian";
+			youxi.dangqianxuanzhong_anniu = "xuanjuese_shine";
 			youxi.paihang.kaishipaiming(((int)(youxi.jilu.jilu_zuigaodefen / 500))) ;
 		}
 		else if (mingling == "qiehuanyuyan")
@@ -172,12 +176,95 @@ public class uigongneng_jiaoben : MonoBehaviour
 			jinruqueren_chuangkou.SetActive(true);
 			UnityRuntimeServices.Invoke(jinruqueren_chuangkou.GetComponent("querenchuangkou_jiaoben"), "xianshi_jinrucundangtishi", new object[]{}, typeof(MonoBehaviour));
 		}
+		else if (mingling == "liaojichuangkou")
+		{
+			qingchu_ui();
+			liaojichuangkou.SetActive(true);
+			goumaicunzai = false;
+			youxi.dangqianxuanzhong_anniu = "liaoji_kaishi";
+		}
+		else if (mingling == "goumaiqueren")
+		{
+			goumaicunzai = true;
+		}
+		else if (mingling == "goumaiqueren_queren")
+		{
+			UnityRuntimeServices.Invoke(liaojichuangkou.GetComponent("xuanliaoji_jiaoben"), "xuanzheliaoji_queren", new object[]{}, typeof(MonoBehaviour));
+			goumaicunzai = false;
+			youxi.dangqianxuanzhong_anniu = "liaoji_kaishi";
+		}
+		else if (mingling == "CGchuangkou")
+		{
+			qingchu_ui();
+			CGchuangkou.SetActive(true);
+			UnityRuntimeServices.Invoke(CGchuangkou.GetComponent("CGchuangkou_jiaoben"), "kaishi_cgjianshang", new object[]{}, typeof(MonoBehaviour));
+		}
+		else if (mingling == "CGjianshang")
+		{
+			CGchuangkou_jiaoben cg = (CGchuangkou_jiaoben)CGchuangkou.GetComponent("CGchuangkou_jiaoben");
+			if (cg.jianshangmoshi == 0)
+			{
+				cg.kaishi_posunjianshang();
+			}
+			else if (cg.jianshangmoshi == 1)
+			{
+				cg.quanping();
+			}
+		}
+		else if (mingling == "CGfanhui")
+		{
+			CGchuangkou_jiaoben cg = (CGchuangkou_jiaoben)CGchuangkou.GetComponent("CGchuangkou_jiaoben");
+			if (cg.jianshangmoshi == 2)
+			{
+				cg.tuichuquanping();
+			}
+			else
+			{
+				cg.kaishi_cgjianshang();
+			}
+		}
 		
 	}
 	
 	
+	//键盘操作选中的按钮：W,S,A,D或方向键换到它旁边亮着的按钮，J执行它的确定，K执行它的取消
 	public virtual void Update()
 	{
+		GameObject xuanzhong = string.IsNullOrEmpty(youxi.dangqianxuanzhong_anniu) ? null : GameObject.Find(youxi.dangqianxuanzhong_anniu);
+		if (xuanzhong == null)
+		{
+			return;
+		}
+		anniu_jiaoben anniu = (anniu_jiaoben)xuanzhong.GetComponent("anniu_jiaoben");
+		string fangxiang = null;
+		if (Input.GetKeyDown(KeyCode.W) || Input.GetKeyDown(KeyCode.UpArrow)) fangxiang = "shang";
+		if (Input.GetKeyDown(KeyCode.S) || Input.GetKeyDown(KeyCode.DownArrow)) fangxiang = "xia";
+		if (Input.GetKeyDown(KeyCode.A) || Input.GetKeyDown(KeyCode.LeftArrow)) fangxiang = "zuo";
+		if (Input.GetKeyDown(KeyCode.D) || Input.GetKeyDown(KeyCode.RightArrow)) fangxiang = "you";
+		anniu_jiaoben xiayige = anniu;
+		for (int i = 0; fangxiang != null && i < 16; i++)
+		{
+			string mingzi = (string)UnityRuntimeServices.GetProperty(xiayige, fangxiang);
+			GameObject duixiang = string.IsNullOrEmpty(mingzi) ? null : GameObject.Find(mingzi);
+			if (duixiang == null)
+			{
+				break;
+			}
+			xiayige = (anniu_jiaoben)duixiang.GetComponent("anniu_jiaoben");
+			if (xiayige.jihuo)
+			{
+				youxi.dangqianxuanzhong_anniu = mingzi;
+				break;
+			}
+		}
+		if (Input.GetKeyDown(KeyCode.J))
+		{
+			zhixing(anniu.queding);
+		}
+		else if (Input.GetKeyDown(KeyCode.K))
+		{
+			zhixing(anniu.quxiao);
+		}
 	}
 	
 	
@@ -199,6 +286,8 @@ public class uigongneng_jiaoben : MonoBehaviour
 		shuiping_xiangji.SetActive(false);
 		shanchuqueren_chuangkou.SetActive(false);
 		jinruqueren_chuangkou.SetActive(false);
+		liaojichuangkou.SetActive(false);
+		CGchuangkou.SetActive(false);
 	}
 	
 	public virtual void lording()
@@ -234,6 +323,8 @@ public class uigongneng_jiaoben : MonoBehaviour
 		shuiping_xiangji = GameObject.Find("Main Camera shuiping");
 		shanchuqueren_chuangkou = GameObject.Find("shanchuqueren_chuangkou");
 		jinruqueren_chuangkou = GameObject.Find("jinruqueren_chuangkou");
+		liaojichuangkou = (transform.FindChild("liaojichuangkou")).gameObject;
+		CGchuangkou = GameObject.Find("CGchuangkou");
 		lording_cd = 0;
 		keyunxing = false;
 	}

@@ -431,6 +431,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	
 	public virtual void Update (){
 		lording();
+		yuyan=((yuyanid == 4) ? 5 : yuyanid);//yuyanid 0中1英2日3俄4韩, yuyan 0中1英2日3俄4德5韩6法
 		beijingbianse(wu1,wu2,beijingse[beijingseid]);
 		zhenshukonghzi();
 		if ((guaiwu_bunenggongji > 0)&&zanting==false) {

@@ -339,6 +339,20 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 		}
 	}
 
+	public virtual void Update()
+	{
+		beibiaoji();
+		if (dangqianzhuangtai != zhuangtai)
+		{
+			((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = id != 0;
+			((MeshRenderer)GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu((zhuangtai < 2) ? RuntimeServices.op_Addition("fangkuai", zhuangtai) : RuntimeServices.op_Addition(string.Empty, id));
+			((MeshRenderer)lv_tubiao.GetComponent(typeof(MeshRenderer))).enabled = zhuangtai == 3 && id == 100 && lv > 0;
+			((MeshRenderer)lv_tubiao.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu(RuntimeServices.op_Addition("lv", lv));
+			shanshuo.SetActive(zhuangtai == 1);
+			dangqianzhuangtai = zhuangtai;
+		}
+	}
+
 	public virtual void duqu_jilu(int id, int zhuangtai, int biaoji, int lv)
 	{
 		this.zhuangtai = zhuangtai;
