@@ -80,6 +80,7 @@ public class RewardTests
 		Assert.Equal(daoju, Shuju(300 + shuliang));
 		Assert.Equal(3, Shuju(1600 + gezi.bianhao));
 		Assert.Equal(1, Shuju(5700 + youxi.luolie_bianhao_zhuanhuan(daoju)));
+		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
@@ -116,6 +117,10 @@ public class RewardTests
 		Assert.Equal("putong", youxi.p_shuxing[2].zhuangtai);
 		Assert.Equal(0L, zhuangbei.daoju_id[0]);
 
+		youxi.jiesuan_shengli.shiqu(10131);
+		Player.Hover("jiesuojineng20");
+		Assert.Equal("ui_jinengtishi/0/10131", Tietu("saolei_xuanfu/saolei_xuanfukuang"));
+
 		Player.Click("daoju_1", 1, 1);
 		Assert.Equal(0L, zhuangbei.daoju_id[1]);
 		Player.Click("zhuangbei_0", 1, 1);
@@ -129,6 +134,7 @@ public class RewardTests
 		Assert.Null(GameObject.Find("zhuangbei"));
 		Assert.Equal(500, Shuju(20));
 		Assert.Equal(0, Shuju(12) + Shuju(13) + Shuju(14));
+		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
