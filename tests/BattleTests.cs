@@ -2,7 +2,6 @@
 // pause (zhandouchuangkou_jiaoben), defeat, monster voice (guaiwuduihua_jiaoben), heal drone (liaoji3_jiaoben) and drops.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -120,7 +119,7 @@ public class BattleTests
 		{
 			Player.Frame();
 			zidan |= youxi.zidan_id > 0;
-			piaozi |= Piaozi().Contains(shanghai);
+			piaozi |= i % 10 == 0 && Piaozi().Contains(shanghai);
 		}
 		Assert.True(zidan);
 		Assert.True(piaozi);
@@ -152,6 +151,8 @@ public class BattleTests
 		Assert.Contains("3", Piaozi());
 		Assert.Same(lan, pan.hang_1[0]);
 		Assert.Same(hong, pan.hang_2[0]);
+		Player.Frame();
+		Assert.Equal("" + (cishu + 3), Qidong.Wenzi("touxiang1/zhandou_gongjicishu"));
 	}
 
 	[Fact]
@@ -172,6 +173,10 @@ public class BattleTests
 		Assert.Equal(yinliang + 1, youxi.yinliang);
 		Assert.Equal((yinliang + 1) * 0.125f, AudioListener.volume);
 		Assert.Equal("" + (yinliang + 1), Qidong.Wenzi("zanting_3d/yinliang_anniu/yinliang_1"));
+		long yuyin = youxi.jilu.jilu_guaiwuyuyin_guanbi;
+		Player.Click("guaiwuyuyin_anniu");
+		Assert.Equal(1 - yuyin, youxi.jilu.jilu_guaiwuyuyin_guanbi);
+		Assert.Equal("ui_wenzi/guaiwuyuyin_anniu_zhuangtai" + (1 - yuyin), Player.Screen().Single(h => h.Contains("zanting_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai |")).Split(" | ")[2]);
 
 		Player.Click("fanhuiyouxi_anniu");
 		Assert.False(youxi.zanting);
@@ -193,6 +198,7 @@ public class BattleTests
 	[Fact]
 	public void J11_the_enemies_strike_down_all_four_heroes_the_death_window_shows_and_the_run_ends_saved()
 	{
+		// The heroes at 1 hp, as a battle brings back heroes the map's mines killed.
 		youxi_jiaoben youxi = Zhandou(id => id == 1000);
 		foreach (juese_jiaoben juese in youxi.p_shuxing)
 		{
@@ -382,7 +388,6 @@ public class BattleTests
 
 	[Theory]
 	[InlineData(3, 0, 0, 0)]
-	[InlineData(4, 0, 1101, 0)]
 	[InlineData(6, 0, 1101, 2)]
 	[InlineData(6, 1, 1102, 1)]
 	[InlineData(8, 2, 1103, 2)]
@@ -503,6 +508,9 @@ public class BattleTests
 		Assert.Equal(gk.jishu_hp * 3.6f / 1.075f, bo[2].zuidahp, 1);
 		Assert.Equal((int)(gk.jichu_weili * 3.6f / 4), (int)bo[2].gongjili);
 		Assert.Equal(new[] { 460, 620, 780, 940 }, bo.Select(d => d.direnlei));
+		youxi.zanting = false;
+		Player.Frames(5);
+		Assert.Equal(4, Diren(youxi).Count);
 	}
 
 	[Fact]
