@@ -8,20 +8,14 @@ using Xunit;
 
 public class BattleTests
 {
-	const string Gezi = "jineng_fangkuai_ceshi(Clone)";
-
 	// A new run in record slot 1; on the map the squares on the shortest way from the open ones to the nearest battle square of that
 	// kind are opened (neither border nor mine; a click selects, the next opens), then that square is entered (select, robot, enter)
 	// and the room scrolls in.
 	static youxi_jiaoben Zhandou(Func<long, bool> zhonglei = null)
 	{
 		zhonglei = zhonglei ?? (id => id > 499 && id != 900 && id != 1000);
-		Qidong.Kaishi();
-		Player.Click("kaishiyouxi_anniu");
-		Player.Click("jilu_1");
-		Player.Click("jinruqueren_anniu");
-		Player.Frames(5);
-		youxi_jiaoben youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi_jiaoben youxi = Qidong.Ditu();
+		Player.Frames(3);
 		jinengfangkuai_jiaoben[] ge = youxi.jinengshu.jineng_fangkuai_shuxing;
 		int n = youxi.jinengshu.bianchang;
 		Dictionary<int, int> lai = new Dictionary<int, int>();
@@ -57,12 +51,12 @@ public class BattleTests
 		}
 		foreach (int c in lu)
 		{
-			Player.Click(Gezi, c + 1);
-			Player.Click(Gezi, c + 1);
+			Qidong.Dianji(ge[c]);
+			Qidong.Dianji(ge[c]);
 		}
-		Player.Click(Gezi, mubiao + 1);
-		Player.Click(Gezi, mubiao + 1);
-		Player.Click(Gezi, mubiao + 1);
+		Qidong.Dianji(ge[mubiao]);
+		Qidong.Dianji(ge[mubiao]);
+		Qidong.Dianji(ge[mubiao]);
 		Assert.Equal("qiehuanchangjing", youxi.gk.zhuangtai);
 		Player.Frames(140);
 		return youxi;
@@ -218,8 +212,7 @@ public class BattleTests
 		Player.Click("fanhuizhucaidan_anniu");
 		Assert.True(Kaizhe("kaishichuangkou"));
 
-		Qidong.Kaishi(100, Qidong.Baocun);
-		youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi = Qidong.Kaishi(100, Qidong.Baocun);
 		Assert.Equal(0, youxi.jilu.jilu_cunzai);
 		Player.Click("jixuyouxi_anniu");
 		Player.Frames(5);
@@ -395,8 +388,7 @@ public class BattleTests
 	[InlineData(9, 5, 1106, 0)]
 	public void Four_or_more_cleared_give_a_skill_block_by_the_heros_skill_level_and_the_rest_go_back_to_stock(int shuliang, int dengji, int jineng, int huiku)
 	{
-		Qidong.Kaishi();
-		youxi_jiaoben youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi_jiaoben youxi = Qidong.Kaishi();
 		fangkuaiyouxi_jiaoben pan = youxi.fangkuaiyouxi;
 		youxi.zhuangbei.juese_jineng_dengji[2] = dengji;
 		pan.xiaochushuliang = shuliang;
@@ -424,8 +416,7 @@ public class BattleTests
 	[InlineData(100261, "guaiwu_bunenggongji", 240f)]
 	public void Item_blocks_act_on_every_hero_the_board_or_the_battle(int id, string shenme, float zhi)
 	{
-		Qidong.Kaishi();
-		youxi_jiaoben youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi_jiaoben youxi = Qidong.Kaishi();
 		fangkuaiyouxi_jiaoben pan = youxi.fangkuaiyouxi;
 		foreach (juese_jiaoben juese in youxi.p_shuxing)
 		{
@@ -485,8 +476,7 @@ public class BattleTests
 	[Fact]
 	public void The_floor_table_draws_the_wave_group_and_the_wave_stands_in_its_slots()
 	{
-		Qidong.Kaishi();
-		youxi_jiaoben youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi_jiaoben youxi = Qidong.Kaishi();
 		guanka_jiaoben gk = youxi.gk;
 		Dictionary<int, int> ci = new Dictionary<int, int>();
 		for (int i = 0; i < 2000; i++)

@@ -8,22 +8,6 @@ public class MapTests
 {
 	const string GeziMing = "jineng_fangkuai_ceshi(Clone)";
 
-	// Boot, then slot 1 and confirm, as a player starts a run: the map of floor 1 shows.
-	static youxi_jiaoben Kaishi()
-	{
-		Qidong.Kaishi();
-		Player.Click("kaishiyouxi_anniu");
-		Player.Click("jilu_1");
-		Player.Click("jinruqueren_anniu");
-		Player.Frames(2);
-		return GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
-	}
-
-	static void Dianji(jinengfangkuai_jiaoben ge, int anniu = 0)
-	{
-		Player.Click(GeziMing, ge.bianhao + 1, anniu);
-	}
-
 	static jinengfangkuai_jiaoben[] Gezi(youxi_jiaoben youxi)
 	{
 		return youxi.jinengshu.jineng_fangkuai_shuxing;
@@ -37,13 +21,13 @@ public class MapTests
 	[Fact]
 	public void J6_a_square_is_selected_then_opened_shows_its_mine_count_and_takes_a_flag()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1 && f.id == 100 && f.lv > 0);
 		long defen = youxi.jilu.jilu_defen;
-		Dianji(ge);
+		Qidong.Dianji(ge);
 		Assert.Equal(ge.bianhao, youxi.jinengshu.dangqianxuanzhong);
 		Assert.Equal(1, ge.zhuangtai);
-		Dianji(ge);
+		Qidong.Dianji(ge);
 		Player.Frame();
 		Assert.Equal(3, ge.zhuangtai);
 		Assert.Equal("100", Tietu(ge.gameObject));
@@ -51,10 +35,10 @@ public class MapTests
 		Assert.Contains(GeziMing + "/lv |  | jinengtubiao/lv" + ge.lv, string.Join("\n", Player.Screen("jinengshu")));
 		Assert.Equal(defen + 50, youxi.jilu.jilu_defen);
 		jinengfangkuai_jiaoben qi = Gezi(youxi).First(f => f.zhuangtai == 1 && f.bianhao != youxi.jinengshu.dangqianxuanzhong);
-		Dianji(qi, 1);
+		Qidong.Dianji(qi, 1);
 		Player.Frame();
 		Assert.Contains(Player.Screen("jinengshu"), h => h.EndsWith("/qi |  | jinengtubiao/qi"));
-		Dianji(qi);
+		Qidong.Dianji(qi);
 		Player.Frame();
 		Assert.DoesNotContain(Player.Screen("jinengshu"), h => h.Contains("/qi |"));
 		Assert.Equal(1, qi.zhuangtai);
@@ -63,14 +47,14 @@ public class MapTests
 	[Fact]
 	public void J13_clicking_the_cleared_stairs_again_descends_to_a_new_floor()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben louti = Gezi(youxi).First(f => f.id == 1000);
 		louti.zhuangtai = 3;
 		youxi.jilu.jilu_defen = 300;
 		youxi.jilu.jilu_zuigaodefen = 5000;
 		SteamUserStats.ClearLeaderboards();
-		Dianji(louti);
-		Dianji(louti);
+		Qidong.Dianji(louti);
+		Qidong.Dianji(louti);
 		Player.Frame();
 		Assert.Equal(2, youxi.jinengshu.ditudengji);
 		Assert.Equal(2, youxi.jilu.jilu1_ceng);
@@ -101,7 +85,7 @@ public class MapTests
 	[InlineData(403, 12, 11, new[] { 700, 700, 700, 1000, 1200, 1200 }, 18, 29)]
 	public void A_new_map_has_the_size_specials_and_mine_pattern_of_its_type_and_floor(int leixing, int ceng, int bian, int[] teshu, int xingzhuang_min, int xingzhuang_max)
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengshu_jiaoben ditu = Ditu(youxi, leixing, ceng);
 		jinengfangkuai_jiaoben[] ge = ditu.jineng_fangkuai_shuxing;
 		int bianjie = (25 - bian) / 2;
@@ -120,7 +104,7 @@ public class MapTests
 	[Fact]
 	public void Each_square_counts_the_mines_beside_it_in_four_directions()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		foreach (int leixing in new[] { 1, 202, 305 })
 		{
 			jinengfangkuai_jiaoben[] ge = Ditu(youxi, leixing, 8).jineng_fangkuai_shuxing;
@@ -137,7 +121,7 @@ public class MapTests
 	[Fact]
 	public void An_opened_square_makes_its_four_neighbours_clickable_without_wrapping_rows()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben[] ge = Gezi(youxi);
 		foreach (jinengfangkuai_jiaoben f in ge)
 		{
@@ -155,20 +139,20 @@ public class MapTests
 	[Fact]
 	public void Right_click_flags_only_a_clickable_square_and_a_left_click_on_a_flag_only_lifts_it()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben yincang = Gezi(youxi).First(f => f.zhuangtai == 0 && f.id == 100);
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1);
-		Dianji(yincang, 1);
-		Dianji(ge, 1);
+		Qidong.Dianji(yincang, 1);
+		Qidong.Dianji(ge, 1);
 		Player.Frame();
 		Assert.Equal(0, yincang.biaoji);
 		Assert.Equal(1, ge.dangqian_biaoji);
-		Dianji(ge);
+		Qidong.Dianji(ge);
 		Assert.Equal(0, ge.dangqian_biaoji);
 		Assert.Equal(1, ge.zhuangtai);
 		Assert.Equal(312, youxi.jinengshu.dangqianxuanzhong);
-		Dianji(ge, 1);
-		Dianji(ge, 1);
+		Qidong.Dianji(ge, 1);
+		Qidong.Dianji(ge, 1);
 		Player.Frame();
 		Assert.Equal(0, ge.dangqian_biaoji);
 	}
@@ -176,15 +160,15 @@ public class MapTests
 	[Fact]
 	public void An_empty_square_heals_every_hero_up_to_full_and_scores_fifty_a_floor()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		youxi.jinengshu.ditudengji = 3;
 		youxi.zhuangbei.dangqian_daoju_shuliang = 8;
 		youxi.p_shuxing[0].hp = 500;
 		youxi.p_shuxing[1].hp = youxi.p_shuxing[1].zuidahp - 10;
 		long defen = youxi.jilu.jilu_defen;
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1 && f.id == 100);
-		Dianji(ge);
-		Dianji(ge);
+		Qidong.Dianji(ge);
+		Qidong.Dianji(ge);
 		Assert.Equal(525, youxi.p_shuxing[0].hp);
 		Assert.Equal(youxi.p_shuxing[1].zuidahp, youxi.p_shuxing[1].hp);
 		Assert.Equal(defen + 150, youxi.jilu.jilu_defen);
@@ -194,12 +178,12 @@ public class MapTests
 	[Fact]
 	public void An_empty_square_can_drop_an_item_into_the_item_slots_and_unlock_it_in_the_gallery()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		// A drop needs r(0,100) >= 85 + 2 per item held: with this count it always comes.
 		youxi.zhuangbei.dangqian_daoju_shuliang = -43;
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1 && f.id == 100);
-		Dianji(ge);
-		Dianji(ge);
+		Qidong.Dianji(ge);
+		Qidong.Dianji(ge);
 		long wupin = youxi.zhuangbei.daoju_id.First(w => w != 0);
 		Assert.InRange(wupin, 100001, 100999);
 		Assert.Equal(1, youxi.jilu.jilu_luolie_jiesuo[youxi.luolie_bianhao_zhuanhuan(wupin)]);
@@ -208,15 +192,15 @@ public class MapTests
 	[Fact]
 	public void A_mine_downs_the_next_living_hero_and_with_all_four_down_the_run_ends()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		for (int i = 0; i < 3; i++)
 		{
 			youxi.p_shuxing[i].cailei(10000);
 		}
 		jinengfangkuai_jiaoben lei = Gezi(youxi).First(f => f.zhuangtai == 1 && f.id == 100);
 		lei.id = 200;
-		Dianji(lei);
-		Dianji(lei);
+		Qidong.Dianji(lei);
+		Qidong.Dianji(lei);
 		Assert.Equal(0, youxi.p_shuxing[3].hp);
 		Assert.Equal("siwang", youxi.p_shuxing[3].zhuangtai);
 		Player.Frame();
@@ -228,11 +212,11 @@ public class MapTests
 	[Fact]
 	public void With_a_full_bag_a_click_only_shows_the_bag_full_popup_which_shrinks_after_three_seconds()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		youxi.zhuangbei.dangqian_beibao_shuliang = youxi.zhuangbei.beibao_shuliang;
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1);
-		Dianji(ge);
-		Dianji(ge);
+		Qidong.Dianji(ge);
+		Qidong.Dianji(ge);
 		GameObject tankuang = youxi.zhuangbei.beibaoman_tankuangtishi;
 		Assert.Equal(0.5f, tankuang.transform.localScale.x);
 		Assert.Equal("beibaoman_tankuangtishi", Tietu(tankuang));
@@ -247,7 +231,7 @@ public class MapTests
 	[Fact]
 	public void Hovering_a_square_shows_its_tip_and_a_skill_square_its_skill()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben[] ge = Gezi(youxi);
 		GameObject tishi = youxi.zhuangbei.wanfatishi_xuanfukuang;
 		Player.Hover(GeziMing, ge.First(f => f.zhuangtai == 1).bianhao + 1);
@@ -271,7 +255,7 @@ public class MapTests
 	[Fact]
 	public void The_screen_edges_move_the_map_camera_and_the_wheel_zooms_it_within_limits()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		GameObject zujian = youxi.jinengshu.cam_zujian;
 		Assert.Same(zujian.transform, youxi.jinengshu.cam.transform.parent);
 		Assert.Equal(new Vector3(10.5f, 13.5f, 0f), zujian.transform.localPosition);
@@ -299,7 +283,7 @@ public class MapTests
 	[InlineData(3, 20, 201, 205)]
 	public void Descending_picks_the_easy_or_hard_maps_by_best_floor_and_gear(int ceng, int zuigao, int min, int max)
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		youxi.zhuangbei.dangqian_zhuangbei_shuliang = 5;
 		for (int i = 0; i < 5; i++)
 		{
@@ -314,7 +298,7 @@ public class MapTests
 	[Fact]
 	public void Past_floor_five_the_big_maps_come_one_time_in_eleven()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		int da = 0;
 		for (int i = 0; i < 110; i++)
 		{
@@ -330,12 +314,12 @@ public class MapTests
 	[Fact]
 	public void Clicking_the_cleared_stairs_past_floor_99_quits()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		youxi.jinengshu.ditudengji = 99;
 		jinengfangkuai_jiaoben louti = Gezi(youxi).First(f => f.id == 1000);
 		louti.zhuangtai = 3;
-		Dianji(louti);
-		Dianji(louti);
+		Qidong.Dianji(louti);
+		Qidong.Dianji(louti);
 		Assert.True(Player.Quitting);
 		Assert.Equal(100, youxi.jinengshu.ditudengji);
 	}
@@ -343,7 +327,7 @@ public class MapTests
 	[Fact]
 	public void After_the_stairs_battle_a_hidden_room_opens_beside_the_stairs_by_the_slot_flag_and_team_health()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengshu_jiaoben ditu = youxi.jinengshu;
 		jinengfangkuai_jiaoben louti = Gezi(youxi).First(f => f.id == 1000);
 		ditu.dangqianxuanzhong = louti.bianhao;

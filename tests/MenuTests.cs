@@ -1,55 +1,30 @@
 // The start menu: settings, record slots and the item gallery, clicked through the frame loop.
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class MenuTests
 {
-	static youxi_jiaoben Youxi => GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
-
-	// The texture an active object shows (the third part of the host's screen line), or null.
-	static string Tietu(string lujing)
-	{
-		string hang = Player.Screen().FirstOrDefault(h => h.Split(" | ")[0].EndsWith(lujing));
-		return hang?.Split(" | ")[2];
-	}
-
-	// Boots on a save made from the new-save template with some slots changed: slot, value, slot, value...
-	static void KaishiCundang(params long[] caowei_zhi)
-	{
-		char[] cun = File.ReadAllText(Path.Combine(Application.dataPath, "xin.cun")).ToCharArray();
-		for (int i = 0; i < caowei_zhi.Length; i += 2)
-		{
-			(1000000000000000000L + caowei_zhi[i + 1]).ToString().CopyTo(0, cun, (int)caowei_zhi[i] * 19, 19);
-		}
-		string baocun = Path.Combine(Path.GetTempPath(), "youxi-" + Path.GetRandomFileName());
-		Directory.CreateDirectory(baocun);
-		File.WriteAllText(Path.Combine(baocun, "jl.cun"), new string(cun));
-		Qidong.Kaishi(100, baocun);
-	}
-
 	[Fact]
 	public void Settings_change_volume_language_music_voice_and_quit()
 	{
-		Qidong.Kaishi();
-		youxi_jiaoben youxi = Youxi;
+		youxi_jiaoben youxi = Qidong.Kaishi();
 		Player.Click("yinliang_jia");
 		Assert.Equal("2", Qidong.Wenzi("yinliang_anniu/yinliang_1"));
 		Assert.Equal(0.25f, AudioListener.volume);
-		Assert.Equal("ui_wenzi/0/kaishiyouxi_anniu", Tietu("caidan_3d/kaishiyouxi_anniu"));
+		Assert.Equal("ui_wenzi/0/kaishiyouxi_anniu", Qidong.Tietu("caidan_3d/kaishiyouxi_anniu"));
 		Player.Click("yuyan_anniu");
 		Player.Frame();
-		Assert.Equal("ui_wenzi/1/kaishiyouxi_anniu", Tietu("caidan_3d/kaishiyouxi_anniu"));
+		Assert.Equal("ui_wenzi/1/kaishiyouxi_anniu", Qidong.Tietu("caidan_3d/kaishiyouxi_anniu"));
 		Assert.True(youxi.beijingyinyue.isPlaying);
 		Player.Click("bgm_anniu");
 		Assert.False(youxi.beijingyinyue.isPlaying);
-		Assert.Equal("ui_wenzi/bgm_anniu_zhuangtai0", Tietu("bgm_anniu/bgm_anniu_zhuangtai"));
+		Assert.Equal("ui_wenzi/bgm_anniu_zhuangtai0", Qidong.Tietu("bgm_anniu/bgm_anniu_zhuangtai"));
 		Player.Click("bgm_anniu");
 		Assert.True(youxi.beijingyinyue.isPlaying);
 		Player.Click("guaiwuyuyin_anniu");
 		Assert.Equal(0, youxi.jilu.jilu_guaiwuyuyin_guanbi);
-		Assert.Equal("ui_wenzi/guaiwuyuyin_anniu_zhuangtai0", Tietu("guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai"));
+		Assert.Equal("ui_wenzi/guaiwuyuyin_anniu_zhuangtai0", Qidong.Tietu("guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai"));
 		Player.Click("tuichuyouxi_anniu");
 		Assert.True(Player.Quitting);
 	}
@@ -84,7 +59,7 @@ public class MenuTests
 			Player.Click("yuyan_anniu");
 		}
 		Player.Frame();
-		Assert.Equal(4, Youxi.yuyanid);
+		Assert.Equal(4, Qidong.Youxi.yuyanid);
 		Assert.StartsWith("따라 J", Qidong.Wenzi("xuanjuese_caozuotishi"));
 		Player.Click("yuyan_anniu");
 		Player.Frame();
@@ -94,19 +69,19 @@ public class MenuTests
 	[Fact]
 	public void A_record_slot_starts_a_run_on_the_map_and_spends_one_stored_skill()
 	{
-		KaishiCundang(5202, 3, 4700, 101, 4701, 202, 5002, 2);
-		jilu_jiaoben jilu = Youxi.jilu;
+		Qidong.Kaishi(100, Qidong.Cundang(5202, 3, 4700, 101, 4701, 202, 5002, 2));
+		jilu_jiaoben jilu = Qidong.Youxi.jilu;
 		Player.Click("kaishiyouxi_anniu");
 		Assert.Equal("LV:3", Qidong.Wenzi("jilu2/jilu2_lv"));
 		Player.Click("jilu_2");
 		Assert.Equal("Lv.3", Qidong.Wenzi("jinruqueren_chuangkou/jinru_lv"));
-		Assert.Equal("jinengtubiao_zheng/10202", Tietu("jinruqueren_chuangkou/xiaohao_jinengtubiao"));
+		Assert.Equal("jinengtubiao_zheng/10202", Qidong.Tietu("jinruqueren_chuangkou/xiaohao_jinengtubiao"));
 		Player.Click("jinruqueren_anniu");
 		Assert.Null(GameObject.Find("kaishichuangkou"));
 		Assert.NotNull(GameObject.Find("ditu"));
 		Assert.Equal(1, jilu.jilu_cunzai);
 		Assert.Equal(2, jilu.dangqian_jiluwenjian);
-		Assert.Equal(3, Youxi.jinengshu.ditudengji);
+		Assert.Equal(3, Qidong.Youxi.jinengshu.ditudengji);
 		Assert.Equal(1, jilu.jilu2_jinengshuliang);
 		Assert.Equal(new long[] { 101, 0 }, jilu.jilu2_jinengliebiao.Take(2));
 	}
@@ -118,7 +93,7 @@ public class MenuTests
 		Player.Click("jixuyouxi_anniu");
 		Assert.NotNull(GameObject.Find("kaishichuangkou"));
 		Assert.Null(GameObject.Find("ditu"));
-		Youxi.jilu.jilu_cunzai = 1;
+		Qidong.Youxi.jilu.jilu_cunzai = 1;
 		Player.Click("jixuyouxi_anniu");
 		Assert.Null(GameObject.Find("kaishichuangkou"));
 		Assert.NotNull(GameObject.Find("ditu"));
@@ -127,22 +102,22 @@ public class MenuTests
 	[Fact]
 	public void Deleting_the_current_slot_resets_it_to_LV_1_and_ends_its_run()
 	{
-		KaishiCundang(2, 1, 19, 2, 5202, 3, 4700, 101, 5002, 1);
+		Qidong.Kaishi(100, Qidong.Cundang(2, 1, 19, 2, 5202, 3, 4700, 101, 5002, 1));
 		Player.Click("kaishiyouxi_anniu");
-		Assert.Equal("jinengtubiao_zheng/10101", Tietu("jilu2_jinengtubiao/jilu2_jinengtubiao0"));
+		Assert.Equal("jinengtubiao_zheng/10101", Qidong.Tietu("jilu2_jinengtubiao/jilu2_jinengtubiao0"));
 		Player.Click("shanchu_jilu2");
 		Player.Click("shanchuqueren_anniu");
 		Player.Frame();
 		Assert.Equal("LV:1", Qidong.Wenzi("jilu2/jilu2_lv"));
-		Assert.Null(Tietu("jilu2_jinengtubiao/jilu2_jinengtubiao0"));
-		Assert.Equal(0, Youxi.jilu.jilu_cunzai);
-		Assert.Equal(0, Youxi.jilu.jilu2_jinengshuliang);
+		Assert.Null(Qidong.Tietu("jilu2_jinengtubiao/jilu2_jinengtubiao0"));
+		Assert.Equal(0, Qidong.Youxi.jilu.jilu_cunzai);
+		Assert.Equal(0, Qidong.Youxi.jilu.jilu2_jinengshuliang);
 	}
 
 	[Fact]
 	public void Level_pages_show_four_levels_a_page_up_to_the_best_floor()
 	{
-		KaishiCundang(5203, 6);
+		Qidong.Kaishi(100, Qidong.Cundang(5203, 6));
 		Player.Click("kaishiyouxi_anniu");
 		Assert.Equal("Lv.4", Qidong.Wenzi("guanka_anniu4/guanka_tishi4"));
 		Player.Click("xiayiye");
@@ -153,13 +128,13 @@ public class MenuTests
 		Assert.Equal("Lv.1", Qidong.Wenzi("guanka_anniu1/guanka_tishi1"));
 		Player.Click("guanka_anniu1");
 		Assert.NotNull(GameObject.Find("ditu"));
-		Assert.Equal(1, Youxi.jilu.jilu_cunzai);
+		Assert.Equal(1, Qidong.Youxi.jilu.jilu_cunzai);
 	}
 
 	[Fact]
 	public void The_gallery_shows_unlocked_items_and_hides_locked_ones()
 	{
-		KaishiCundang(5700, 1, 5750, 1, 5762, 1);
+		Qidong.Kaishi(100, Qidong.Cundang(5700, 1, 5750, 1, 5762, 1));
 		Player.Click("kaishiyouxi_anniu");
 		string[] tubiao = Player.Screen("xuanguan_3d").Where(h => h.Contains("/jiesuo_neirong")).Select(h => h.Split(" | ")[2]).ToArray();
 		Assert.Equal(106, tubiao.Length);

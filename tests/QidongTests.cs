@@ -6,8 +6,7 @@ public class QidongTests
 	[Fact]
 	public void Boot_reaches_the_start_menu_with_its_texts()
 	{
-		Qidong.Kaishi();
-		youxi_jiaoben youxi = GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
+		youxi_jiaoben youxi = Qidong.Kaishi();
 		Assert.True(youxi.wancheng_lord);
 		Assert.Equal("" + youxi.jilu.jilu_zuigaodefen / 5, Qidong.Wenzi("tiaozhan_tishipai/zuigaofen_1"));
 		Assert.False(string.IsNullOrEmpty(Qidong.Wenzi("tiaozhan_tishipai/paiming_1")));

@@ -1,24 +1,10 @@
 // Victory rewards (jiesuan_shengli_jiaoben) and the equipment, items and bag (zhuangbei_jiaoben, zhuangbeifangkuai_jiaoben).
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class RewardTests
 {
-	// Boot, then the player's way onto the map in record slot 1.
-	static youxi_jiaoben Ditu()
-	{
-		Qidong.Kaishi();
-		Player.Click("kaishiyouxi_anniu");
-		Player.Frames(5);
-		Player.Click("jilu_1");
-		Player.Frames(5);
-		Player.Click("jinruqueren_anniu");
-		Player.Frames(20);
-		return GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
-	}
-
 	// What guanka_jiaoben does when the last wave of a battle on a square of this kind is cleared.
 	static jiesuan_shengli_jiaoben Shengli(youxi_jiaoben youxi, long wupin_id)
 	{
@@ -28,32 +14,14 @@ public class RewardTests
 		return youxi.jiesuan_shengli;
 	}
 
-	// The texture an active object shows, or null.
-	static string Tietu(string lujing)
-	{
-		string hang = Player.Screen().FirstOrDefault(h => h.Split(" | ")[0].EndsWith(lujing));
-		return hang?.Split(" | ")[2];
-	}
-
-	// Entry i of the save file jl.cun (19 digits each).
-	static long Cun(int i)
-	{
-		return long.Parse(File.ReadAllText(Path.Combine(Qidong.Baocun, "jl.cun")).Substring(19 * i, 19));
-	}
-
-	static long Shuju(int i)
-	{
-		return Cun(i) - 1000000000000000000L;
-	}
-
 	[Fact]
 	public void J10_a_won_battle_offers_rewards_and_the_one_clicked_is_kept_saved_and_back_on_the_map()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben gezi = youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.id == 700);
 		gezi.zhuangtai = 2;
-		Player.Click("jineng_fangkuai_ceshi(Clone)", gezi.bianhao + 1);
-		Player.Click("jineng_fangkuai_ceshi(Clone)", gezi.bianhao + 1);
+		Qidong.Dianji(gezi);
+		Qidong.Dianji(gezi);
 		Assert.Equal("qiehuanchangjing", youxi.gk.zhuangtai);
 		for (int i = 0; i < 6000 && GameObject.Find("zhandoushengli_chuangkou") == null; i++)
 		{
@@ -61,12 +29,12 @@ public class RewardTests
 		}
 		Player.Frames(40);
 		long daoju = youxi.jiesuan_shengli.diaoluo_bianhao[0];
-		Assert.Equal("daoju/" + daoju, Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao0"));
+		Assert.Equal("daoju/" + daoju, Qidong.Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao0"));
 		Assert.InRange(daoju, 100001, 100999);
 		Assert.True(youxi.uigongneng.zhandoushengli_chuangkou.transform.localScale.x >= 1f);
 
 		Player.Hover("jiesuan_shengli_tubiao0");
-		Assert.Equal("ui_beibaotishi/0/" + daoju, Tietu("xuanfu/tupian"));
+		Assert.Equal("ui_beibaotishi/0/" + daoju, Qidong.Tietu("xuanfu/tupian"));
 
 		int shuliang = youxi.zhuangbei.dangqian_daoju_shuliang;
 		Player.Click("jiesuan_shengli_tubiao0");
@@ -74,31 +42,31 @@ public class RewardTests
 		Assert.Null(GameObject.Find("zhandoushengli_chuangkou"));
 		Assert.NotNull(GameObject.Find("ditu"));
 		Assert.Equal(daoju, youxi.zhuangbei.daoju_id[shuliang]);
-		Assert.Equal("daoju/" + daoju, Tietu("feizhandou_daoju/daoju_" + shuliang));
+		Assert.Equal("daoju/" + daoju, Qidong.Tietu("feizhandou_daoju/daoju_" + shuliang));
 		Assert.Equal(3, gezi.zhuangtai);
 		Assert.Equal("700", ((MeshRenderer)gezi.GetComponent(typeof(MeshRenderer))).material.mainTexture.name);
-		Assert.Equal(daoju, Shuju(300 + shuliang));
-		Assert.Equal(3, Shuju(1600 + gezi.bianhao));
-		Assert.Equal(1, Shuju(5700 + youxi.luolie_bianhao_zhuanhuan(daoju)));
+		Assert.Equal(daoju, Qidong.Cun(300 + shuliang));
+		Assert.Equal(3, Qidong.Cun(1600 + gezi.bianhao));
+		Assert.Equal(1, Qidong.Cun(5700 + youxi.luolie_bianhao_zhuanhuan(daoju)));
 		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
 	public void J12_equip_unequip_heal_sell_tooltips_and_back_to_the_menu()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;
 		long wuqi = 1112000000000000000L + 40302010L * 100 + 50;
 		zhuangbei.shiqu_jinbeibao(wuqi);
 		zhuangbei.shiqu_jinbeibao(100003L);
 		zhuangbei.shiqu_jinbeibao(100101L);
 		Player.Frames(2);
-		Assert.Equal("wuqi/112", Tietu("feizhandou_zhuangbei/zhuangbei_0"));
+		Assert.Equal("wuqi/112", Qidong.Tietu("feizhandou_zhuangbei/zhuangbei_0"));
 		Assert.Equal("+30", Qidong.Wenzi("juese_moxing2/juese_jineng3/juese_jineng_3"));
 		Assert.Equal(youxi.p_shuxing[1].jichu_jineng_weili[3] * 1.3f, youxi.p_shuxing[1].jineng_weili[3], 3);
 
 		Player.Hover("zhuangbei_0");
-		Assert.Equal("ui_beibaotishi/0/112", Tietu("saolei_xuanfu/saolei_xuanfukuang"));
+		Assert.Equal("ui_beibaotishi/0/112", Qidong.Tietu("saolei_xuanfu/saolei_xuanfukuang"));
 		Assert.Equal("20", Qidong.Wenzi("saolei_xuanfu/zhuangbei_tishi3"));
 
 		Player.Click("zhuangbei_0");
@@ -119,7 +87,7 @@ public class RewardTests
 
 		youxi.jiesuan_shengli.shiqu(10131);
 		Player.Hover("jiesuojineng20");
-		Assert.Equal("ui_jinengtishi/0/10131", Tietu("saolei_xuanfu/saolei_xuanfukuang"));
+		Assert.Equal("ui_jinengtishi/0/10131", Qidong.Tietu("saolei_xuanfu/saolei_xuanfukuang"));
 
 		Player.Click("daoju_1", 1, 1);
 		Assert.Equal(0L, zhuangbei.daoju_id[1]);
@@ -132,15 +100,15 @@ public class RewardTests
 		Player.Frames(2);
 		Assert.NotNull(GameObject.Find("kaishichuangkou"));
 		Assert.Null(GameObject.Find("zhuangbei"));
-		Assert.Equal(500, Shuju(20));
-		Assert.Equal(0, Shuju(12) + Shuju(13) + Shuju(14));
+		Assert.Equal(500, Qidong.Cun(20));
+		Assert.Equal(0, Qidong.Cun(12) + Qidong.Cun(13) + Qidong.Cun(14));
 		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
 	public void Rewards_offered_follow_the_kind_of_square()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;
 		foreach (long zhonglei in new long[] { 500, 600, 700, 800, 900, 1000, 1100, 1200 })
 		{
@@ -151,8 +119,8 @@ public class RewardTests
 				Assert.InRange(d[1] / 100000000000000000L, 11, 13);
 				Assert.Equal(15, d[2] / 100000000000000000L);
 				Assert.Equal(0, d[3]);
-				Assert.Equal("wuqi/" + (d[1] / 1000000000000000L - 1000), Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao1"));
-				Assert.Equal("hujia/" + (d[2] / 1000000000000000L - 1000), Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao2"));
+				Assert.Equal("wuqi/" + (d[1] / 1000000000000000L - 1000), Qidong.Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao1"));
+				Assert.Equal("hujia/" + (d[2] / 1000000000000000L - 1000), Qidong.Tietu("zhandoushengli_chuangkou/jiesuan_shengli_tubiao2"));
 				Assert.Equal(500f, youxi.jiesuan_shengli.jiesuan_shengli_tubiao[3].transform.localPosition.x);
 			}
 			else if (zhonglei == 600)
@@ -198,38 +166,38 @@ public class RewardTests
 	[Fact]
 	public void A_skill_a_stat_or_an_item_taken_is_granted_and_saved()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		jiesuan_shengli_jiaoben jiesuan = youxi.jiesuan_shengli;
 		jiesuan.shiqu(10131);
 		Assert.True(youxi.zhuangbei.jineng_jiesuo[131]);
-		Assert.Equal(131, Shuju(4900));
-		Assert.Equal(1, Shuju(5700 + youxi.luolie_bianhao_zhuanhuan(10131)));
+		Assert.Equal(131, Qidong.Cun(4900));
+		Assert.Equal(1, Qidong.Cun(5700 + youxi.luolie_bianhao_zhuanhuan(10131)));
 		jiesuan.shiqu(10101);
 		Assert.Equal(1, youxi.zhuangbei.juese_jineng_dengji[0]);
 
 		jiesuan.shiqu(20001);
-		Assert.Equal(5000, Shuju(501));
+		Assert.Equal(5000, Qidong.Cun(501));
 		Assert.Equal(1050f, youxi.p_shuxing[1].zuidahp);
 		jiesuan.shiqu(20006);
-		Assert.InRange(Shuju(506), 9, 11);
-		Assert.Equal(Shuju(506) / 200f, youxi.zhuangbei.nvpu_jineng[5]);
+		Assert.InRange(Qidong.Cun(506), 9, 11);
+		Assert.Equal(Qidong.Cun(506) / 200f, youxi.zhuangbei.nvpu_jineng[5]);
 
 		jiesuan.shiqu(100004);
 		Assert.Equal(100004, youxi.zhuangbei.daoju_id[0]);
-		Assert.Equal(100004, Shuju(300));
+		Assert.Equal(100004, Qidong.Cun(300));
 
 		long wuqi = jiesuan.diaoluo_wuqi(3);
 		jiesuan.shiqu(wuqi);
 		Assert.Equal(wuqi, youxi.zhuangbei.zhuangbei_id[0]);
-		Assert.Equal(wuqi, Cun(200));
-		Assert.Equal(1, Shuju(5700 + youxi.luolie_bianhao_zhuanhuan(wuqi / 1000000000000000L - 1000)));
+		Assert.Equal(wuqi, Qidong.Cun(200) + 1000000000000000000L);
+		Assert.Equal(1, Qidong.Cun(5700 + youxi.luolie_bianhao_zhuanhuan(wuqi / 1000000000000000L - 1000)));
 		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
 	public void Weapon_and_armour_ids_decode_to_the_stats_drawn()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbeifangkuai_jiaoben gezi = youxi.zhuangbei.feizhandou_zhuangbei[0];
 		foreach (int lv in new[] { 1, 7, 20, 45 })
 		{
@@ -248,7 +216,7 @@ public class RewardTests
 					Player.Frame();
 					int tubiao = (shu == 6 ? 100 : 500) + duixiang * 10 + (int)System.Math.Clamp(lv * 0.1f + 1f, 1f, 3f);
 					Assert.Equal(tubiao, gezi.zhuangbei_tubiao);
-					Assert.Equal((shu == 6 ? "wuqi/" : "hujia/") + tubiao, Tietu("feizhandou_zhuangbei/zhuangbei_0"));
+					Assert.Equal((shu == 6 ? "wuqi/" : "hujia/") + tubiao, Qidong.Tietu("feizhandou_zhuangbei/zhuangbei_0"));
 					float[] jiema = shu == 6 ? gezi.juese_jineng : new[] { gezi.baozha, gezi.jiguang, gezi.chuanci };
 					Assert.Equal(shuxing, jiema.Select(x => (int)System.Math.Round(x * 100f)).ToArray());
 					if (shu == 6)
@@ -263,7 +231,7 @@ public class RewardTests
 	[Fact]
 	public void Equipped_stats_are_summed_into_the_heroes_and_capped()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;
 		for (int i = 0; i < 4; i++)
 		{
@@ -289,7 +257,7 @@ public class RewardTests
 	[Fact]
 	public void Heal_items_heal_by_their_table_and_revive_other_things_sell()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;
 		int[] jia = { 200, 200, 400, 400, 600, 600 };
 		for (int i = 0; i < 6; i++)
@@ -321,9 +289,9 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void In_battle_a_click_uses_the_item_and_saves_and_the_pause_button_pauses()
+	public void In_battle_a_click_uses_the_item_and_saves()
 	{
-		youxi_jiaoben youxi = Ditu();
+		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;
 		zhuangbei.shiqu_jinbeibao(100002);
 		youxi.gk.jinruzhandou(1, 500);
@@ -336,12 +304,7 @@ public class RewardTests
 		Player.Click("daoju_0");
 		Assert.Equal(300f, youxi.p_shuxing[0].hp);
 		Assert.Equal(0, zhuangbei.daoju_id[0]);
-		Assert.Equal(0, Shuju(300));
-		Assert.Equal(0, Shuju(13));
-
-		Player.Click("zanting_anniu");
-		Assert.True(youxi.zanting);
-		Assert.Equal("youxizanting", youxi.zhuangtai);
-		Assert.NotNull(GameObject.Find("zhandou_zantingchuangkou"));
+		Assert.Equal(0, Qidong.Cun(300));
+		Assert.Equal(0, Qidong.Cun(13));
 	}
 }

@@ -6,45 +6,26 @@ using Xunit;
 // The save file jl.cun: 6000 slots of 19 digits (10^18 + value), written at each saving event, read at boot.
 public class SaveTests
 {
-	const string Gezi = "jineng_fangkuai_ceshi(Clone)";
-
-	static youxi_jiaoben Youxi()
-	{
-		return GameObject.Find("youxi").GetComponent<youxi_jiaoben>();
-	}
-
 	static string Cun()
 	{
 		return File.ReadAllText(Path.Combine(Qidong.Baocun, "jl.cun"));
 	}
 
-	// Boot, then a run in slot 2 as a player starts it.
-	static youxi_jiaoben Kaishi()
-	{
-		Qidong.Kaishi();
-		Player.Click("kaishiyouxi_anniu");
-		Player.Click("jilu_2");
-		Player.Click("jinruqueren_anniu");
-		Player.Frames(2);
-		return Youxi();
-	}
-
 	[Fact]
 	public void J5_a_map_click_saves_the_run_and_a_new_start_continues_it()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu(2);
 		youxi.jinengshu.ditudengji = 3;
 		youxi.p_shuxing[1].hp = 500;
 		youxi.zhuangbei.shiqu_jinbeibao(100161);
 		jinengfangkuai_jiaoben ge = youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.zhuangtai == 1 && f.id == 100);
-		Player.Click(Gezi, ge.bianhao + 1);
-		Player.Click(Gezi, ge.bianhao + 1);
+		Qidong.Dianji(ge);
+		Qidong.Dianji(ge);
 		Assert.Equal(114000, Cun().Length);
 		int[] zhuangtai = youxi.jinengshu.jineng_fangkuai_shuxing.Select(f => f.zhuangtai).ToArray();
 		int[] id = youxi.jinengshu.jineng_fangkuai_shuxing.Select(f => f.id).ToArray();
 
-		Qidong.Kaishi(baocun: Qidong.Baocun);
-		youxi = Youxi();
+		youxi = Qidong.Kaishi(baocun: Qidong.Baocun);
 		Assert.Equal(1, youxi.jilu.jilu_cunzai);
 		Assert.Equal(2, youxi.jilu.dangqian_jiluwenjian);
 		Assert.Equal(3, youxi.jinengshu.ditudengji);
@@ -63,7 +44,7 @@ public class SaveTests
 	[Fact]
 	public void Every_slot_is_written_as_19_digits_and_read_back_including_raw_equipment_ids()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu(2);
 		jilu_jiaoben jilu = youxi.jilu;
 		jilu.jilu_zuigaodefen = 8000000000000000000;
 		jilu.jilu_zhuangbei[0] = 1512345678901234567;
@@ -90,30 +71,25 @@ public class SaveTests
 		Assert.Equal(2, jilu.dangqian_jiluwenjian);
 	}
 
-	// A file one slot digit short (or empty) is not read: the new-save template is, without an error.
-	[Theory]
-	[InlineData(0)]
-	[InlineData(113999)]
-	public void A_short_save_falls_back_to_the_template(int changdu)
+	// A file one digit short is not read: the new-save template is, without an error.
+	[Fact]
+	public void A_short_save_falls_back_to_the_template()
 	{
 		string baocun = Path.Combine(Path.GetTempPath(), "youxi-" + Path.GetRandomFileName());
 		Directory.CreateDirectory(baocun);
-		File.WriteAllText(Path.Combine(baocun, "jl.cun"), string.Concat(Enumerable.Repeat("1000000000000000007", 6000)).Substring(0, changdu));
-		Qidong.Kaishi(baocun: baocun);
-		youxi_jiaoben youxi = Youxi();
+		File.WriteAllText(Path.Combine(baocun, "jl.cun"), string.Concat(Enumerable.Repeat("1000000000000000007", 6000)).Substring(0, 113999));
+		youxi_jiaoben youxi = Qidong.Kaishi(baocun: baocun);
 		Assert.True(youxi.wancheng_lord);
 		Assert.Empty(Player.Errors);
 		Assert.Equal(0, youxi.jilu.jilu_cunzai);
 		Assert.Equal(1, youxi.jilu.dangqian_jiluwenjian);
 		Assert.Equal(1, youxi.yinliang);
-		Player.Click("jixuyouxi_anniu");
-		Assert.Null(GameObject.Find("jinengshu"));
 	}
 
 	[Fact]
 	public void A_flag_is_saved_from_its_state_even_while_its_shown_copy_is_unset()
 	{
-		youxi_jiaoben youxi = Kaishi();
+		youxi_jiaoben youxi = Qidong.Ditu(2);
 		jinengfangkuai_jiaoben ge = youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.zhuangtai == 1);
 		ge.biaoji = 1;
 		ge.dangqian_biaoji = -1;

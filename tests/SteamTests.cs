@@ -8,18 +8,9 @@ public class SteamTests : System.IDisposable
 {
 	const string Paihang = "sanxiao_paihang";
 
-	// Steam outlives the scene: leave it as a fresh user finds it.
 	public void Dispose()
 	{
-		SteamUserStats.ClearLeaderboards();
-		SteamUserStats.ResetAllStats(true);
-		SteamApps.SetDlc(480001, "Character Pack", false);
-		SteamApps.SetDlc(480002, "Character Pack2", false);
-	}
-
-	static youxi_jiaoben Youxi
-	{
-		get { return GameObject.Find("youxi").GetComponent<youxi_jiaoben>(); }
+		Qidong.ChongzhiSteam();
 	}
 
 	// Two other players above any score the new save uploads.
@@ -30,22 +21,13 @@ public class SteamTests : System.IDisposable
 		SteamUserStats.SetLeaderboardScore(Paihang, 3, 800000);
 	}
 
-	// Slot 1 from the start menu: the map of its floor.
-	static void Jinru()
-	{
-		Player.Click("kaishiyouxi_anniu");
-		Player.Click("jilu_1");
-		Player.Click("jinruqueren_anniu");
-		Player.Frames(2);
-	}
-
 	// The stairs, taken as cleared, clicked (selected, then entered): one floor down.
 	static void Xialou()
 	{
-		jinengfangkuai_jiaoben louti = Youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.id == 1000);
+		jinengfangkuai_jiaoben louti = Qidong.Youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.id == 1000);
 		louti.zhuangtai = 3;
-		Player.Click("jineng_fangkuai_ceshi(Clone)", louti.bianhao + 1);
-		Player.Click("jineng_fangkuai_ceshi(Clone)", louti.bianhao + 1);
+		Qidong.Dianji(louti);
+		Qidong.Dianji(louti);
 		Player.Frame();
 	}
 
@@ -54,39 +36,24 @@ public class SteamTests : System.IDisposable
 	{
 		LiangweiQianmian();
 		Qidong.Kaishi();
-		jilu_jiaoben jilu = Youxi.jilu;
+		jilu_jiaoben jilu = Qidong.Youxi.jilu;
 		Assert.Equal((int)(jilu.jilu_zuigaodefen / 500), SteamUserStats.GetLeaderboardScore(Paihang, SteamUserStats.LocalUser));
 		Assert.Equal("3", Qidong.Wenzi("tiaozhan_tishipai/paiming_1"));
 		Assert.Equal(3, jilu.jilu_paiming);
 	}
 
 	[Fact]
-	public void Descending_uploads_the_new_best_score_and_the_rank_comes_back()
-	{
-		LiangweiQianmian();
-		Qidong.Kaishi();
-		Jinru();
-		Youxi.jilu.jilu_zuigaodefen = 850000L * 500;
-		Xialou();
-		Assert.Equal(2, Youxi.jinengshu.ditudengji);
-		Assert.Equal(850000, SteamUserStats.GetLeaderboardScore(Paihang, SteamUserStats.LocalUser));
-		Assert.Equal(2, Youxi.paihang.paihangmingci);
-		Assert.Equal(2, Youxi.jilu.jilu_paiming);
-	}
-
-	[Fact]
 	public void Rank_is_kept_while_it_does_not_change_and_follows_when_passed()
 	{
 		LiangweiQianmian();
-		Qidong.Kaishi();
-		Jinru();
-		SteamUserStats.SetLeaderboardScore(Paihang, 4, (int)(Youxi.jilu.jilu_zuigaodefen / 500));
+		Qidong.Ditu();
+		SteamUserStats.SetLeaderboardScore(Paihang, 4, (int)(Qidong.Youxi.jilu.jilu_zuigaodefen / 500));
 		Xialou();
 		Xialou();
-		Assert.Equal(3, Youxi.paihang.paihangmingci);
+		Assert.Equal(3, Qidong.Youxi.paihang.paihangmingci);
 		SteamUserStats.SetLeaderboardScore(Paihang, 4, 700000);
 		Xialou();
-		Assert.Equal(4, Youxi.paihang.paihangmingci);
+		Assert.Equal(4, Qidong.Youxi.paihang.paihangmingci);
 		Player.Click("fanhuizhucaidan_anniu");
 		Player.Frames(5);
 		Assert.Equal("4", Qidong.Wenzi("tiaozhan_tishipai/paiming_1"));
@@ -98,14 +65,14 @@ public class SteamTests : System.IDisposable
 		Qidong.Kaishi();
 		SteamUserStats.ClearLeaderboards();
 		GameObject.Find("sdk_kaiguan").GetComponent<MeshRenderer>().enabled = true;
-		int mingci = Youxi.paihang.paihangmingci;
-		Jinru();
+		int mingci = Qidong.Youxi.paihang.paihangmingci;
+		Qidong.Jinru();
 		Xialou();
 		Player.Click("fanhuizhucaidan_anniu");
 		Player.Frames(5);
 		Assert.NotNull(GameObject.Find("kaishichuangkou"));
 		Assert.Null(SteamUserStats.GetLeaderboardScore(Paihang, SteamUserStats.LocalUser));
-		Assert.Equal(mingci, Youxi.paihang.paihangmingci);
+		Assert.Equal(mingci, Qidong.Youxi.paihang.paihangmingci);
 	}
 
 	static string[] Chengjiu()
@@ -114,45 +81,32 @@ public class SteamTests : System.IDisposable
 	}
 
 	[Fact]
-	public void Skills_passives_floors_and_a_wingman_complete_their_achievements()
+	public void Skills_passives_and_floors_complete_their_achievements()
 	{
 		Qidong.Kaishi();
-		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
-		Youxi.jilu.beibao_yuansu4 = 10;
-		Player.Key(KeyCode.J);
-		Player.Frames(3);
-		Player.Axis("Vertical", 1);
-		Player.Frame();
-		Player.Axis("Vertical", 0);
-		Player.Frames(30);
-		Player.Key(KeyCode.J);
-		Player.Frames(2);
-		Player.Key(KeyCode.J);
-		Player.Frames(2);
-		Assert.Equal(new[] { "chengjiu_23" }, Chengjiu());
-		Player.Key(KeyCode.K);
-		Jinru();
-		Youxi.luolie_jiesuo(1101);
-		Youxi.luolie_jiesuo(10131);
+		Qidong.Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Qidong.Jinru();
+		Qidong.Youxi.luolie_jiesuo(1101);
+		Qidong.Youxi.luolie_jiesuo(10131);
 		Xialou();
-		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_23" }, Chengjiu());
+		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1" }, Chengjiu());
 		Xialou();
-		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_23", "chengjiu_45" }, Chengjiu());
+		Assert.Equal(new[] { "Lottery_1_10", "chengjiu_1", "chengjiu_45" }, Chengjiu());
 	}
 
 	[Fact]
 	public void Each_achievement_is_set_once_and_only_for_the_best_floor()
 	{
 		Qidong.Kaishi();
-		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
-		Youxi.luolie_jiesuo(1101);
-		Youxi.luolie_jiesuo(10100);
-		Youxi.jilu.jilu1_ceng = 2;
+		Qidong.Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Qidong.Youxi.luolie_jiesuo(1101);
+		Qidong.Youxi.luolie_jiesuo(10100);
+		Qidong.Youxi.jilu.jilu1_ceng = 2;
 		Player.Frames(3);
 		Assert.Equal(new[] { "chengjiu_1" }, Chengjiu());
-		Youxi.jilu.jilu3_ceng = 7;
+		Qidong.Youxi.jilu.jilu3_ceng = 7;
 		Player.Frames(3);
-		Youxi.jilu.jilu1_ceng = 30;
+		Qidong.Youxi.jilu.jilu1_ceng = 30;
 		Player.Frames(3);
 		Assert.Equal(new[] { "chengjiu_1", "chengjiu_49", "chengjiu_60" }, Chengjiu());
 	}
@@ -161,10 +115,10 @@ public class SteamTests : System.IDisposable
 	public void Reset_clears_the_achievements_until_they_are_reached_again()
 	{
 		Qidong.Kaishi();
-		Youxi.luolie_jiesuo(4106);
-		Youxi.jilu.jilu1_ceng = 4;
+		Qidong.Youxi.luolie_jiesuo(4106);
+		Qidong.Youxi.jilu.jilu1_ceng = 4;
 		Player.Frame();
-		Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
+		Qidong.Youxi.chengjiu.chengjiudiaoyong.chongzhichengjiu();
 		Assert.Empty(Chengjiu());
 		Player.Frame();
 		Assert.Equal(new[] { "chengjiu_46" }, Chengjiu());

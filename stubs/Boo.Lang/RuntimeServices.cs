@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.Numerics;
 using System.Reflection;
 
 namespace Boo.Lang.Runtime
@@ -22,42 +23,18 @@ namespace Boo.Lang.Runtime
 			{
 				throw new InvalidOperationException("No operator " + operatorName + " for " + lhs.GetType() + " and " + (rhs == null ? "null" : rhs.GetType().ToString()) + ".");
 			}
-			TypeCode code = Promoted(lhs, rhs);
-			if (code == TypeCode.Double)
+			CultureInfo inv = CultureInfo.InvariantCulture;
+			switch (Promoted(lhs, rhs))
 			{
-				return Apply(operatorName, Convert.ToDouble(lhs, CultureInfo.InvariantCulture), Convert.ToDouble(rhs, CultureInfo.InvariantCulture));
+				case TypeCode.Double: return Apply(operatorName, Convert.ToDouble(lhs, inv), Convert.ToDouble(rhs, inv));
+				case TypeCode.Single: return Apply(operatorName, Convert.ToSingle(lhs, inv), Convert.ToSingle(rhs, inv));
+				case TypeCode.Int64: return Apply(operatorName, Convert.ToInt64(lhs, inv), Convert.ToInt64(rhs, inv));
+				default: return Apply(operatorName, Convert.ToInt32(lhs, inv), Convert.ToInt32(rhs, inv));
 			}
-			if (code == TypeCode.Single)
-			{
-				object result = Apply(operatorName, Convert.ToSingle(lhs, CultureInfo.InvariantCulture), Convert.ToSingle(rhs, CultureInfo.InvariantCulture));
-				return result is double ? (object)(float)(double)result : result;
-			}
-			long a = Convert.ToInt64(lhs, CultureInfo.InvariantCulture);
-			long b = Convert.ToInt64(rhs, CultureInfo.InvariantCulture);
-			object whole = Apply(operatorName, a, b);
-			if (whole is long && code == TypeCode.Int32)
-			{
-				return unchecked((int)(long)whole);
-			}
-			return whole;
 		}
 
-		static object Apply(string operatorName, double a, double b)
-		{
-			switch (operatorName)
-			{
-				case "op_Addition": return a + b;
-				case "op_Subtraction": return a - b;
-				case "op_Multiply": return a * b;
-				case "op_GreaterThan": return a > b;
-				case "op_GreaterThanOrEqual": return a >= b;
-				case "op_LessThan": return a < b;
-				case "op_LessThanOrEqual": return a <= b;
-			}
-			throw new InvalidOperationException("Unknown operator " + operatorName + ".");
-		}
-
-		static object Apply(string operatorName, long a, long b)
+		// Whole numbers wrap on overflow, as compiled UnityScript does.
+		static object Apply<T>(string operatorName, T a, T b) where T : INumber<T>
 		{
 			switch (operatorName)
 			{

@@ -9,19 +9,15 @@ namespace Steamworks
 
 		APIDispatchDelegate callback;
 
-		public static CallResult<T> Create(APIDispatchDelegate func = null)
+		public static CallResult<T> Create(APIDispatchDelegate func)
 		{
 			CallResult<T> result = new CallResult<T>();
 			result.callback = func;
 			return result;
 		}
 
-		public void Set(SteamAPICall_t hAPICall, APIDispatchDelegate func = null)
+		public void Set(SteamAPICall_t hAPICall)
 		{
-			if (func != null)
-			{
-				callback = func;
-			}
 			object answer;
 			if (SteamCalls.Take(hAPICall, out answer) && answer is T && callback != null)
 			{

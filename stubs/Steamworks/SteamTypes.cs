@@ -3,9 +3,9 @@ namespace Steamworks
 {
 	public struct AppId_t
 	{
-		public uint m_AppId;
+		internal uint m_AppId;
 
-		public AppId_t(uint value)
+		internal AppId_t(uint value)
 		{
 			m_AppId = value;
 		}
@@ -28,8 +28,6 @@ namespace Steamworks
 
 	public struct LeaderboardEntry_t
 	{
-		public int m_nGlobalRank;
-		public int m_nScore;
 	}
 
 	public struct LeaderboardFindResult_t

@@ -12,7 +12,8 @@ namespace Steamworks
 		static readonly HashSet<string> achieved = new HashSet<string>();
 		static readonly HashSet<string> stored = new HashSet<string>();
 		static readonly List<Leaderboard> boards = new List<Leaderboard>();
-		static readonly List<LeaderboardEntry_t[]> downloads = new List<LeaderboardEntry_t[]>();
+		// The number of entries each download holds.
+		static readonly List<int> downloads = new List<int>();
 
 		class Leaderboard
 		{
@@ -20,14 +21,9 @@ namespace Steamworks
 			// Entries in upload order; ranks go by score, highest first, the earlier upload first on a tie.
 			internal List<KeyValuePair<ulong, int>> entries = new List<KeyValuePair<ulong, int>>();
 
-			internal List<KeyValuePair<ulong, int>> Ranked()
-			{
-				return entries.OrderByDescending(e => e.Value).ToList();
-			}
-
 			internal int RankOf(ulong user)
 			{
-				return Ranked().FindIndex(e => e.Key == user) + 1;
+				return entries.OrderByDescending(e => e.Value).ToList().FindIndex(e => e.Key == user) + 1;
 			}
 
 			// An upload of the same score keeps the entry where it was.
@@ -97,23 +93,13 @@ namespace Steamworks
 
 		public static SteamAPICall_t DownloadLeaderboardEntries(SteamLeaderboard_t hSteamLeaderboard, ELeaderboardDataRequest eLeaderboardDataRequest, int nRangeStart, int nRangeEnd)
 		{
-			List<LeaderboardEntry_t> picked = new List<LeaderboardEntry_t>();
+			// The ranks from nRangeStart to nRangeEnd that the board's entries fill.
 			Leaderboard board = Find(hSteamLeaderboard);
-			if (board != null)
-			{
-				List<KeyValuePair<ulong, int>> ranked = board.Ranked();
-				for (int rank = System.Math.Max(nRangeStart, 1); rank <= nRangeEnd && rank <= ranked.Count; rank++)
-				{
-					LeaderboardEntry_t entry = new LeaderboardEntry_t();
-					entry.m_nGlobalRank = rank;
-					entry.m_nScore = ranked[rank - 1].Value;
-					picked.Add(entry);
-				}
-			}
-			downloads.Add(picked.ToArray());
+			int count = board == null ? 0 : System.Math.Max(System.Math.Min(nRangeEnd, board.entries.Count) - System.Math.Max(nRangeStart, 1) + 1, 0);
+			downloads.Add(count);
 			LeaderboardScoresDownloaded_t result = new LeaderboardScoresDownloaded_t();
 			result.m_hSteamLeaderboardEntries.m_SteamLeaderboardEntries = (ulong)downloads.Count;
-			result.m_cEntryCount = picked.Count;
+			result.m_cEntryCount = count;
 			return SteamCalls.Finish(result);
 		}
 
@@ -121,12 +107,7 @@ namespace Steamworks
 		{
 			pLeaderboardEntry = new LeaderboardEntry_t();
 			int download = (int)hSteamLeaderboardEntries.m_SteamLeaderboardEntries - 1;
-			if (download < 0 || download >= downloads.Count || index < 0 || index >= downloads[download].Length)
-			{
-				return false;
-			}
-			pLeaderboardEntry = downloads[download][index];
-			return true;
+			return download >= 0 && download < downloads.Count && index >= 0 && index < downloads[download];
 		}
 
 		static int Board(string name)

@@ -1,25 +1,12 @@
 // Stand-in for the Unity engine's Animation and AnimationState: a clock per clip name (runs on active objects); every clip lasts 1 second.
-using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
 	public class Animation : Behaviour
 	{
-		static readonly List<WeakReference<Animation>> live = new List<WeakReference<Animation>>();
-		// Kept outside the component's fields so that a clone made by Instantiate gets clocks of its own.
-		static readonly ConditionalWeakTable<Animation, Dictionary<string, AnimationState>> clocks = new ConditionalWeakTable<Animation, Dictionary<string, AnimationState>>();
-
-		public Animation()
-		{
-			live.Add(new WeakReference<Animation>(this));
-		}
-
-		Dictionary<string, AnimationState> states
-		{
-			get { return clocks.GetValue(this, a => new Dictionary<string, AnimationState>()); }
-		}
+		// A clone made by Instantiate gets clocks of its own (an engine component's collections are not copied).
+		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
 		public AnimationState this[string name]
 		{
@@ -50,10 +37,9 @@ namespace UnityEngine
 
 		internal static void AdvanceAll(float dt)
 		{
-			live.RemoveAll(w => !w.TryGetTarget(out Animation a) || a == null);
-			foreach (WeakReference<Animation> w in live.ToArray())
+			foreach (Component c in Scene.components.ToArray())
 			{
-				if (w.TryGetTarget(out Animation a) && a.enabled && !(a.gameObject is null) && a.gameObject.ActiveInScene)
+				if (c is Animation a && !a.destroyed && a.enabled && a.owner.ActiveInScene)
 				{
 					foreach (AnimationState state in a.states.Values)
 					{

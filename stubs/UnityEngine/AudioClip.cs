@@ -3,12 +3,9 @@ namespace UnityEngine
 {
 	public class AudioClip : Object
 	{
-		float seconds = 1f;
-
 		public float length
 		{
-			get { return seconds; }
-			internal set { seconds = value; }
+			get { return 1f; }
 		}
 	}
 }

@@ -1,24 +1,14 @@
 // Stand-in for the Unity engine's AudioSource: a play clock per source (time runs at pitch; stops at clip.length unless loop, or when disabled or inactive).
-using System;
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
 	public class AudioSource : Behaviour
 	{
-		static readonly List<WeakReference<AudioSource>> live = new List<WeakReference<AudioSource>>();
-
 		public AudioClip clip;
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool loop;
 		float position;
 		bool playing;
-
-		public AudioSource()
-		{
-			live.Add(new WeakReference<AudioSource>(this));
-		}
 
 		public float time
 		{
@@ -44,10 +34,9 @@ namespace UnityEngine
 
 		internal static void AdvanceAll(float dt)
 		{
-			live.RemoveAll(w => !w.TryGetTarget(out AudioSource s) || s == null);
-			foreach (WeakReference<AudioSource> w in live.ToArray())
+			foreach (Component c in Scene.components.ToArray())
 			{
-				if (w.TryGetTarget(out AudioSource s) && s.playing)
+				if (c is AudioSource s && !s.destroyed && s.playing)
 				{
 					s.Advance(dt);
 				}
@@ -56,7 +45,7 @@ namespace UnityEngine
 
 		void Advance(float dt)
 		{
-			if (!enabled || clip == null || gameObject is null || !gameObject.ActiveInScene)
+			if (!enabled || clip == null || !owner.ActiveInScene)
 			{
 				Stop();
 				return;
@@ -64,7 +53,7 @@ namespace UnityEngine
 			position += dt * pitch;
 			if (position >= clip.length)
 			{
-				if (loop && clip.length > 0f)
+				if (loop)
 				{
 					position %= clip.length;
 				}

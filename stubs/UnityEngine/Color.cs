@@ -3,10 +3,10 @@ namespace UnityEngine
 {
 	public struct Color
 	{
-		public float r;
-		public float g;
-		public float b;
-		public float a;
+		internal float r;
+		internal float g;
+		internal float b;
+		internal float a;
 
 		public Color(float r, float g, float b, float a)
 		{

@@ -42,9 +42,10 @@ namespace UnityEngine
 
 		public static int targetFrameRate { get; set; }
 
+		// The machine's language.
 		public static SystemLanguage systemLanguage
 		{
-			get { return Player.Language; }
+			get { return SystemLanguage.English; }
 		}
 
 		// The folder holding xin.cun: Assets/ beside the program, or the project's own, looked for upward from where it runs.

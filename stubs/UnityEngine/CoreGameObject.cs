@@ -13,7 +13,7 @@ namespace UnityEngine
 		readonly Transform place;
 		string tagName = "Untagged";
 
-		public GameObject()
+		internal GameObject()
 		{
 			Scene.Register(this);
 			place = new Transform();
@@ -61,15 +61,7 @@ namespace UnityEngine
 
 		internal bool InScene
 		{
-			get
-			{
-				Transform t = place;
-				while (!(t.parentTransform is null))
-				{
-					t = t.parentTransform;
-				}
-				return !t.owner.asset && !destroyed;
-			}
+			get { return !place.Root.owner.asset && !destroyed; }
 		}
 
 		internal Component Existing(Type type)

@@ -1,4 +1,6 @@
 // Stand-in for the Unity engine's Object: a named thing that can be cloned and destroyed (a destroyed object == null).
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Object
@@ -33,7 +35,7 @@ namespace UnityEngine
 			}
 			if (original is Component c)
 			{
-				System.Collections.Generic.Dictionary<object, object> map = new System.Collections.Generic.Dictionary<object, object>(System.Collections.Generic.ReferenceEqualityComparer.Instance);
+				Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
 				Scene.Clone(c.gameObject, map);
 				return (T)map[c];
 			}

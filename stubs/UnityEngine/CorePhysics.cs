@@ -7,21 +7,16 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			Ray ray = new Ray(position);
+			Ray ray = new Ray();
 			ray.camera = this;
 			return ray;
 		}
 	}
 
+	// Only the camera matters: what the ray meets is what the player points at.
 	public struct Ray
 	{
-		internal Vector3 screenPoint;
 		internal Camera camera;
-
-		internal Ray(Vector3 screenPoint)
-		{
-			this.screenPoint = screenPoint;
-		}
 	}
 
 	public struct RaycastHit
@@ -37,20 +32,7 @@ namespace UnityEngine
 		// the same top object. A top-level camera meets all. Inactive objects have no collider in the world.
 		static bool Sees(Camera camera, GameObject g)
 		{
-			if (camera is null || camera.transform.parentTransform is null)
-			{
-				return true;
-			}
-			Transform a = camera.transform, b = g.transform;
-			while (!(a.parentTransform is null))
-			{
-				a = a.parentTransform;
-			}
-			while (!(b.parentTransform is null))
-			{
-				b = b.parentTransform;
-			}
-			return ReferenceEquals(a, b);
+			return camera is null || camera.transform.parentTransform is null || ReferenceEquals(camera.transform.Root, g.transform.Root);
 		}
 
 		// No geometry here: what the player points at is what the ray meets, when that camera sees it (it needs no Collider of its own in scene.txt).

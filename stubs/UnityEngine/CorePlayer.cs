@@ -13,7 +13,6 @@ namespace UnityEngine
 		static readonly string[] starts = { "Awake", "Main", "Start" };
 
 		public static string SaveFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "youxi");
-		public static SystemLanguage Language = SystemLanguage.English;
 		// Each different error a script threw (Unity logs them and goes on).
 		public static readonly List<string> Errors = new List<string>();
 
@@ -72,19 +71,17 @@ namespace UnityEngine
 		}
 
 		// Puts the k-th active object of that name under the pointer with a mouse button down (0 left, 1 right) and runs a frame.
-		public static bool Click(string name, int k = 1, int button = 0)
+		public static void Click(string name, int k = 1, int button = 0)
 		{
 			Input.pointed = Nth(name, k);
 			Input.buttonsDown.Add(button);
 			Frame();
-			return true;
 		}
 
-		public static bool Hover(string name, int k = 1)
+		public static void Hover(string name, int k = 1)
 		{
 			Input.pointed = Nth(name, k);
 			Frame();
-			return true;
 		}
 
 		public static void Key(KeyCode key)

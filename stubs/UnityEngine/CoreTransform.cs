@@ -24,7 +24,7 @@ namespace UnityEngine
 			set { scale = value; }
 		}
 
-		public Vector3 lossyScale
+		internal Vector3 lossyScale
 		{
 			get
 			{
@@ -153,6 +153,20 @@ namespace UnityEngine
 			if (!(newParent is null))
 			{
 				newParent.children.Add(this);
+			}
+		}
+
+		// The top of this hierarchy.
+		internal Transform Root
+		{
+			get
+			{
+				Transform t = this;
+				while (!(t.parentTransform is null))
+				{
+					t = t.parentTransform;
+				}
+				return t;
 			}
 		}
 

@@ -9,7 +9,7 @@ namespace UnityEngine
 		public Texture mainTexture;
 		internal Dictionary<string, Color> colors = new Dictionary<string, Color>();
 
-		public Material()
+		internal Material()
 		{
 		}
 

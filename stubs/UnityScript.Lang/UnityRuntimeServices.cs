@@ -133,8 +133,8 @@ namespace UnityScript.Lang
 
 		public abstract class ValueTypeChange
 		{
-			public object Target;
-			public object Value;
+			internal object Target;
+			internal object Value;
 
 			protected ValueTypeChange(object target, object value)
 			{
@@ -142,19 +142,19 @@ namespace UnityScript.Lang
 				Value = value;
 			}
 
-			public abstract void Propagate();
+			internal abstract void Propagate();
 		}
 
 		public class MemberValueTypeChange : ValueTypeChange
 		{
-			public string Member;
+			internal string Member;
 
 			public MemberValueTypeChange(object target, string member, object value) : base(target, value)
 			{
 				Member = member;
 			}
 
-			public override void Propagate()
+			internal override void Propagate()
 			{
 				RuntimeServices.SetProperty(Target, Member, Value);
 			}

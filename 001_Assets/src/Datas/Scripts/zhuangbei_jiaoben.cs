@@ -1530,7 +1530,6 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         chushihua_zhuangbeifangkuai();
         jineng_jiesuo = new bool[1000];
         juese_jineng_dengji = new int[5];
-        ewai_gongjili = new long[4];
         jineng131_cd = 0;
         jineng133_cd = 0;
         jineng134_cd = 0;
