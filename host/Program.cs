@@ -48,7 +48,7 @@ static class Program
 
 	static void Run(string[] w)
 	{
-		int k = w.Length > 2 ? int.Parse(w[2], CultureInfo.InvariantCulture) : 1;
+		int k = w.Length > 2 && (w[0] == "click" || w[0] == "rclick" || w[0] == "hover") ? int.Parse(w[2], CultureInfo.InvariantCulture) : 1;
 		switch (w[0])
 		{
 			case "frames":
@@ -67,7 +67,7 @@ static class Program
 				Player.Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1]));
 				break;
 			case "axis":
-				Player.Axis(w[1], float.Parse(w[2], CultureInfo.InvariantCulture));
+				Player.Axis(string.Join(" ", w, 1, w.Length - 2), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture));
 				break;
 			case "mouse":
 				Player.Mouse(float.Parse(w[1], CultureInfo.InvariantCulture), float.Parse(w[2], CultureInfo.InvariantCulture));

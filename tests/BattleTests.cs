@@ -129,8 +129,12 @@ public class BattleTests
 	public void J8_a_clicked_block_clears_its_same_colour_group_feeds_that_hero_and_its_row_closes_up()
 	{
 		youxi_jiaoben youxi = Zhandou();
-		Pan(youxi, new[] { 0, 0, 1 }, new[] { 0, 2 }, new[] { 3 }, new[] { 3 });
 		fangkuaiyouxi_jiaoben pan = youxi.fangkuaiyouxi;
+		// The run's first battle: the rows hold just the blocks on the board, each once.
+		List<GameObject> hangli = new[] { pan.hang_1, pan.hang_2, pan.hang_3, pan.hang_4 }.SelectMany((h, i) => h.Take((int)pan.hang_shuliang[i + 1])).ToList();
+		Assert.Equal(pan.fangkuai.Where(f => f.GetComponent<fangkuai_jiaoben>().cunzai).OrderBy(f => f.name), hangli.Distinct().OrderBy(f => f.name));
+		Assert.Equal(hangli.Count, pan.fangkuai_dangqianshuliang);
+		Pan(youxi, new[] { 0, 0, 1 }, new[] { 0, 2 }, new[] { 3 }, new[] { 3 });
 		GameObject[] qun = { pan.hang_1[0], pan.hang_1[1], pan.hang_2[0] };
 		GameObject lan = pan.hang_1[2], hong = pan.hang_2[1];
 		int cishu = youxi.p_shuxing[0].gongjicishu, shuliang = pan.fangkuai_dangqianshuliang;

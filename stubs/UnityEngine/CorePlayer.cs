@@ -52,9 +52,11 @@ namespace UnityEngine
 				return;
 			}
 			StartNew();
+			// What was activated or enabled during this frame's updates waits for the next frame, as in Unity.
+			Component[] live = Scene.components.Where(c => c.started && !c.destroyed && ((Behaviour)c).enabled && c.owner.ActiveInScene).ToArray();
 			foreach (string update in new[] { "Update", "FixedUpdate" })
 			{
-				foreach (Component c in Scene.components.ToArray())
+				foreach (Component c in live)
 				{
 					if (c.started && !c.destroyed && ((Behaviour)c).enabled && c.owner.ActiveInScene)
 					{
