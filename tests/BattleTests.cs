@@ -108,14 +108,16 @@ public class BattleTests
 		float defen = bo.Sum(d => Mathf.Floor(d.zuidahp * 0.01f));
 		long jilu_defen = youxi.jilu.jilu_defen;
 		string shanghai = "" + Mathf.Floor((int)(youxi.p_shuxing[0].putong_gongji_weili * youxi.gk.jishu_hp * 0.25f));
-		bool piaozi = false, zidan = false;
+		bool piaozi = false, zidan = false, diwu = false;
 		for (int i = 0; i < 3000 && youxi.gk.zhuangtai == "zhandouzhong"; i++)
 		{
 			Player.Frame();
 			zidan |= youxi.zidan_id > 0;
 			piaozi |= i % 10 == 0 && Piaozi().Contains(shanghai);
+			diwu |= youxi.zidan.Any(z => z.GetComponent<shuxing_jiaoben>().tuxingmingzi == "1_texiao1");
 		}
 		Assert.True(zidan);
+		Assert.False(diwu);
 		Assert.True(piaozi);
 		Assert.Equal("youxijiesu", youxi.gk.zhuangtai);
 		Assert.Equal(0, youxi.diren_dangqianshuliang);
@@ -317,11 +319,18 @@ public class BattleTests
 		youxi_jiaoben youxi = Zhandou();
 		juese_jiaoben juese = youxi.p_shuxing[0];
 		Func<List<shuxing_jiaoben>> zidan_1102 = () => youxi.zidan.Select(z => z.GetComponent<shuxing_jiaoben>()).Where(z => z.cunzai && z.tuxingmingzi == "1102_texiao1").ToList();
+		List<shuxing_jiaoben> diren = Diren(youxi);
+		juese.mubiao = diren[0].gameObject;
 		juese.gongji(1102);
-		Player.Frames(19);
+		Player.Frames(10);
+		diren[0].xiaoshi();
+		Player.Frames(9);
 		Assert.Empty(zidan_1102());
 		Player.Frame();
 		shuxing_jiaoben zidan = zidan_1102().Single();
+		// Its target died in the wind-up: the shot flies at the nearest one alive, ahead of the hero.
+		Assert.Contains(juese.mubiao.GetComponent<shuxing_jiaoben>(), diren.Skip(1));
+		Assert.InRange(zidan.jiaodu, -180f, 0f);
 		Assert.Equal((int)(juese.jineng_weili[1] * youxi.gk.jishu_hp * 0.25f), zidan.gongjili);
 		Assert.Equal(100f, zidan.daxiao);
 		Assert.Equal(1102, juese.gongji_id);

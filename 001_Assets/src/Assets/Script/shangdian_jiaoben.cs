@@ -2103,9 +2103,9 @@ public class shangdian_jiaoben : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		p1 = UnityEngine.GameObject.Find("juese");
+		p1 = UnityEngine.GameObject.Find("juese1");
 		youxi = (youxi_jiaoben)UnityEngine.GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-		p1shuxing = (juese_jiaoben)UnityEngine.GameObject.Find("juese").GetComponent("juese_jiaoben");
+		p1shuxing = (juese_jiaoben)UnityEngine.GameObject.Find("juese1").GetComponent("juese_jiaoben");
 		dlkz = (diaoluokongzhi_jiaoben)UnityEngine.GameObject.Find("diaoluokongzhi").GetComponent("diaoluokongzhi_jiaoben");
 		shuachu_cd = 0;
 		cd = 0;

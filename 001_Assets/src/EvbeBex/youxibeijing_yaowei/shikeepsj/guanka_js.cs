@@ -219,7 +219,11 @@ public partial class juese_jiaoben : MonoBehaviour {
 			float x=px()+30;
 			float y=py()+30;
 			float jiaodu=-90;
-			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
+			//目标可能已死:重新找最近的活着的敌人,没有则直射
+			mubiao=null;
+			if(dangqianjuese==1 || dangqianjuese==2)kongzhongdieren_juli();
+			else dieren_juli();
+			if(mubiao!=null && ((shuxing_jiaoben)mubiao.GetComponent("shuxing_jiaoben")).cunzai)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
 			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			bofang_shejiyinxiao(""+gongji_id);
