@@ -115,9 +115,9 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Level_pages_show_four_levels_a_page_up_to_the_best_floor()
+	public void Level_pages_show_four_levels_a_page_up_to_the_best_floor_and_a_level_button_starts_the_slot_there()
 	{
-		Qidong.Kaishi(100, Qidong.Cundang(5203, 6));
+		Qidong.Kaishi(100, Qidong.Cundang(5201, 6));
 		Player.Click("kaishiyouxi_anniu");
 		Assert.Equal("Lv.4", Qidong.Wenzi("guanka_anniu4/guanka_tishi4"));
 		Player.Click("xiayiye");
@@ -126,9 +126,10 @@ public class MenuTests
 		Assert.Null(GameObject.Find("xiayiye"));
 		Player.Click("shangyiye");
 		Assert.Equal("Lv.1", Qidong.Wenzi("guanka_anniu1/guanka_tishi1"));
-		Player.Click("guanka_anniu1");
+		Player.Click("guanka_anniu3");
 		Assert.NotNull(GameObject.Find("ditu"));
 		Assert.Equal(1, Qidong.Youxi.jilu.jilu_cunzai);
+		Assert.Equal(3, Qidong.Youxi.jinengshu.ditudengji);
 	}
 
 	[Fact]

@@ -68,6 +68,8 @@ public class RewardTests
 		Player.Hover("zhuangbei_0");
 		Assert.Equal("ui_beibaotishi/0/112", Qidong.Tietu("saolei_xuanfu/saolei_xuanfukuang"));
 		Assert.Equal("20", Qidong.Wenzi("saolei_xuanfu/zhuangbei_tishi3"));
+		Player.Hover("leiqu_tishikuang");
+		Assert.Equal("ui_wenzi/0/leiqu_tishi", Qidong.Tietu("leiqu_xuanfu/leiqu_xuanfukuang"));
 
 		Player.Click("zhuangbei_0");
 		Assert.Equal(0L, zhuangbei.zhuangbei_id[0]);
@@ -301,6 +303,8 @@ public class RewardTests
 		}
 		Assert.Equal("zhandouzhong", youxi.gk.zhuangtai);
 		youxi.p_shuxing[0].hp = 100;
+		Player.Click("zhuangbei_0");
+		Assert.Equal(100002, zhuangbei.daoju_id[0]);
 		Player.Click("daoju_0");
 		Assert.Equal(300f, youxi.p_shuxing[0].hp);
 		Assert.Equal(0, zhuangbei.daoju_id[0]);

@@ -184,16 +184,16 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 					dangqian_ye-=1;
 					shengcheng_jinengtubiao(dangqian_ye);
 				}else if (hit.collider.name == "guanka_anniu1") {
-					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
+					xuanguan_kaishi(dangqian_ye*4+1);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu2") {
-					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
+					xuanguan_kaishi(dangqian_ye*4+2);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu3") {
-					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
+					xuanguan_kaishi(dangqian_ye*4+3);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				}else if (hit.collider.name == "guanka_anniu4") {
-					youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
+					xuanguan_kaishi(dangqian_ye*4+4);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
 				//选存档位按钮
 				}else if (hit.collider.name == "jilu_1") {
@@ -366,6 +366,17 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 			guanka_anniu [i].SetActive(true); 
 		}
 		
+	}
+	//从按钮的关卡开始:所选存档位的层数设为该关卡
+	public void xuanguan_kaishi(int guanka){
+		if (youxi.xuanzhong_jilu == 1) {
+			youxi.jilu.jilu1_ceng = guanka;
+		} else if (youxi.xuanzhong_jilu == 2) {
+			youxi.jilu.jilu2_ceng = guanka;
+		} else if (youxi.xuanzhong_jilu == 3) {
+			youxi.jilu.jilu3_ceng = guanka;
+		}
+		youxi.kaiqixinyouxi(youxi.xuanzhong_jilu);
 	}
 	public void xianshi_jilu_shuju(){
 		jilu1_lv.text="LV:"+youxi.jilu.jilu1_ceng;
