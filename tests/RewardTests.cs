@@ -303,7 +303,10 @@ public class RewardTests
 		}
 		Assert.Equal("zhandouzhong", youxi.gk.zhuangtai);
 		youxi.p_shuxing[0].hp = 100;
+		// Even where the battle's equipment slot shares the item slots' tag, a click on it uses no item.
+		zhuangbei.zhandouzhong_zhuangbei[0].gameObject.tag = "zhuangbei";
 		Player.Click("zhuangbei_0");
+		Player.Click("zhuangbei_0", 1, 1);
 		Assert.Equal(100002, zhuangbei.daoju_id[0]);
 		Player.Click("daoju_0");
 		Assert.Equal(300f, youxi.p_shuxing[0].hp);

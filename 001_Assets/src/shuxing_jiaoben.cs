@@ -93,8 +93,6 @@ public partial class shuxing_jiaoben : MonoBehaviour
 	public int shuadiren1;
 	public float dangqian_donghuasudu;
 	public shuxing_jiaoben(){
-		jiasuan=new Material(Shader.Find("Particles/Additive"));
-		putong=new Material(Shader.Find("Legacy Shaders/Transparent/Diffuse"));
 		juli=999999999;
 		dangqianjuli=999999999;
 	}

@@ -327,6 +327,8 @@ public partial class shuxing_jiaoben : MonoBehaviour
 	}
 
 	public virtual void Main(){
+		jiasuan=new Material(Shader.Find("Particles/Additive"));
+		putong=new Material(Shader.Find("Legacy Shaders/Transparent/Diffuse"));
 		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 		shengyin = (shengyin_kongzhi)GameObject.Find("shengyin").GetComponent("shengyin_kongzhi");
 		gk = (guanka_jiaoben)GameObject.Find("guanka").GetComponent("guanka_jiaoben");

@@ -1044,7 +1044,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 				jineng_fangkuai_shuxing [dangqianxuanzhong].id = 500;
 			} else if (id > 100000) {
 				jineng_fangkuai_shuxing [dangqianxuanzhong].id = 700;
-			} else if (id > 10000 || id < 30000) {
+			} else if (id > 10000 && id < 30000) {
 				jineng_fangkuai_shuxing [dangqianxuanzhong].id = (int)id;
 			}
 		}

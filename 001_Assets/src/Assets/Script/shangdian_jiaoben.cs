@@ -2058,7 +2058,7 @@ public class shangdian_jiaoben : MonoBehaviour
 	public virtual void Update()
 	{
 		tishi_gongneng();
-		if (bianhao == 998)
+		if (bianhao == 998 && !youxi.zanting)
 		{
 			if (shuachu_cd / 60 < 10)
 			{

@@ -833,7 +833,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		lording_cd++;
 		if ((lording_cd == 1)) {
 			if((!jilu.wenjianliu.Exists)) {
-				jilu.wenjianliu.CreateText();
+				jilu.wenjianliu.CreateText().Close();
 				jilu.duqu(Application.dataPath+"//"+"xin.cun" );
 			}
 			else{
@@ -1812,7 +1812,7 @@ public class youxi_jiaoben : MonoBehaviour {
 			}}}}}}}}}
 	}
 	public virtual void Main (){
-		p0=GameObject.Find("juese3");
+		p0=GameObject.Find("juese0");
 		 p0shuxing = (juese_jiaoben) GameObject.Find("juese0").GetComponent("juese_jiaoben");
 		p1=GameObject.Find("juese1");
 		 p1shuxing = (juese_jiaoben) GameObject.Find("juese1").GetComponent("juese_jiaoben");

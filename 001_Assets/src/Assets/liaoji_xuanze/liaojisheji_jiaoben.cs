@@ -55,7 +55,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 
 	public virtual void chushihua(object id)
 	{
-		jiaodu = 22.5f * Convert.ToSingle(id);
+		jiaodu = -22.5f * Convert.ToSingle(id);
 		xuanzhongliaoji = Convert.ToInt32(id);
 		lunpanjiaodu = (float)(-xuanzhongliaoji*22.5f);
 	}
@@ -387,14 +387,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -408,7 +408,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}
@@ -439,14 +439,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -460,7 +460,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}
@@ -647,14 +647,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -668,7 +668,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}
@@ -699,14 +699,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -720,7 +720,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}
@@ -907,14 +907,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -928,7 +928,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}
@@ -959,14 +959,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
 			if (youxi.yuyan == (int)4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
 			if (youxi.yuyan == (int)5)
@@ -980,7 +980,7 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
-				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
+				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Type:", "        "), "Fusée"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Puissance \n  de feu:";
 			}
 		}

@@ -312,7 +312,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 return;
             if (Input.GetMouseButtonDown(1))
             {
-                if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei")
+                if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
                     a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                     zhandouzhong_shiyongdaoju(a, daoju_id[a]);
@@ -323,7 +323,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 {
                     if (hit.collider.name == "zanting_anniu")
                         youxi.uigongneng.zhixing("zantingyouxi");
-                }else if (hit.collider.tag == "zhuangbei")
+                }else if (hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
                     a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                     zhandouzhong_shiyongdaoju(a, daoju_id[a]);

@@ -223,7 +223,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 			mubiao=null;
 			if(dangqianjuese==1 || dangqianjuese==2)kongzhongdieren_juli();
 			else dieren_juli();
-			if(mubiao!=null && ((shuxing_jiaoben)mubiao.GetComponent("shuxing_jiaoben")).cunzai)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
+			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
 			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			bofang_shejiyinxiao(""+gongji_id);
@@ -234,7 +234,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 	public float dieren_juli(){
 		float juli=1000000000;
 		for(int i=0;i<youxi.diren_shuliang;i++){
-			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli)){
+			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli) && ((shuxing_jiaoben)youxi.diren[i].GetComponent("shuxing_jiaoben")).cunzai){
 				juli=Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x);
 				mubiao=youxi.diren[i];
 			}
@@ -245,7 +245,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 	public float kongzhongdieren_juli(){
 		float juli=1000000000;
 		for(int i=0;i<youxi.diren_shuliang;i++){
-			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli))if(youxi.diren[i].transform.position.y-((dynamic)youxi.diren[i].GetComponent("shuxing_jiaoben")).daxiao<100){
+			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli) && ((shuxing_jiaoben)youxi.diren[i].GetComponent("shuxing_jiaoben")).cunzai)if(youxi.diren[i].transform.position.y-((dynamic)youxi.diren[i].GetComponent("shuxing_jiaoben")).daxiao<100){
 				juli=Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x);
 				mubiao=youxi.diren[i];
 			}
