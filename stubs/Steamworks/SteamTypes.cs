@@ -33,6 +33,7 @@ namespace Steamworks
 	public struct LeaderboardFindResult_t
 	{
 		public SteamLeaderboard_t m_hSteamLeaderboard;
+		public byte m_bLeaderboardFound;
 	}
 
 	public struct LeaderboardScoreUploaded_t

@@ -75,6 +75,7 @@ namespace Steamworks
 		{
 			LeaderboardFindResult_t result = new LeaderboardFindResult_t();
 			result.m_hSteamLeaderboard.m_SteamLeaderboard = (ulong)(Board(pchLeaderboardName) + 1);
+			result.m_bLeaderboardFound = 1;
 			return SteamCalls.Finish(result);
 		}
 

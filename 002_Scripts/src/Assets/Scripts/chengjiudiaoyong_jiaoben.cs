@@ -14,6 +14,10 @@ public class chengjiudiaoyong_jiaoben : MonoBehaviour {
 		SteamUserStats.StoreStats ();
 	}
 	public void chongzhichengjiu(){
+		if(!SteamManager.Initialized)
+		{
+			return;
+		}
 		SteamUserStats.ResetAllStats(true);
 		SteamUserStats.RequestCurrentStats();
 	}

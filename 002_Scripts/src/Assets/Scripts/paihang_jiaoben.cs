@@ -52,7 +52,9 @@ public class paihang_jiaoben : MonoBehaviour {
 	}
 
 	void OnLeaderboardFindResult(LeaderboardFindResult_t lbfs, bool bIOFaulue){
-
+		if (bIOFaulue || lbfs.m_bLeaderboardFound == 0) {
+			return;
+		}
 		paihang = lbfs.m_hSteamLeaderboard;
 		//查找完排行榜的话再上传分数
 		UploadScore((int)youxifenshu);
@@ -61,6 +63,7 @@ public class paihang_jiaoben : MonoBehaviour {
 	void OnLeaerboardScoreUploaded(LeaderboardScoreUploaded_t pCallback, bool bIOFailure){
 		if (pCallback.m_bSuccess != 1) {
 			UploadScore ((int)youxifenshu);
+			return;
 		}
 		paihangmingci = pCallback.m_nGlobalRankNew;
 		if (paihangmingci == 0) {
