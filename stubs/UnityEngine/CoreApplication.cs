@@ -58,7 +58,7 @@ namespace UnityEngine
 					data = Look(AppContext.BaseDirectory) ?? Look(Directory.GetCurrentDirectory());
 					if (data == null)
 					{
-						throw new FileNotFoundException("xin.cun not found beside the program or in 001_Assets/src/Assets");
+						throw new FileNotFoundException("xin.cun not found in Assets beside the program or in the project");
 					}
 				}
 				return data;
@@ -83,13 +83,10 @@ namespace UnityEngine
 		{
 			for (DirectoryInfo d = new DirectoryInfo(from); d != null; d = d.Parent)
 			{
-				foreach (string sub in new[] { "Assets", "001_Assets/src/Assets" })
+				string folder = Path.Combine(d.FullName, "Assets");
+				if (File.Exists(Path.Combine(folder, "xin.cun")))
 				{
-					string folder = Path.Combine(d.FullName, sub);
-					if (File.Exists(Path.Combine(folder, "xin.cun")))
-					{
-						return folder;
-					}
+					return folder;
 				}
 			}
 			return null;
