@@ -96,7 +96,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J7_a_battle_square_brings_its_wave_which_the_heroes_shoot_down_for_score_and_the_win()
+	public void A_battle_square_brings_its_wave_which_the_heroes_shoot_down_for_score_and_the_win()
 	{
 		youxi_jiaoben youxi = Zhandou();
 		Assert.Equal("zhandouzhong", youxi.gk.zhuangtai);
@@ -128,7 +128,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J8_a_clicked_block_clears_its_same_colour_group_feeds_that_hero_and_its_row_closes_up()
+	public void A_clicked_block_clears_its_same_colour_group_feeds_that_hero_and_its_row_closes_up()
 	{
 		youxi_jiaoben youxi = Zhandou();
 		fangkuaiyouxi_jiaoben pan = youxi.fangkuaiyouxi;
@@ -156,7 +156,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J9_pause_stops_the_battle_its_volume_and_resume_work_and_it_can_go_back_to_the_map()
+	public void Pause_stops_the_battle_its_volume_and_resume_work_and_it_can_go_back_to_the_map()
 	{
 		youxi_jiaoben youxi = Zhandou();
 		Player.Click("zanting_anniu");
@@ -196,7 +196,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J11_the_enemies_strike_down_all_four_heroes_the_death_window_shows_and_the_run_ends_saved()
+	public void The_enemies_strike_down_all_four_heroes_the_death_window_shows_and_the_run_ends_saved()
 	{
 		// The heroes at 1 hp, as a battle brings back heroes the map's mines killed.
 		youxi_jiaoben youxi = Zhandou(id => id == 1000);
@@ -227,7 +227,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void J23_a_monster_speaks_with_the_voice_on_and_near_the_end_of_its_line_a_black_block_joins_the_board()
+	public void A_monster_speaks_with_the_voice_on_and_near_the_end_of_its_line_a_black_block_joins_the_board()
 	{
 		youxi_jiaoben youxi = Zhandou();
 		youxi.jilu.jilu_guaiwuyuyin_guanbi = 1;

@@ -19,7 +19,7 @@ public class MapTests
 	}
 
 	[Fact]
-	public void J6_a_square_is_selected_then_opened_shows_its_mine_count_and_takes_a_flag()
+	public void A_square_is_selected_then_opened_shows_its_mine_count_and_takes_a_flag()
 	{
 		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben ge = Gezi(youxi).First(f => f.zhuangtai == 1 && f.id == 100 && f.lv > 0);
@@ -45,7 +45,7 @@ public class MapTests
 	}
 
 	[Fact]
-	public void J13_clicking_the_cleared_stairs_again_descends_to_a_new_floor()
+	public void Clicking_the_cleared_stairs_again_descends_to_a_new_floor()
 	{
 		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben louti = Gezi(youxi).First(f => f.id == 1000);

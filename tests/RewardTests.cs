@@ -15,7 +15,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J10_a_won_battle_offers_rewards_and_the_one_clicked_is_kept_saved_and_back_on_the_map()
+	public void A_won_battle_offers_rewards_and_the_one_clicked_is_kept_saved_and_back_on_the_map()
 	{
 		youxi_jiaoben youxi = Qidong.Ditu();
 		jinengfangkuai_jiaoben gezi = youxi.jinengshu.jineng_fangkuai_shuxing.First(f => f.id == 700);
@@ -52,7 +52,7 @@ public class RewardTests
 	}
 
 	[Fact]
-	public void J12_equip_unequip_heal_sell_tooltips_and_back_to_the_menu()
+	public void Equip_unequip_heal_sell_tooltips_and_back_to_the_menu()
 	{
 		youxi_jiaoben youxi = Qidong.Ditu();
 		zhuangbei_jiaoben zhuangbei = youxi.zhuangbei;

@@ -12,7 +12,7 @@ public class SaveTests
 	}
 
 	[Fact]
-	public void J5_a_map_click_saves_the_run_and_a_new_start_continues_it()
+	public void A_map_click_saves_the_run_and_a_new_start_continues_it()
 	{
 		youxi_jiaoben youxi = Qidong.Ditu(2);
 		youxi.jinengshu.ditudengji = 3;
