@@ -494,7 +494,7 @@ public class BattleTests
 		Dictionary<int, int> ci = new Dictionary<int, int>();
 		for (int i = 0; i < 2000; i++)
 		{
-			gk.chanshen_guanka(1, 1);
+			gk.chansheng_guanka(1, 1);
 			int zu = (int)(long)gk.guanka_liebiao[0];
 			ci[zu] = ci.TryGetValue(zu, out int k) ? k + 1 : 1;
 		}
@@ -503,7 +503,7 @@ public class BattleTests
 		Assert.InRange(ci[6101], 500, 700);
 		Assert.Equal(30f, gk.jichu_weili);
 
-		gk.chanshen_guanka(1, 0);
+		gk.chansheng_guanka(1, 0);
 		gk.shuaguai(5001);
 		List<shuxing_jiaoben> bo = Diren(youxi).OrderBy(d => d.px()).ToList();
 		Assert.Equal(new[] { 1660f, 1820f, 1980f, 2140f }, bo.Select(d => d.px()));

@@ -60,7 +60,7 @@ public class MapTests
 		Assert.Equal(2, youxi.jilu.jilu1_ceng);
 		Assert.Equal(301, youxi.jilu.jilu1_defen);
 		Assert.Equal(0, youxi.jilu.jilu_defen);
-		Assert.Equal(1, youxi.jilu.jilu1_yinchang);
+		Assert.Equal(1, youxi.jilu.jilu1_yincang);
 		Assert.Equal(10, SteamUserStats.GetLeaderboardScore("sanxiao_paihang", SteamUserStats.LocalUser));
 		Assert.Equal(81, Gezi(youxi).Count(f => f.id != 0));
 		Assert.Equal(312, youxi.jinengshu.dangqianxuanzhong);
@@ -331,13 +331,13 @@ public class MapTests
 		jinengshu_jiaoben ditu = youxi.jinengshu;
 		jinengfangkuai_jiaoben louti = Gezi(youxi).First(f => f.id == 1000);
 		ditu.dangqianxuanzhong = louti.bianhao;
-		youxi.jilu.jilu1_yinchang = 0;
+		youxi.jilu.jilu1_yincang = 0;
 		ditu.zhandouhou_xiugai_gezi(10131);
 		Assert.Equal(3, louti.zhuangtai);
 		Assert.Equal(1000, louti.id);
 		Assert.DoesNotContain(Gezi(youxi), f => f.id == 900);
 		Assert.All(Gezi(youxi).Where(f => f.id > 499 && f.id != 1000), f => Assert.Equal(2, f.zhuangtai));
-		youxi.jilu.jilu1_yinchang = 1;
+		youxi.jilu.jilu1_yincang = 1;
 		ditu.zhandouhou_xiugai_gezi(10131);
 		jinengfangkuai_jiaoben yincang = Gezi(youxi).Single(f => f.id == 900);
 		Assert.Contains(yincang.bianhao - louti.bianhao, new[] { 1, -1, 25, -25 });

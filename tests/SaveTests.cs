@@ -79,7 +79,7 @@ public class SaveTests
 		Directory.CreateDirectory(baocun);
 		File.WriteAllText(Path.Combine(baocun, "jl.cun"), string.Concat(Enumerable.Repeat("1000000000000000007", 6000)).Substring(0, 113999));
 		youxi_jiaoben youxi = Qidong.Kaishi(baocun: baocun);
-		Assert.True(youxi.wancheng_lord);
+		Assert.True(youxi.wancheng_loading);
 		Assert.Empty(Player.Errors);
 		Assert.Equal(0, youxi.jilu.jilu_cunzai);
 		Assert.Equal(1, youxi.jilu.dangqian_jiluwenjian);

@@ -12,7 +12,7 @@ public class beibao_jiaoben : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (duqu_wancheng || !youxi.wancheng_lord) return;
+		if (duqu_wancheng || !youxi.wancheng_loading) return;
 		yuansu4 = youxi.jilu.beibao_yuansu4;
 		duqu_wancheng = true;
 	}

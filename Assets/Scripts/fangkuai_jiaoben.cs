@@ -18,7 +18,7 @@ public class fangkuai_jiaoben : MonoBehaviour
     public int wudi;
     public int hp;
 
-    public float welili;
+    public float weili;
     public float gongsu;
     public float zuidahp;
     public float fangyu;
@@ -110,7 +110,7 @@ public class fangkuai_jiaoben : MonoBehaviour
         switch (id)
         {
             case 200000:
-                welili = id;
+                weili = id;
                 break;
             case 200100:
                 gongsu = id;
@@ -128,7 +128,7 @@ public class fangkuai_jiaoben : MonoBehaviour
     }
     public virtual void qingchu_diejiashuxing()
     {
-        welili = (0);
+        weili = (0);
         gongsu = (0);
         zuidahp = (0);
         fangyu = (0);

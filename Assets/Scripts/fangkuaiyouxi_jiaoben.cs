@@ -14,7 +14,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     public float jizhongzuobiao_x;
     public float jizhongzuobiao_y;
     public UnityScript.Lang.Array hang_shuliang;
-    public int huang_fangkuaishuliang;
+    public int hang_fangkuaishuliang;
     public GameObject[] hang_1;
     public GameObject[] hang_2;
     public GameObject[] hang_3;
@@ -33,7 +33,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     public fangkuai_jiaoben[] fangkuai_shuxing;
     public int fangkuai_dangqianshuliang;
     public int xiaochushuliang;
-    public float zong_welili;
+    public float zong_weili;
     public float zong_gongsu;
     public float zong_zuidahp;
     public float zong_fangyu;
@@ -293,7 +293,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     public virtual void qianyi()
     {
         //把消除掉的方块，将下面的方块上移一位
-        for (int a = 0; a < huang_fangkuaishuliang - 2; a++)
+        for (int a = 0; a < hang_fangkuaishuliang - 2; a++)
         {
             if (hang_1[a] == null || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(hang_1[a].GetComponent("fangkuai_jiaoben"), "cunzai"), false))
             {
@@ -320,7 +320,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     
     public virtual void yidong_fangkuai()
     {//把上移的方块，渐变化上移，产生轨迹旋转效果
-        for (int a = 0; a < huang_fangkuaishuliang; a++)
+        for (int a = 0; a < hang_fangkuaishuliang; a++)
         {
             if (hang_1[a] != null)
             {
@@ -420,7 +420,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         ((Renderer)((MeshRenderer)(fangkuai[tmpweizhi].GetComponent(typeof(MeshRenderer))))).material.mainTexture = caizhiqiu.xuanqutietu(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, id));
         if (hang == 1)
         {
-            tmphang = huang_fangkuaishuliang - 5;
+            tmphang = hang_fangkuaishuliang - 5;
             for (; tmphang >= weizhi; tmphang--)
                 hang_1[tmphang + 1] = hang_1[tmphang];
             hang_shuliang[1] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[1], 1);
@@ -430,7 +430,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             if (hang == 2)
             {
-                tmphang = huang_fangkuaishuliang - 5;
+                tmphang = hang_fangkuaishuliang - 5;
                 for (; tmphang >= weizhi; tmphang--)
                     hang_2[tmphang + 1] = hang_2[tmphang];
                 hang_shuliang[2] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[2], 1);
@@ -440,7 +440,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             {
                 if (hang == 3)
                 {
-                    tmphang = huang_fangkuaishuliang - 5;
+                    tmphang = hang_fangkuaishuliang - 5;
                     for (; tmphang >= weizhi; tmphang--)
                         hang_3[tmphang + 1] = hang_3[tmphang];
                     hang_shuliang[3] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[3], 1);
@@ -450,7 +450,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                 {
                     if (hang == 4)
                     {
-                        tmphang = huang_fangkuaishuliang - 5;
+                        tmphang = hang_fangkuaishuliang - 5;
                         for (; tmphang >= weizhi; tmphang--)
                             hang_4[tmphang + 1] = hang_4[tmphang];
                         hang_shuliang[4] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[4], 1);
@@ -482,7 +482,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         hang_shuliang[2] = 0;
         hang_shuliang[3] = 0;
         hang_shuliang[4] = 0;
-        for (a = 0; a < huang_fangkuaishuliang; a++)
+        for (a = 0; a < hang_fangkuaishuliang; a++)
         {//方块位置全部置空
             hang_1[a] = null;
             hang_2[a] = null;
@@ -807,7 +807,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     {
         for (int a = 0; a < fangkuai_shuliang; a++)
         {
-            zong_welili += fangkuai_shuxing[a].welili;
+            zong_weili += fangkuai_shuxing[a].weili;
             zong_gongsu += fangkuai_shuxing[a].gongsu;
             zong_zuidahp += fangkuai_shuxing[a].zuidahp;
             zong_fangyu += fangkuai_shuxing[a].fangyu;
@@ -939,11 +939,11 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         hang_shuliang[2] = 0;
         hang_shuliang[3] = 0;
         hang_shuliang[4] = 0;
-        huang_fangkuaishuliang = 30;
-        hang_1 = new GameObject[huang_fangkuaishuliang];
-        hang_2 = new GameObject[huang_fangkuaishuliang];
-        hang_3 = new GameObject[huang_fangkuaishuliang];
-        hang_4 = new GameObject[huang_fangkuaishuliang];
+        hang_fangkuaishuliang = 30;
+        hang_1 = new GameObject[hang_fangkuaishuliang];
+        hang_2 = new GameObject[hang_fangkuaishuliang];
+        hang_3 = new GameObject[hang_fangkuaishuliang];
+        hang_4 = new GameObject[hang_fangkuaishuliang];
         hang[0] = null;
         hang[1] = hang_1;
         hang[2] = hang_2;

@@ -40,7 +40,7 @@ public class guanka_jiaoben : MonoBehaviour {
 		this.wupin_id = 0;
 		this.dangqian_guanka = 0;
 	}
-	public virtual void chanshen_guanka(int a, int b){
+	public virtual void chansheng_guanka(int a, int b){
 		if (b == 0) {
 			int dengji = a;
 			if (dengji == 1) {
@@ -3020,7 +3020,7 @@ public class guanka_jiaoben : MonoBehaviour {
 			this.youxi.fashezidan(((int)(this.jichu_weili * 7.6f / 4)), "diren", "sanxiao_boss3", 0, 203, this.jishu_hp * 7.6f, (shuaguaiweizhi * 20 + 1500), 260, (-shuaguaiweizhi * 4 + 150), 1, 0, 0, 0, 5.1212f, 0, 0, 0, 0, 0, 260, 1, 0, 0, 0, 203, 0, 0, 0, 0, 0, "wu", shuaguaiweizhi * 20 + 300, 0, 0, 0, 0, 1, 0, 0, 0);
 		}
 	}
-	public virtual void shachuchangjing(int weizhi){
+	public virtual void shuachuchangjing(int weizhi){
 		if (this.changjingliebiao [this.dangqianchangjing] != null) {
 			UnityEngine.Object.Destroy (this.changjingliebiao [this.dangqianchangjing], 0);
 		}
@@ -3098,7 +3098,7 @@ public class guanka_jiaoben : MonoBehaviour {
 		this.daodanshuliang = 0;
 		this.jiguangshuliang = 0;
 		this.wupin_id = wupin_id;
-		this.chanshen_guanka(this.youxi.jinengshu.ditudengji, bianhao);
+		this.chansheng_guanka(this.youxi.jinengshu.ditudengji, bianhao);
 		this.youxi.zanting = false;
 		this.youxi.fangkuaiyouxi.fangkuai_kucun = 50 + 3 * (this.youxi.jinengshu.ditudengji - 1);
 		this.youxi.qiehuanbgm(2);
@@ -3120,9 +3120,9 @@ public class guanka_jiaoben : MonoBehaviour {
 		Vector3 changjing_weizhi = GameObject.Find ("chanjing_all").transform.position;
 		changjing_weizhi.x = qishi_x;
 		GameObject.Find ("chanjing_all").transform.position = changjing_weizhi;
-		this.shachuchangjing(0);
-		this.shachuchangjing(1);
-		this.shachuchangjing(2);
+		this.shuachuchangjing(0);
+		this.shuachuchangjing(1);
+		this.shuachuchangjing(2);
 		int pianyi_x = -1000;
 		Vector3 changjing_weizhi2 = GameObject.Find ("chanjing_all").transform.position;
 		changjing_weizhi2.x = pianyi_x;

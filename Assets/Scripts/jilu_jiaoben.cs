@@ -82,9 +82,9 @@ public long jilu1_dituleixing;
 public long jilu2_dituleixing;
 public long jilu3_dituleixing;
 
-public long jilu1_yinchang;
-public long jilu2_yinchang;
-public long jilu3_yinchang;
+public long jilu1_yincang;
+public long jilu2_yincang;
+public long jilu3_yincang;
 
 public long xiaohao_jineng_id;
 
@@ -187,9 +187,9 @@ public virtual void baocun(){
 	dangqianjilu[5302] = dangqianjilu[5302] + jilu2_dituleixing;
 	dangqianjilu[5303] = dangqianjilu[5303] + jilu3_dituleixing;
 	
-	dangqianjilu[5401] = dangqianjilu[5401] + jilu1_yinchang;
-	dangqianjilu[5402] = dangqianjilu[5402] + jilu2_yinchang;
-	dangqianjilu[5403] = dangqianjilu[5403] + jilu3_yinchang;
+	dangqianjilu[5401] = dangqianjilu[5401] + jilu1_yincang;
+	dangqianjilu[5402] = dangqianjilu[5402] + jilu2_yincang;
+	dangqianjilu[5403] = dangqianjilu[5403] + jilu3_yincang;
 	
 	//20是记录行迹的地方，19是记录存档次序的地方
 	
@@ -325,9 +325,9 @@ public virtual void duqu(string path){
 	jilu2_dituleixing = dangqianjilu[5302]-((long)10e17);
 	jilu3_dituleixing = dangqianjilu[5303]-((long)10e17);
 	
-	jilu1_yinchang = dangqianjilu[5401]-((long)10e17);
-	jilu2_yinchang = dangqianjilu[5402]-((long)10e17);
-	jilu3_yinchang = dangqianjilu[5403]-((long)10e17);
+	jilu1_yincang = dangqianjilu[5401]-((long)10e17);
+	jilu2_yincang = dangqianjilu[5402]-((long)10e17);
+	jilu3_yincang = dangqianjilu[5403]-((long)10e17);
 
 	//20是记录行迹的地方，19是记录存档次序的地方
 	
@@ -380,20 +380,20 @@ public virtual void congyouxizhongduqu(){
 }
 
 public virtual void Update(){
-	long langshi_defen;
-	langshi_defen = default(long);
+	long linshi_defen;
+	linshi_defen = default(long);
 
 	if(youxi.jilu.dangqian_jiluwenjian==1){
-			langshi_defen = (long)Mathf.Floor(youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+			linshi_defen = (long)Mathf.Floor(youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
 	} else if(youxi.jilu.dangqian_jiluwenjian==2){
-			langshi_defen = (long)Mathf.Floor(youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+			linshi_defen = (long)Mathf.Floor(youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
 	} else if(youxi.jilu.dangqian_jiluwenjian==3){
-			langshi_defen = (long)Mathf.Floor(youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+			linshi_defen = (long)Mathf.Floor(youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
 	}
 	
 	if(jilu_xingyu>5000) jilu_xingyu = 5000;
-	if(langshi_defen*5 > jilu_zuigaodefen){
-		jilu_zuigaodefen = langshi_defen*5;
+	if(linshi_defen*5 > jilu_zuigaodefen){
+		jilu_zuigaodefen = linshi_defen*5;
 	}
 	jilu_zuigaocengshu = jilu1_ceng;
 	if(jilu2_ceng>jilu_zuigaocengshu){
@@ -403,10 +403,10 @@ public virtual void Update(){
 		jilu_zuigaocengshu = jilu3_ceng;
 	}
 	
-	int langshi_chengjiu;
-	langshi_chengjiu = ((int)(jilu_zuigaocengshu+45-3));
-	if(langshi_chengjiu>60) langshi_chengjiu = 60;
-	if(langshi_chengjiu>=45) youxi.chengjiu.wancheng_chengjiu(langshi_chengjiu);
+	int linshi_chengjiu;
+	linshi_chengjiu = ((int)(jilu_zuigaocengshu+45-3));
+	if(linshi_chengjiu>60) linshi_chengjiu = 60;
+	if(linshi_chengjiu>=45) youxi.chengjiu.wancheng_chengjiu(linshi_chengjiu);
 	
 	if(youxi.paihang.paihangmingci != 0) jilu_paiming = youxi.paihang.paihangmingci;
 }
@@ -522,9 +522,9 @@ public virtual void Main (){
 	jilu2_dituleixing = 1;
 	jilu3_dituleixing = 1;
 	
-	jilu1_yinchang = 0;
-	jilu2_yinchang = 0;
-	jilu3_yinchang = 0;
+	jilu1_yincang = 0;
+	jilu2_yincang = 0;
+	jilu3_yincang = 0;
 
 }
 

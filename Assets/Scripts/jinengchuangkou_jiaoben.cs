@@ -72,12 +72,12 @@ public class jinengchuangkou_jiaoben : MonoBehaviour
 	public void Update () {
 		Hp_xianshi ();	
 
-		xianshiwuping();
+		xianshiwupin();
 		
 	}
 
 
-	public void xianshiwuping(){
+	public void xianshiwupin(){
 		if (jinengshu.jineng_fangkuai_shuxing.Length == 0)
 			return;
 

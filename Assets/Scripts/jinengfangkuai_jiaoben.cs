@@ -37,7 +37,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 
 	public int dangqianzhuangtai;
 
-	public float welili;
+	public float weili;
 
 	public float gongsu;
 
@@ -244,7 +244,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 		switch (id)
 		{
 		case 200000:
-			welili = id * 1;
+			weili = id * 1;
 			break;
 		case 200100:
 			gongsu = id * 1;
@@ -260,7 +260,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 
 	public virtual void qingchu_diejiashuxing()
 	{
-		welili = 0f;
+		weili = 0f;
 		gongsu = 0f;
 		zuidahp = 0f;
 		fangyu = 0f;

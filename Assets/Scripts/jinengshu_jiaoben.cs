@@ -112,19 +112,19 @@ public class jinengshu_jiaoben : MonoBehaviour
  		     	youxi.jilu.jilu1_dituleixing = aa;
 				youxi.jilu.jilu1_defen = youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu1_dituleixing);
-				youxi.jilu.jilu1_yinchang = 1;
+				youxi.jilu.jilu1_yincang = 1;
 			} else if (youxi.jilu.dangqian_jiluwenjian == 2) {
 				youxi.jilu.jilu2_ceng = ditudengji;
  		     	youxi.jilu.jilu2_dituleixing = aa;
 				youxi.jilu.jilu2_defen = youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu2_dituleixing);
-				youxi.jilu.jilu2_yinchang = 1;
+				youxi.jilu.jilu2_yincang = 1;
 			} else if (youxi.jilu.dangqian_jiluwenjian == 3) {
 				youxi.jilu.jilu3_ceng = ditudengji;
 				youxi.jilu.jilu3_dituleixing = aa;
 				youxi.jilu.jilu3_defen = youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu3_dituleixing);
-				youxi.jilu.jilu3_yinchang = 1;
+				youxi.jilu.jilu3_yincang = 1;
 			} 
 			youxi.jilu.jilu_defen = 0;
 			youxi.zhuangbei.jineng_hebingdao_jilu();
@@ -301,208 +301,208 @@ public class jinengshu_jiaoben : MonoBehaviour
 			tianjia_jineng_fangkuai (0, 700);
 		}
 		//雷区图墙总量
-		int chang_liangji = 0;
+		int qiang_zongliang = 0;
 		if (aa < 300) { 
 			if (ditudengji == 1) {
 				leiqu_xingzhuang = r (1, 3);
-				chang_liangji = 4;
+				qiang_zongliang = 4;
 			} else if (ditudengji == 2) {
 				leiqu_xingzhuang = r (1, 3);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 3) {
 				leiqu_xingzhuang = r (1, 3);
-				chang_liangji = 6;			
+				qiang_zongliang = 6;			
 			} else if (ditudengji == 4) {
 				leiqu_xingzhuang = r (8, 11);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 5) {
 				leiqu_xingzhuang = r (8, 11);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 6) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 7) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 6;
+				qiang_zongliang = 6;
 			} else if (ditudengji == 8) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 6;			
+				qiang_zongliang = 6;			
 			} else if (ditudengji == 9) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 6;
+				qiang_zongliang = 6;
 			} else if (ditudengji == 10) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 11) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 12) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 13) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 14) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 15) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 16) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 17) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 18) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 19) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 20) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 21) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 22) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 23) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 24) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 25) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 26) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 27) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 28) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 29) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 30) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji == 31) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji == 32) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji >= 33) {
 				leiqu_xingzhuang = r (4, 17);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			}
 		} else {
 			if (ditudengji == 1) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 4;
+				qiang_zongliang = 4;
 			} else if (ditudengji == 2) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 3) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 6;			
+				qiang_zongliang = 6;			
 			} else if (ditudengji == 4) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 5) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 6) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 5;
+				qiang_zongliang = 5;
 			} else if (ditudengji == 7) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 6;
+				qiang_zongliang = 6;
 			} else if (ditudengji == 8) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 6;			
+				qiang_zongliang = 6;			
 			} else if (ditudengji == 9) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 6;
+				qiang_zongliang = 6;
 			} else if (ditudengji == 10) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 11) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 12) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 13) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 7;
+				qiang_zongliang = 7;
 			} else if (ditudengji == 14) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 15) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 16) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 17) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 8;
+				qiang_zongliang = 8;
 			} else if (ditudengji == 18) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 19) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 20) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 21) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 9;
+				qiang_zongliang = 9;
 			} else if (ditudengji == 22) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 23) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 24) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 25) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 10;
+				qiang_zongliang = 10;
 			} else if (ditudengji == 26) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 27) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 28) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 29) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 11;
+				qiang_zongliang = 11;
 			} else if (ditudengji == 30) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji == 31) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji == 32) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			} else if (ditudengji >= 33) {
 				leiqu_xingzhuang = r (18, 29);
-				chang_liangji = 12;
+				qiang_zongliang = 12;
 			}		
 		}
 
@@ -636,7 +636,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 			}
 
 		}
-		for (int i = 0; i < chang_liangji; i++) {
+		for (int i = 0; i < qiang_zongliang; i++) {
 			tianjia_jineng_fangkuai (1, 200);
 		}
 		for (int xx = 0; xx < bianchang * bianchang; xx++) {
@@ -838,7 +838,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	public void Update ()
 	{		
-		if (youxi.wancheng_lord) {
+		if (youxi.wancheng_loading) {
 			gunlun_suofang ();
 			shubiao_zhixing ();
 			//本体移动
@@ -1011,7 +1011,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 		} 
 	}
 
-	public void zairu_shenchengmoxing ()
+	public void zairu_shengchengmoxing ()
 	{
 		//挑战时生成模型
 		var ii = 0;
@@ -1055,22 +1055,22 @@ public class jinengshu_jiaoben : MonoBehaviour
 			int bb;
 			bb = 0;
 			bb = (int)Mathf.Floor ((youxi.p_shuxing[0].hp+youxi.p_shuxing[1].hp+youxi.p_shuxing[2].hp+youxi.p_shuxing[3].hp)/(youxi.p_shuxing[0].zuidahp+youxi.p_shuxing[1].zuidahp+youxi.p_shuxing[2].zuidahp+youxi.p_shuxing[3].zuidahp)*100);
-			bool lingxianshifoucunzai;
-			lingxianshifoucunzai = false;
+			bool xianlingshifoucunzai;
+			xianlingshifoucunzai = false;
 			if (youxi.jilu.dangqian_jiluwenjian == 1) {
-				if (youxi.jilu.jilu1_yinchang == 1) {
-					lingxianshifoucunzai = true;
+				if (youxi.jilu.jilu1_yincang == 1) {
+					xianlingshifoucunzai = true;
 				}
 			} else if (youxi.jilu.dangqian_jiluwenjian == 2) {
-				if (youxi.jilu.jilu2_yinchang == 1) {
-					lingxianshifoucunzai = true;
+				if (youxi.jilu.jilu2_yincang == 1) {
+					xianlingshifoucunzai = true;
 				}
 			} else if (youxi.jilu.dangqian_jiluwenjian == 3) {
-				if (youxi.jilu.jilu3_yinchang == 1) {
-					lingxianshifoucunzai = true;
+				if (youxi.jilu.jilu3_yincang == 1) {
+					xianlingshifoucunzai = true;
 				}
 			}
-			if ( lingxianshifoucunzai && r(0,100) <= bb) {
+			if ( xianlingshifoucunzai && r(0,100) <= bb) {
 					int jjj = dangqianxuanzhong + 1;
 					int jjz = dangqianxuanzhong - 1;
 					int jyj = dangqianxuanzhong + bianchang;
@@ -1145,11 +1145,11 @@ public class jinengshu_jiaoben : MonoBehaviour
 		leiqu_xingzhuang = (int)youxi.jilu.jilu_leiqu_xingzhuang;
 		xianshi_leiqu_tishi ();
 
-		huanyuan_shenchengmoxing();
+		huanyuan_shengchengmoxing();
 
 	}
 
-	public void huanyuan_shenchengmoxing ()
+	public void huanyuan_shengchengmoxing ()
 	{
 		var ii = 0;
 		for (ii= 0; ii < jineng_shuliang; ii++) {

@@ -221,8 +221,8 @@ public partial class juese_jiaoben : MonoBehaviour {
 			float jiaodu=-90;
 			//目标可能已死:重新找最近的活着的敌人,没有则直射
 			mubiao=null;
-			if(dangqianjuese==1 || dangqianjuese==2)kongzhongdieren_juli();
-			else dieren_juli();
+			if(dangqianjuese==1 || dangqianjuese==2)kongzhongdiren_juli();
+			else diren_juli();
 			if(mubiao!=null)jiaodu=(float)(System.Math.Atan2(x-mubiao.transform.position.x,mubiao.transform.position.y-y)*180/System.Math.PI);
 			if(jineng>=0 && jineng<6)youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,15,0,0,0,0,0,80+jineng*20,1,0,999,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
 			else youxi.fashezidan((int)weili,"zidan",gongji_id+"_texiao1",0,gongji_id,100,x,y,pz(),1,jiaodu,0,0,20,0,0,0,0,0,35,1,0,0,0,0,0,0,-1,0,0,"wu",0,0,0,0,0,1,0,0,0);
@@ -231,7 +231,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 		if(gongjishijian>=40)gongji_id=0;
 	}
 	//敌人位置
-	public float dieren_juli(){
+	public float diren_juli(){
 		float juli=1000000000;
 		for(int i=0;i<youxi.diren_shuliang;i++){
 			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli) && ((shuxing_jiaoben)youxi.diren[i].GetComponent("shuxing_jiaoben")).cunzai){
@@ -242,7 +242,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 		return juli;
 	}
 	//空中敌人
-	public float kongzhongdieren_juli(){
+	public float kongzhongdiren_juli(){
 		float juli=1000000000;
 		for(int i=0;i<youxi.diren_shuliang;i++){
 			if(!(Mathf.Abs(youxi.diren[i].transform.position.x-transform.position.x)>=juli) && ((shuxing_jiaoben)youxi.diren[i].GetComponent("shuxing_jiaoben")).cunzai)if(youxi.diren[i].transform.position.y-((dynamic)youxi.diren[i].GetComponent("shuxing_jiaoben")).daxiao<100){
@@ -342,12 +342,12 @@ public partial class juese_jiaoben : MonoBehaviour {
 					if(youxi.diren_dangqianshuliang>0)if(gongji_id==0 && gongjicishu>=1){
 						//空中单位的目标判断
 						if(dangqianjuese==1 || dangqianjuese==2){
-							if(!(kongzhongdieren_juli()>=1400)){
+							if(!(kongzhongdiren_juli()>=1400)){
 								gongji(dangqianjuese*1000+1);
 								gongjicishu--;
 							}
 						//地面单位
-						}else if(!(dieren_juli()>=1400)){
+						}else if(!(diren_juli()>=1400)){
 							gongji(dangqianjuese*1000+1);
 							gongjicishu--;
 						}

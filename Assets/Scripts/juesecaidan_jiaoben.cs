@@ -14,7 +14,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
 	public GameObject juese_hp;
 	public float xuetiao;
 	public TextMesh juese_hpshuzhi;
-	public TextMesh[] juese_jieng;
+	public TextMesh[] juese_jineng;
 	
 	public virtual Texture huoqutietu(string tietumingzi){
 		return ((Texture)(Resources.Load(tietumingzi,typeof(Texture))));
@@ -70,35 +70,35 @@ public class juesecaidan_jiaoben : MonoBehaviour
 		for(int i=0; i<6; i++){
 			if(dangqianjuese == 0){
 				if(youxi.zhuangbei.niuniu_jineng[i] >= 1.5f){
-					juese_jieng[i].color = Color.yellow;
-					juese_jieng[i].text = "+150";
+					juese_jineng[i].color = Color.yellow;
+					juese_jineng[i].text = "+150";
 				}else{
-					juese_jieng[i].color = Color.white;
-					juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.niuniu_jineng[i] * 100);
+					juese_jineng[i].color = Color.white;
+					juese_jineng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.niuniu_jineng[i] * 100);
 				}
 			}else if(dangqianjuese == 1){
 				if(youxi.zhuangbei.shine_jineng[i] >= 1.5f){
-					juese_jieng[i].color = Color.yellow;
-					juese_jieng[i].text = "+150";
+					juese_jineng[i].color = Color.yellow;
+					juese_jineng[i].text = "+150";
 				}else{
-					juese_jieng[i].color = Color.white;
-					juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.shine_jineng[i] * 100);
+					juese_jineng[i].color = Color.white;
+					juese_jineng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.shine_jineng[i] * 100);
 				}
 			}else if(dangqianjuese == 2){
 				if(youxi.zhuangbei.nvpu_jineng[i] >= 1.5f){
-					juese_jieng[i].color = Color.yellow;
-					juese_jieng[i].text = "+150";
+					juese_jineng[i].color = Color.yellow;
+					juese_jineng[i].text = "+150";
 				}else{
-					juese_jieng[i].color = Color.white;
-					juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.nvpu_jineng[i] * 100);
+					juese_jineng[i].color = Color.white;
+					juese_jineng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.nvpu_jineng[i] * 100);
 				}
 			}else if(dangqianjuese == 3){
 				if(youxi.zhuangbei.xingjianshi_jineng[i] >= 1.5f){
-					juese_jieng[i].color = Color.yellow;
-					juese_jieng[i].text = "+150";
+					juese_jineng[i].color = Color.yellow;
+					juese_jineng[i].text = "+150";
 				}else{
-					juese_jieng[i].color = Color.white;
-					juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.xingjianshi_jineng[i] * 100);
+					juese_jineng[i].color = Color.white;
+					juese_jineng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.xingjianshi_jineng[i] * 100);
 				}
 			}
 		}
@@ -133,7 +133,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
 		zhenshu = 50;
 		juese_hp = ((GameObject)(this.gameObject.transform.FindChild(("juese" + (dangqianjuese + 1)) + "_hp").gameObject));
 		juese_hpshuzhi = ((TextMesh)(this.gameObject.transform.FindChild(("juese" + (dangqianjuese + 1)) + "_hpshuzhi").gameObject.GetComponent(typeof(TextMesh))));
-		this.juese_jieng = new TextMesh[6];
-		for(int i=0; i<6; i++)juese_jieng[i] = ((TextMesh)(this.transform.FindChild(("juese_jineng" + i) + ("/juese_jineng_" + i)).gameObject.GetComponent(typeof(TextMesh))));
+		this.juese_jineng = new TextMesh[6];
+		for(int i=0; i<6; i++)juese_jineng[i] = ((TextMesh)(this.transform.FindChild(("juese_jineng" + i) + ("/juese_jineng_" + i)).gameObject.GetComponent(typeof(TextMesh))));
 	}
 		}

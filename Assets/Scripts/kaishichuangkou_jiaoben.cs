@@ -334,7 +334,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		for (int i=0; i<4; i++) {
 			guanka_tishi[i].text="Lv."+(dangqian_ye*4+(i+1));
 		}
-		jiesuo_gankaanniu ();
+		jiesuo_guankaanniu ();
 	}
 	//判断 继续游戏 按钮 显示 
 	public void qiehuan_jixuyouxianniu_tietu(){
@@ -345,7 +345,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		}
 	}
 	//解锁关卡
-	public void jiesuo_gankaanniu(){
+	public void jiesuo_guankaanniu(){
 		int zuigao_guanka = (int)youxi.jilu.jilu_zuigaocengshu;
 		if (zuigao_guanka<1) {
 			zuigao_guanka=1;

@@ -33,7 +33,7 @@ public class paihang_jiaoben : MonoBehaviour {
 		youxifenshu = chuandi_defen;
 		//指定函数回调
 		m_LeaderboardFindResult = CallResult<LeaderboardFindResult_t>.Create (OnLeaderboardFindResult);
-		m_LeaderboardScoreUploaded = CallResult<LeaderboardScoreUploaded_t>.Create (OnLeaerboardScoreUploaded);
+		m_LeaderboardScoreUploaded = CallResult<LeaderboardScoreUploaded_t>.Create (OnLeaderboardScoreUploaded);
 		m_LeaderboardScoresDownloaded = CallResult<LeaderboardScoresDownloaded_t>.Create (OnLeaderboardScoresDownloaded);
 		SteamAPICall_t handle = SteamUserStats.FindOrCreateLeaderboard ("sanxiao_paihang",ELeaderboardSortMethod.k_ELeaderboardSortMethodDescending,ELeaderboardDisplayType.k_ELeaderboardDisplayTypeNumeric);
 		m_LeaderboardFindResult.Set (handle);
@@ -51,8 +51,8 @@ public class paihang_jiaoben : MonoBehaviour {
 		}
 	}
 
-	void OnLeaderboardFindResult(LeaderboardFindResult_t lbfs, bool bIOFaulue){
-		if (bIOFaulue || lbfs.m_bLeaderboardFound == 0) {
+	void OnLeaderboardFindResult(LeaderboardFindResult_t lbfs, bool bIOFailure){
+		if (bIOFailure || lbfs.m_bLeaderboardFound == 0) {
 			return;
 		}
 		paihang = lbfs.m_hSteamLeaderboard;
@@ -60,7 +60,7 @@ public class paihang_jiaoben : MonoBehaviour {
 		UploadScore((int)youxifenshu);
 	}
 
-	void OnLeaerboardScoreUploaded(LeaderboardScoreUploaded_t pCallback, bool bIOFailure){
+	void OnLeaderboardScoreUploaded(LeaderboardScoreUploaded_t pCallback, bool bIOFailure){
 		if (pCallback.m_bSuccess != 1) {
 			UploadScore ((int)youxifenshu);
 			return;

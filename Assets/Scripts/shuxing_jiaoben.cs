@@ -84,7 +84,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
 	public int xingweicishu;
 	public int fuzhu1;
 	public int shejikaishi;
-	public int shejijiesu;
+	public int shejijieshu;
 	public int shejicishu;
 	public int sheji;
 	public int sheji1;

@@ -370,7 +370,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		//辅助变量
 		fuzhu1 = 0;
 		shejikaishi = 10;//舍身开始时间
-		shejijiesu = 80;//舍身结束时间
+		shejijieshu = 80;//舍身结束时间
 		shejicishu = 1;//舍身循环次数
 		sheji = 0;
 		sheji1 = 0;

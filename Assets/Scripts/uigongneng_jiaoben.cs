@@ -20,7 +20,7 @@ public class uigongneng_jiaoben : MonoBehaviour
 	public GameObject shuiping_xiangji;
 	public GameObject shanchuqueren_chuangkou;
 	public GameObject jinruqueren_chuangkou;
-	public int lording_cd;
+	public int loading_cd;
 	public bool keyunxing;
 	public bool goumaicunzai;
 	public GameObject liaojichuangkou;
@@ -290,10 +290,10 @@ public class uigongneng_jiaoben : MonoBehaviour
 		CGchuangkou.SetActive(false);
 	}
 	
-	public virtual void lording()
+	public virtual void loading()
 	{
-		lording_cd += 1;
-		if (lording_cd == 3)
+		loading_cd += 1;
+		if (loading_cd == 3)
 		{
 			keyunxing = true;
 			zhixing("kaishicaidan");
@@ -325,7 +325,7 @@ public class uigongneng_jiaoben : MonoBehaviour
 		jinruqueren_chuangkou = GameObject.Find("jinruqueren_chuangkou");
 		liaojichuangkou = (transform.FindChild("liaojichuangkou")).gameObject;
 		CGchuangkou = GameObject.Find("CGchuangkou");
-		lording_cd = 0;
+		loading_cd = 0;
 		keyunxing = false;
 	}
 }

@@ -132,9 +132,9 @@ public class youxi_jiaoben : MonoBehaviour {
 
 //结算系统
 	public jiesuan_shengli_jiaoben jiesuan_shengli;
-//Lording系统
-	public int lording_cd;
-	public bool wancheng_lord;
+//Loading系统
+	public int loading_cd;
+	public bool wancheng_loading;
 	public int[] keyong;
 //摄像机总开关
 	public Camera xiangji1;
@@ -430,10 +430,10 @@ public class youxi_jiaoben : MonoBehaviour {
 	}
 	
 	public virtual void Update (){
-		lording();
+		loading();
 		yuyan=((yuyanid == 4) ? 5 : yuyanid);//yuyanid 0中1英2日3俄4韩, yuyan 0中1英2日3俄4德5韩6法
 		beijingbianse(wu1,wu2,beijingse[beijingseid]);
-		zhenshukonghzi();
+		zhenshukongzhi();
 		if ((guaiwu_bunenggongji > 0)&&zanting==false) {
 			guaiwu_bunenggongji--;
 		}
@@ -526,7 +526,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		zanting=true;
 	}
 	
-	public virtual void zhenshukonghzi (){
+	public virtual void zhenshukongzhi (){
 		shijian_1+=Time.deltaTime;
 		zhenshu+=1;
 		zongshijian+=1;
@@ -829,9 +829,9 @@ public class youxi_jiaoben : MonoBehaviour {
 			jilu.jilu_xingyu=500000;
 		}
 	}
-	public virtual void lording (){
-		lording_cd++;
-		if ((lording_cd == 1)) {
+	public virtual void loading (){
+		loading_cd++;
+		if ((loading_cd == 1)) {
 			if((!jilu.wenjianliu.Exists)) {
 				jilu.wenjianliu.CreateText().Close();
 				jilu.duqu(Application.dataPath+"//"+"xin.cun" );
@@ -841,82 +841,82 @@ public class youxi_jiaoben : MonoBehaviour {
 			}
 			jinengshu.jinengfangkuai_chuangjian();
 		}
-		if ((lording_cd == 2)) {
+		if ((loading_cd == 2)) {
 			uigongneng.zhuanhuan();
 			uigongneng.zhixing("kaishicaidan");
 		}
 
-		if ((lording_cd == 6)) {
+		if ((loading_cd == 6)) {
 			chushihuatexiao_1();
 		}
-		if ((lording_cd == 8)) {
+		if ((loading_cd == 8)) {
 			chushihuatexiao_2();
 		}
-		if ((lording_cd == 10)) {
+		if ((loading_cd == 10)) {
 			chushihuatexiao_3();
 		}
-		if ((lording_cd == 12)) {
+		if ((loading_cd == 12)) {
 			chushihuatexiao_4();
 		}
-		if ((lording_cd == 14)) {
+		if ((loading_cd == 14)) {
 			chushihuatexiao_5();
 		}
-		if ((lording_cd == 16)) {
+		if ((loading_cd == 16)) {
 			chushihuatexiao_6();
 		}
-		if ((lording_cd == 18)) {
+		if ((loading_cd == 18)) {
 			chushihuatexiao_7();
 		}
-		if ((lording_cd == 20)) {
+		if ((loading_cd == 20)) {
 			chushihuatexiao_8();
 		}
-		if ((lording_cd == 22)) {
+		if ((loading_cd == 22)) {
 			chushihuatexiao_9();
 		}
-		if ((lording_cd == 24)) {
+		if ((loading_cd == 24)) {
 			chushihuatexiao_10();
 		}
-		if ((lording_cd == 26)) {
+		if ((loading_cd == 26)) {
 			chushihuazidan_1();
 		}
-		if ((lording_cd == 28)) {
+		if ((loading_cd == 28)) {
 			chushihuazidan_2();
 		}
-		if ((lording_cd == 30)) {
+		if ((loading_cd == 30)) {
 			chushihuazidan_3();
 		}
-		if ((lording_cd == 32)) {
+		if ((loading_cd == 32)) {
 			chushihuazidan_4();
 		}
-		if ((lording_cd == 34)) {
+		if ((loading_cd == 34)) {
 			chushihualiaoji();
 		}
-		if ((lording_cd == 36)) {
+		if ((loading_cd == 36)) {
 			chushihuadanmu();
 		}
-		if ((lording_cd == 38)) {
+		if ((loading_cd == 38)) {
 			chushihuazidan2();
 		}
-		if ((lording_cd == 40)) {
+		if ((loading_cd == 40)) {
 			chushihuadiren();
 		}
-		if ((lording_cd == 42)) {
+		if ((loading_cd == 42)) {
 			fangkuaiyouxi.xiaoditu_chuangjian();
 		}
-		if ((lording_cd == 44)) {
+		if ((loading_cd == 44)) {
 			chushihuadongtaiwenzi_1();
 		}
-		if ((lording_cd == 46)) {
+		if ((loading_cd == 46)) {
 			chushihuadongtaiwenzi_2();
 		}
-		if ((lording_cd == 48)) {
+		if ((loading_cd == 48)) {
 			zhuangbei.chushihua_zhuangbeifangkuai();
 			p_shuxing[0].chushihua();
 			p_shuxing[1].chushihua();
 			p_shuxing[2].chushihua();
 			p_shuxing[3].chushihua();
 		}
-		if ((lording_cd == 55)) {
+		if ((loading_cd == 55)) {
 			p_shuxing[0].duqu_jilu();
 			p_shuxing[1].duqu_jilu();
 			p_shuxing[2].duqu_jilu();
@@ -926,17 +926,17 @@ public class youxi_jiaoben : MonoBehaviour {
 			jinengshu.duqu_jilu();
 			((kaishichuangkou_jiaoben)uigongneng.kaishichuangkou.GetComponent("kaishichuangkou_jiaoben")).chongzhi();
 		}
-		if ((lording_cd == 57)) {
+		if ((loading_cd == 57)) {
 			uigongneng.ditu.SetActive(true);
 			uigongneng.jinengshu.SetActive(true);
 		}
-		if ((lording_cd == 59)) {
+		if ((loading_cd == 59)) {
 			uigongneng.ditu.SetActive(false);
 			uigongneng.jinengshu.SetActive(false);
 		}
-		if ((lording_cd == 70)) {
+		if ((loading_cd == 70)) {
 			dakai_suoyouxiangji();
-			wancheng_lord=true;
+			wancheng_loading=true;
 		}
 	}
 	public virtual void duqu_jilu (){
@@ -1017,14 +1017,14 @@ public class youxi_jiaoben : MonoBehaviour {
 	}
 	
 	public virtual int suiji_zhudong (){
-		int suij1;
-		suij1=0;
+		int suiji;
+		suiji=0;
 		int datashuzhi;
 		datashuzhi=0;
 		for (int i=0; i < 100; i += 1) {
-			suij1=(int)((r(0, 3)));
-			if ((zhuangbei.juese_jineng_dengji[suij1] < 5)) {
-				datashuzhi=((zhuangbei.juese_jineng_dengji[suij1]+1)+((suij1*100)+100));
+			suiji=(int)((r(0, 3)));
+			if ((zhuangbei.juese_jineng_dengji[suiji] < 5)) {
+				datashuzhi=((zhuangbei.juese_jineng_dengji[suiji]+1)+((suiji*100)+100));
 				break;
 			}
 		}
@@ -1103,7 +1103,7 @@ public class youxi_jiaoben : MonoBehaviour {
 					jilu.jilu1_dituleixing=((int)(r(101, 103)));
 				}
 			}
-			jilu.jilu1_yinchang=0;
+			jilu.jilu1_yincang=0;
 			jinengshu.chongzhi((int)jilu.jilu1_dituleixing);
 		}
 		else{
@@ -1118,7 +1118,7 @@ public class youxi_jiaoben : MonoBehaviour {
 					}
 				}
 				jinengshu.chongzhi((int)jilu.jilu2_dituleixing);
-				jilu.jilu2_yinchang=0;
+				jilu.jilu2_yincang=0;
 			}
 			else{
 				if ((jilu.dangqian_jiluwenjian == 3)) {
@@ -1132,7 +1132,7 @@ public class youxi_jiaoben : MonoBehaviour {
 						}
 					}
 					jinengshu.chongzhi((int)jilu.jilu3_dituleixing);
-					jilu.jilu3_yinchang=0;
+					jilu.jilu3_yincang=0;
 				}
 			}
 		}
@@ -1888,8 +1888,8 @@ public class youxi_jiaoben : MonoBehaviour {
 		wu2=1;
 		beijingseid=0;
 		jiesuan_shengli = (jiesuan_shengli_jiaoben) GameObject.Find("zhandoushengli_chuangkou").GetComponent("jiesuan_shengli_jiaoben");
-		lording_cd=0;
-		wancheng_lord=false;
+		loading_cd=0;
+		wancheng_loading=false;
 		keyong[0]=131;
 		keyong[5]=231;
 		keyong[10]=331;
