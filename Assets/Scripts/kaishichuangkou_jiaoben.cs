@@ -78,7 +78,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 				kaichang=1;
 				youxi.anniu_bukedian=0;
 			}
-			youxi.wu2+=0.5f;
+			youxi.wu_jieshu+=0.5f;
 		}else{
 			zuigaofen_1.text=""+youxi.jilu.jilu_zuigaodefen/5;
 			if(youxi.paihang.paihangmingci==0){

@@ -107,8 +107,8 @@ public class uigongneng_jiaoben : MonoBehaviour
 			fangkuaiyouxi.SetActive(true);
 			zhandouchuangkou.SetActive(true);
 			youxi.zhuangtai = "youxizhong";
-			youxi.wu1 = 1400;
-			youxi.wu2 = 2100;
+			youxi.wu_kaishi = 1400;
+			youxi.wu_jieshu = 2100;
 			youxi.beijingseid = 2;
 		}
 		else if (mingling == "jinru_saoleijiemian")
@@ -118,17 +118,17 @@ public class uigongneng_jiaoben : MonoBehaviour
 			jinengshu.SetActive(true);
 			zhuangbei.gameObject.SetActive(true);
 			zhuangbei.xianshi_feizhandou();
-			youxi.wu1 = 99;
-			youxi.wu2 = 100;
+			youxi.wu_kaishi = 99;
+			youxi.wu_jieshu = 100;
 			youxi.beijingseid = 2;
 		}
 		else if (mingling == "kaishicaidan")
 		{
 			qingchu_ui();
-			youxi.wu1 = 0;
-			if (!(youxi.wu2 <= 40))
+			youxi.wu_kaishi = 0;
+			if (!(youxi.wu_jieshu <= 40))
 			{
-				youxi.wu2 = 40;
+				youxi.wu_jieshu = 40;
 			}
 			
 			youxi.beijingseid = 0;

@@ -126,8 +126,8 @@ public class youxi_jiaoben : MonoBehaviour {
 	public int anniu_bukedian;
 //背景色彩
 	public Color[] beijingse; //要变换颜色，直接在此修改
-	public float wu1;
-	public float wu2;
+	public float wu_kaishi;
+	public float wu_jieshu;
 	public int beijingseid;
 
 //结算系统
@@ -432,7 +432,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	public virtual void Update (){
 		loading();
 		yuyan=((yuyanid == 4) ? 5 : yuyanid);//yuyanid 0中1英2日3俄4韩, yuyan 0中1英2日3俄4德5韩6法
-		beijingbianse(wu1,wu2,beijingse[beijingseid]);
+		beijingbianse(wu_kaishi,wu_jieshu,beijingse[beijingseid]);
 		zhenshukongzhi();
 		if ((guaiwu_bunenggongji > 0)&&zanting==false) {
 			guaiwu_bunenggongji--;
@@ -1884,8 +1884,8 @@ public class youxi_jiaoben : MonoBehaviour {
 		liaoji_gongji=new GameObject[gongji_liaojishuliang];
 		gongjili=0;
 		anniu_bukedian=1;
-		wu1=0;
-		wu2=1;
+		wu_kaishi=0;
+		wu_jieshu=1;
 		beijingseid=0;
 		jiesuan_shengli = (jiesuan_shengli_jiaoben) GameObject.Find("zhandoushengli_chuangkou").GetComponent("jiesuan_shengli_jiaoben");
 		loading_cd=0;
