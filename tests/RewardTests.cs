@@ -8,7 +8,7 @@ public class RewardTests
 	// What guanka_jiaoben does when the last wave of a battle on a square of this kind is cleared.
 	static jiesuan_shengli_jiaoben Shengli(youxi_jiaoben youxi, long wupin_id)
 	{
-		youxi.gk.wupin_id = wupin_id;
+		youxi.gk.fangkuai_id = wupin_id;
 		youxi.gk.tuichuzhandou();
 		Player.Frames(40);
 		return youxi.jiesuan_shengli;

@@ -14,7 +14,7 @@ public class guanka_jiaoben : MonoBehaviour {
 	public fangkuaiyouxi_jiaoben fangkuaiyouxi = null;
 	public guaiwuduihua_jiaoben guaiwu_duihua = null;
 	public GameObject p1 = null;
-	public long wupin_id = 0;
+	public long fangkuai_id = 0;
 	public string zhuangtai = null;
 	public float ls = 0;
 	public UnityScript.Lang.Array guanka_liebiao = new UnityScript.Lang.Array();
@@ -22,7 +22,7 @@ public class guanka_jiaoben : MonoBehaviour {
 	public int changjingshuliang = 0;
 	public GameObject[] changjingliebiao = null;
 	public int dangqianchangjing = 0;
-	public int qiehuanchangjing = 0;
+	public int qiehuanchangjing_jindu = 0;
 	public int qiehuanchangjingdengdai = 0;
 	public float jichu_weili = 0;
 	public float jishu_hp = 0;
@@ -37,11 +37,11 @@ public class guanka_jiaoben : MonoBehaviour {
 	}
 	public virtual void chushihua(){
 		this.qingchuchangjing();
-		this.wupin_id = 0;
+		this.fangkuai_id = 0;
 		this.dangqian_guanka = 0;
 	}
-	public virtual void chansheng_guanka(int a, int b){
-		if (b == 0) {
+	public virtual void chansheng_guanka(int a, int bianhao){
+		if (bianhao == 0) {
 			int dengji = a;
 			if (dengji == 1) {
 				guanka_liebiao [0] = this.guankachouqian (5001, 5001, 5001, 5001, 5201, 5201, 5201, 5101, 5101, 5101);
@@ -539,7 +539,7 @@ public class guanka_jiaoben : MonoBehaviour {
 				this.jichu_weili = 539;
 			}
 		}
-		else if (b == 1) {
+		else if (bianhao == 1) {
 			int dengji = a;
 			if (dengji == 1) {
 				guanka_liebiao [0] = this.guankachouqian (6001, 6001, 6001, 6001, 6201, 6201, 6201, 6101, 6101, 6101);
@@ -1583,7 +1583,7 @@ public class guanka_jiaoben : MonoBehaviour {
 					this.qiehuanchangjingdengdai++;
 					if (this.qiehuanchangjingdengdai >= 120 && this.youxi.p_shuxing [0].gongji_id == 0 && this.youxi.p_shuxing [1].gongji_id == 0 && this.youxi.p_shuxing [2].gongji_id == 0 && this.youxi.p_shuxing [3].gongji_id == 0) {
 						this.zhuangtai = "qiehuanchangjing";
-						this.qiehuanchangjing = 0;
+						this.qiehuanchangjing_jindu = 0;
 						this.youxi.p_shuxing [0].hp = this.youxi.p_shuxing [0].hp + 100;
 						if (!(this.youxi.p_shuxing [0].hp <= this.youxi.p_shuxing [0].zuidahp)) {
 							this.youxi.p_shuxing [0].hp = this.youxi.p_shuxing [0].zuidahp;
@@ -1610,11 +1610,11 @@ public class guanka_jiaoben : MonoBehaviour {
 			}
 			else {
 				if (this.zhuangtai == "qiehuanchangjing") {
-					if (this.qiehuanchangjing < 1100) {
-						if (this.qiehuanchangjing == 0) {
+					if (this.qiehuanchangjing_jindu < 1100) {
+						if (this.qiehuanchangjing_jindu == 0) {
 							this.shuaguai(RuntimeServices.UnboxInt32(this.guanka_liebiao [this.dangqian_guanka]));
 						}
-						this.qiehuanchangjing = this.qiehuanchangjing + 8;
+						this.qiehuanchangjing_jindu = this.qiehuanchangjing_jindu + 8;
 						Vector3 changjing_weizhi = GameObject.Find ("chanjing_all").transform.position;
 						changjing_weizhi.x = GameObject.Find ("chanjing_all").transform.position.x - 8;
 						GameObject.Find ("chanjing_all").transform.position = changjing_weizhi;
@@ -2847,18 +2847,18 @@ public class guanka_jiaoben : MonoBehaviour {
 			this.suijishuaguai (30, 11700, 11800, 11900);
 		}
 	}
-	public virtual void suijishuaguai(int shuaguaiweizhi, int a0, int a1, int a2){
+	public virtual void suijishuaguai(int shuaguaiweizhi, int guaiwu0, int guaiwu1, int guaiwu2){
 		int guaiwu_id;
 		guaiwu_id = default(int);
 		int suiji = this.r(0, 2);
 		if (suiji == 0) {
-			guaiwu_id = a0;
+			guaiwu_id = guaiwu0;
 		}
 		else if (suiji == 1) {
-			guaiwu_id = a1;
+			guaiwu_id = guaiwu1;
 		}
 		else if (suiji == 2) {
-			guaiwu_id = a2;
+			guaiwu_id = guaiwu2;
 		}
 		if (guaiwu_id == 10600) {
 			this.youxi.fashezidan(((int)(this.jichu_weili * 2 / 2)), "diren", "sanxiao_zabing9", 0, 109, this.jishu_hp * 2, (shuaguaiweizhi * 20 + 1500), 90, (-shuaguaiweizhi * 4 + 150), 1, 0, 0, 0, 5.1212f, 0, 0, 0, 0, 0, 90, 1, 0, 0, 0, 109, 0, 0, 0, 0, 0, "wu", shuaguaiweizhi * 20 + 300, 0, 0, 0, 0, 1, 0, 0, 0);
@@ -3040,35 +3040,35 @@ public class guanka_jiaoben : MonoBehaviour {
 		}
 	}
 	public virtual string suijifangjian(int weizhi){
-		int szsuijihao = (int)(this.youxi.jinengshu.ditudengji / 2);
-		if (szsuijihao < 1) {
-			szsuijihao = 1;
+		int changjing_bianhao = (int)(this.youxi.jinengshu.ditudengji / 2);
+		if (changjing_bianhao < 1) {
+			changjing_bianhao = 1;
 		}
-		if (szsuijihao > 11) {
-			szsuijihao = this.r(1, 11);
+		if (changjing_bianhao > 11) {
+			changjing_bianhao = this.r(1, 11);
 		}
-		return "changjing_" + szsuijihao;
+		return "changjing_" + changjing_bianhao;
 	}
-	public virtual int chouqian(float a, float b, float c, float d, float e, float f, float g){
-		if (UnityEngine.Random.Range(0f, 100f) < a) {
+	public virtual int chouqian(float gailv1, float gailv2, float gailv3, float gailv4, float gailv5, float gailv6, float gailv7){
+		if (UnityEngine.Random.Range(0f, 100f) < gailv1) {
 			return 1;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a) < b) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1) < gailv2) {
 			return 2;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a - b) < c) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1 - gailv2) < gailv3) {
 			return 3;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a - b - c) < d) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1 - gailv2 - gailv3) < gailv4) {
 			return 4;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a - b - c - d) < e) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1 - gailv2 - gailv3 - gailv4) < gailv5) {
 			return 5;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a - b - c - d - e) < f) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1 - gailv2 - gailv3 - gailv4 - gailv5) < gailv6) {
 			return 6;
 		}
-		if (UnityEngine.Random.Range(0f, 100f - a - b - c - d - e - f) < g) {
+		if (UnityEngine.Random.Range(0f, 100f - gailv1 - gailv2 - gailv3 - gailv4 - gailv5 - gailv6) < gailv7) {
 			return 7;
 		}
 		return 0;
@@ -3093,11 +3093,11 @@ public class guanka_jiaoben : MonoBehaviour {
 		this.youxi.fashezidan(2000, "zidan", "4001_texiao2", 0, 4001, 150, -300, this.r(100, 400), 0, 1, this.r(-80, -100), 0, 0, 5, 0.5f, 0, 0, 0, 0, 35, 1, 0, 0, 4002, 0, 0, 0, -1, 0, 0, "wu", 0, 0, 0, 0, 0, 1, 0, 0, 0);
 		this.daodanshuliang--;
 	}
-	public virtual void jinruzhandou(int bianhao, long wupin_id){
+	public virtual void jinruzhandou(int bianhao, long fangkuai_id){
 		this.youxi.guaiwu_bunenggongji = 0;
 		this.daodanshuliang = 0;
 		this.jiguangshuliang = 0;
-		this.wupin_id = wupin_id;
+		this.fangkuai_id = fangkuai_id;
 		this.chansheng_guanka(this.youxi.jinengshu.ditudengji, bianhao);
 		this.youxi.zanting = false;
 		this.youxi.fangkuaiyouxi.fangkuai_kucun = 50 + 3 * (this.youxi.jinengshu.ditudengji - 1);
@@ -3115,7 +3115,7 @@ public class guanka_jiaoben : MonoBehaviour {
 			this.youxi.p_shuxing [3].hp = 1;
 		}
 		this.zhuangtai = "qiehuanchangjing";
-		this.qiehuanchangjing = 0;
+		this.qiehuanchangjing_jindu = 0;
 		int qishi_x = 0;
 		Vector3 changjing_weizhi = GameObject.Find ("chanjing_all").transform.position;
 		changjing_weizhi.x = qishi_x;
@@ -3142,35 +3142,35 @@ public class guanka_jiaoben : MonoBehaviour {
 		this.youxi.p_shuxing [3].juese_chongzhi2();
 		this.zhuangtai = "youxijiesu";
 		this.youxi.uigongneng.zhixing("xianshi_zhandoushengli_chuangkou");
-		if (this.wupin_id == 500) {
+		if (this.fangkuai_id == 500) {
 			UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "shuachu_wuqi", new object[0], typeof(UnityEngine.MonoBehaviour));
 		}
 		else {
-			if (this.wupin_id == 600) {
+			if (this.fangkuai_id == 600) {
 				UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "shauchu_hujia", new object[0], typeof(UnityEngine.MonoBehaviour));
 			}
 			else {
-				if (this.wupin_id == 700) {
+				if (this.fangkuai_id == 700) {
 					UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "gaoji_daoju", new object[0], typeof(UnityEngine.MonoBehaviour));
 				}
 				else {
-					if (this.wupin_id == 800) {
+					if (this.fangkuai_id == 800) {
 						UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "zhudong_2", new object[0], typeof(UnityEngine.MonoBehaviour));
 					}
 					else {
-						if (this.wupin_id == 900) {
+						if (this.fangkuai_id == 900) {
 							UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "beidong_suiji", new object[0], typeof(UnityEngine.MonoBehaviour));
 						}
 						else {
-							if (this.wupin_id == 1000) {
+							if (this.fangkuai_id == 1000) {
 								UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "zhudong_2", new object[0], typeof(UnityEngine.MonoBehaviour));
 							}
 							else {
-								if (this.wupin_id == 1100) {
+								if (this.fangkuai_id == 1100) {
 									UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "ewai_shuxing", new object[] { 0 }, typeof(UnityEngine.MonoBehaviour));
 								}
 								else {
-									if (this.wupin_id == 1200) {
+									if (this.fangkuai_id == 1200) {
 										UnityRuntimeServices.Invoke(this.youxi.uigongneng.zhandoushengli_chuangkou.GetComponent("jiesuan_shengli_jiaoben"), "ewai_shuxing", new object[] { 1 }, typeof(UnityEngine.MonoBehaviour));
 									}
 								}
