@@ -117,7 +117,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 				if (hit.collider.name == "kaishiyouxi_anniu") {
 					caidan_3d.SetActive (false);
 					xuanguan_3d.SetActive (true);
-					shengcheng_jinengtubiao (dangqian_ye);
+					xianshi_guankaanniu (dangqian_ye);
 					xianshi_xuanzhong_jilu ();
 					xianshi_jilu_jinengtubiao();
 				}else if (hit.collider.name == "jixuyouxi_anniu") {
@@ -176,13 +176,13 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 					caidan_3d.SetActive (true);
 				}else if (hit.collider.name == "xiayiye") {
 					dangqian_ye+=1;
-					shengcheng_jinengtubiao(dangqian_ye);
+					xianshi_guankaanniu(dangqian_ye);
 				}else if (hit.collider.name == "shangyiye") {
 					if(dangqian_ye<=0){
 						return ;
 					}
 					dangqian_ye-=1;
-					shengcheng_jinengtubiao(dangqian_ye);
+					xianshi_guankaanniu(dangqian_ye);
 				}else if (hit.collider.name == "guanka_anniu1") {
 					xuanguan_kaishi(dangqian_ye*4+1);
 					youxi.uigongneng.zhixing ("jinru_saoleijiemian");
@@ -292,18 +292,18 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		luolie_duixiang[0]=jiesuo_neirong;
 		
 		for (int i=1;i<106;i++){
-			hang=hang+1;
-			if (hang>15) {
-				hang=0;
-				lie=lie+1;}
+			lie=lie+1;
+			if (lie>15) {
+				lie=0;
+				hang=hang+1;}
 			luolie_duixiang[i]=(GameObject)Instantiate(jiesuo_neirong,jiesuo_neirong.transform.position,Quaternion.identity);
 			luolie_duixiang[i].transform.parent = xuanguan_3d.transform;
 			luolie_duixiang[i].transform.localScale = jiesuo_neirong.transform.localScale;
 			Vector3 luolie_weizhi = luolie_duixiang[i].transform.localPosition;
-			luolie_weizhi.x=jiesuo_neirong.transform.localPosition.x-hang*16.9f;
+			luolie_weizhi.x=jiesuo_neirong.transform.localPosition.x-lie*16.9f;
 			luolie_duixiang[i].transform.localPosition = luolie_weizhi;
 			luolie_weizhi = luolie_duixiang[i].transform.localPosition;
-			luolie_weizhi.y=jiesuo_neirong.transform.localPosition.y-lie*16.9f;
+			luolie_weizhi.y=jiesuo_neirong.transform.localPosition.y-hang*16.9f;
 			luolie_duixiang[i].transform.localPosition = luolie_weizhi;
 		}
 	}
@@ -312,17 +312,17 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 	public void luolie_wupin(){
 		for (int i=0;i<106;i++) {
 			if (youxi.jilu.jilu_luolie_jiesuo[i] == 1) {
-				int a=0;
-				a=luolie_bianhao[i];
-				if (a>100000) {
-					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("daoju/"+a);
-				}else if (a>10000) {
-					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("jinengtubiao_zheng/"+a);
+				int bianhao=0;
+				bianhao=luolie_bianhao[i];
+				if (bianhao>100000) {
+					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("daoju/"+bianhao);
+				}else if (bianhao>10000) {
+					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("jinengtubiao_zheng/"+bianhao);
 				}
-				else if (a>=500) {
-					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("hujia/"+a);
-				}else if (a>=100) {
-					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("wuqi/"+a);
+				else if (bianhao>=500) {
+					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("hujia/"+bianhao);
+				}else if (bianhao>=100) {
+					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("wuqi/"+bianhao);
 				}
 			} else {
 				luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("putong");
@@ -330,7 +330,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		}
 	}
 	
-	public void shengcheng_jinengtubiao(int dangqian_ye){
+	public void xianshi_guankaanniu(int dangqian_ye){
 		for (int i=0; i<4; i++) {
 			guanka_tishi[i].text="Lv."+(dangqian_ye*4+(i+1));
 		}
@@ -350,10 +350,10 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		if (zuigao_guanka<1) {
 			zuigao_guanka=1;
 		}
-		int index;
-		index=zuigao_guanka-dangqian_ye*4;
-		if(index>4){
-			index=4;
+		int jiesuo_shuliang;
+		jiesuo_shuliang=zuigao_guanka-dangqian_ye*4;
+		if(jiesuo_shuliang>4){
+			jiesuo_shuliang=4;
 			xiayiye_anniu.SetActive(true);
 		} else	{
 			xiayiye_anniu.SetActive(false);
@@ -362,7 +362,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		guanka_anniu [1].SetActive(false);
 		guanka_anniu [2].SetActive(false);
 		guanka_anniu [3].SetActive(false);
-		for (int i = 0; i<index; i++) {
+		for (int i = 0; i<jiesuo_shuliang; i++) {
 			guanka_anniu [i].SetActive(true); 
 		}
 		

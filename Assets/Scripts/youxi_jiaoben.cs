@@ -93,7 +93,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	public int yongshi;
 	public float shijian; //游戏的时间
 	public int fps; //1秒执行的Update次数（原fps是60）
-	public float aa; //本脚本里独立计算出来的fps
+	public float shiji_fps; //本脚本里独立计算出来的fps
 	public float shijian_1; //本脚本里独用的时间换算器
 	public float zhenshu; //每一帧的最终数值
 	public GameObject wuti;
@@ -369,21 +369,21 @@ public class youxi_jiaoben : MonoBehaviour {
 			}
 			for (int i=0; i<shuliang; i += 1)
 			{
-				float huichuchangdu;
-				huichuchangdu=0;
-				float sudu2;
-				sudu2=0;
-				sudu2=sudu;
-				sudu2=sudu+(sudu*(Mathf.Abs(((i-((shuliang-1)/2)))))*hudu*0.01f);
+				float fashe_jiaodu;
+				fashe_jiaodu=0;
+				float fashe_sudu;
+				fashe_sudu=0;
+				fashe_sudu=sudu;
+				fashe_sudu=sudu+(sudu*(Mathf.Abs(((i-((shuliang-1)/2)))))*hudu*0.01f);
 				if ((shuliang == 1)) {
-					huichuchangdu=jiaodu1;
+					fashe_jiaodu=jiaodu1;
 				}
 				else{
 				if ((jiaodu2 == 360)) {
-					huichuchangdu=(jiaodu2*i/shuliang)+jiaodu1-(jiaodu2/2);
+					fashe_jiaodu=(jiaodu2*i/shuliang)+jiaodu1-(jiaodu2/2);
 				}
 				else{
-					huichuchangdu=(jiaodu2*i/(shuliang-1))+jiaodu1-(jiaodu2/2);
+					fashe_jiaodu=(jiaodu2*i/(shuliang-1))+jiaodu1-(jiaodu2/2);
 					
 				}
 				}
@@ -392,35 +392,35 @@ public class youxi_jiaoben : MonoBehaviour {
 					if ((danmu_id >= danmu_shuliang)) {
 						return;
 					}
-					((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,huichuchangdu,sudu2,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
+					((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,fashe_jiaodu,fashe_sudu,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
 					danmu_id++;
 					break;
 				case "zidan":
 					if ((zidan_id >= zidan_shuliang)) {
 						return;
 					}
-					((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((weili*weili_beilv),tuxingmingzi,shejiai,ai,hp,X,Y,Z,huichuchangdu,sudu2,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
+					((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((weili*weili_beilv),tuxingmingzi,shejiai,ai,hp,X,Y,Z,fashe_jiaodu,fashe_sudu,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
 					zidan_id++;
 					break;
 				case "texiao":
 					if ((texiao_id >= texiao_shuliang)) {
 						return;
 					}
-					((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,huichuchangdu,sudu2,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
+					((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,fashe_jiaodu,fashe_sudu,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
 					texiao_id++;
 					break;	
 				case "diren":
 					if ((diren_dangqianshuliang >= diren_shuliang)) {
 						return;
 					}
-					((shuxing_jiaoben)diren[xunzhaokongwei(diren,diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,huichuchangdu,sudu2,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,dlkz.diaoluoguize(diaoluo),dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
+					((shuxing_jiaoben)diren[xunzhaokongwei(diren,diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili,tuxingmingzi,shejiai,ai,hp,X,Y,Z,fashe_jiaodu,fashe_sudu,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,dlkz.diaoluoguize(diaoluo),dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
 					diren_dangqianshuliang++;
 					break;
 				case "zidan2":
 					if ((zidan2_id >= zidan2_shuliang)) {
 						return;
 					}
-					((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((weili*weili_beilv),tuxingmingzi,shejiai,ai,hp,X,Y,Z,huichuchangdu,sudu2,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
+					((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((weili*weili_beilv),tuxingmingzi,shejiai,ai,hp,X,Y,Z,fashe_jiaodu,fashe_sudu,jiasudu,xuanzhuan,xuanzhuanjiasu,shejifangxiang,xuanzhuanshejifangxiang,daxiao,gaodu,bianda,chuantouli,siwangxiaoguo,jizhongxiaoguo,wudi,wuxiao,hphuifu,diaoluo,dengji+youxidengji,bianjiexingwei,boss,zizhuan,zizhuanjiasu,shoujitexiao,siwangtexiao,uvdonghua,touming,xx,yy);
 					zidan2_id++;
 					break;
 			
@@ -531,7 +531,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		zhenshu+=1;
 		zongshijian+=1;
 		if ((shijian_1 > 1)) {
-			aa=Mathf.Floor(zhenshu/shijian_1);
+			shiji_fps=Mathf.Floor(zhenshu/shijian_1);
 			zhenshu=0;
 			shijian_1-=1;
 		}
@@ -584,22 +584,22 @@ public class youxi_jiaoben : MonoBehaviour {
 			liaoji_zhiliao[i]=(GameObject)Instantiate(((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject))), transform.position, Quaternion.identity);
 			liaoji_zhiliao[i].transform.parent=liaojilei;
 			int aaa=-100000;
-			Vector3 ccc=liaoji_zhiliao[i].transform.localPosition;
+			Vector3 weizhi=liaoji_zhiliao[i].transform.localPosition;
 			float ddd;
-			ccc.x=ddd=aaa;
+			weizhi.x=ddd=aaa;
 			Vector3 eee;
-			liaoji_zhiliao[i].transform.localPosition=eee=ccc;
+			liaoji_zhiliao[i].transform.localPosition=eee=weizhi;
 		}
 		int ii=0;
 		for (; ii < gongji_liaojishuliang; ii += 1){
 			liaoji_gongji[ii]=(GameObject)Instantiate(((GameObject)Resources.Load("liaoji_gongji", typeof(GameObject))), transform.position, Quaternion.identity);
 			liaoji_gongji[ii].transform.parent=liaojilei;
 			int fff=-100000;
-			Vector3 hhh=liaoji_gongji[ii].transform.localPosition;
+			Vector3 weizhi=liaoji_gongji[ii].transform.localPosition;
 			float jjj;
-			hhh.x=jjj=fff;
+			weizhi.x=jjj=fff;
 			Vector3 kkk;
-			liaoji_gongji[ii].transform.localPosition=kkk=hhh;
+			liaoji_gongji[ii].transform.localPosition=kkk=weizhi;
 		}
 	}
 	
@@ -634,11 +634,11 @@ public class youxi_jiaoben : MonoBehaviour {
 		}
 	}
 //背景色彩的调整
-	public virtual void beijingbianse (float a,float b,Color c){
+	public virtual void beijingbianse (float kaishi,float jieshu,Color yanse){
 		if ((true)) {
-			RenderSettings.fogStartDistance+=((a-RenderSettings.fogStartDistance)/10);
-			RenderSettings.fogEndDistance+=((b-RenderSettings.fogEndDistance)/10);
-			RenderSettings.fogColor+=((c-RenderSettings.fogColor)/10);
+			RenderSettings.fogStartDistance+=((kaishi-RenderSettings.fogStartDistance)/10);
+			RenderSettings.fogEndDistance+=((jieshu-RenderSettings.fogEndDistance)/10);
+			RenderSettings.fogColor+=((yanse-RenderSettings.fogColor)/10);
 		}
 		
 	}
@@ -1019,16 +1019,16 @@ public class youxi_jiaoben : MonoBehaviour {
 	public virtual int suiji_zhudong (){
 		int suiji;
 		suiji=0;
-		int datashuzhi;
-		datashuzhi=0;
+		int zhudong_jineng;
+		zhudong_jineng=0;
 		for (int i=0; i < 100; i += 1) {
 			suiji=(int)((r(0, 3)));
 			if ((zhuangbei.juese_jineng_dengji[suiji] < 5)) {
-				datashuzhi=((zhuangbei.juese_jineng_dengji[suiji]+1)+((suiji*100)+100));
+				zhudong_jineng=((zhuangbei.juese_jineng_dengji[suiji]+1)+((suiji*100)+100));
 				break;
 			}
 		}
-		return datashuzhi;
+		return zhudong_jineng;
 	}
 //battle相关
 	public virtual void xuanze_lv (int dengji){
@@ -1074,8 +1074,8 @@ public class youxi_jiaoben : MonoBehaviour {
 		xiangji9.enabled=true;
 	}
 	
-	public virtual void shengji (int a){
-		exp+=a;
+	public virtual void shengji (int jingyan){
+		exp+=jingyan;
 		exp_dengji=0;
 		for (int ii=1; ii < 9; ii += 1) {
 			if ((exp >= zuida_exp[(int)exp_dengji])) {
@@ -1143,8 +1143,8 @@ public class youxi_jiaoben : MonoBehaviour {
 		zhuangbei.jinengliebiao_zhuanhuan();
 	}
 	
-	public virtual void shanchu_jilu (int a){
-		if ((a == 1)) {
+	public virtual void shanchu_jilu (int jilu_id){
+		if ((jilu_id == 1)) {
 			for (int ii=0; ii < 40; ii += 1){
 				jilu.jilu1_jinengliebiao[ii]=0;
 			}
@@ -1157,7 +1157,7 @@ public class youxi_jiaoben : MonoBehaviour {
 			jilu.jilu1_ceng=1;
 			jilu.jilu1_dituleixing=1;
 		}
-		if ((a == 2)) {
+		if ((jilu_id == 2)) {
 			for (int ii=0; ii < 40; ii += 1){
 				jilu.jilu2_jinengliebiao[ii]=0;
 			}
@@ -1170,7 +1170,7 @@ public class youxi_jiaoben : MonoBehaviour {
 			jilu.jilu2_ceng=1;
 			jilu.jilu2_dituleixing=1;
 		}
-		if ((a == 3)) {
+		if ((jilu_id == 3)) {
 			for (int ii=0; ii < 40; ii += 1){
 				jilu.jilu3_jinengliebiao[ii]=0;
 			}
@@ -1183,7 +1183,7 @@ public class youxi_jiaoben : MonoBehaviour {
 			jilu.jilu3_ceng=1;
 			jilu.jilu3_dituleixing=1;
 		}
-		if ((jilu.dangqian_jiluwenjian == a)) {
+		if ((jilu.dangqian_jiluwenjian == jilu_id)) {
 			jilu.jilu_cunzai=0;
 		}
 	}
@@ -1193,501 +1193,500 @@ public class youxi_jiaoben : MonoBehaviour {
 	}
 	
 	public virtual void luolie_jiesuo (long bianhao){
-		int suiji;
-		suiji=0;
-		suiji=luolie_bianhao_zhuanhuan(bianhao);
-		if ((suiji >= 0)) {
-			jilu.jilu_luolie_jiesuo[suiji]=1;
+		int luolie_xuhao;
+		luolie_xuhao=0;
+		luolie_xuhao=luolie_bianhao_zhuanhuan(bianhao);
+		if ((luolie_xuhao >= 0)) {
+			jilu.jilu_luolie_jiesuo[luolie_xuhao]=1;
 		}
 	}
 	public virtual int luolie_bianhao_zhuanhuan (long id){
-	long qqq=id;
-		if(qqq==100001){//zhiliao1
+		if(id==100001){//zhiliao1
 			return (0);
 		}
 		else{
-		if(qqq==100002){//zhiliao2
+		if(id==100002){//zhiliao2
 			return (1);
 		}
 		else{
-		if(qqq==100003){//gongjili1
+		if(id==100003){//gongjili1
 			return (2);
 		}
 		else{
-		if(qqq==100004){//gongjili2
+		if(id==100004){//gongjili2
 			return (3);
 		}
 		else{
-		if(qqq==100005){//Crit
+		if(id==100005){//Crit
 			return (4);
 		}
 		else{
-		if(qqq==100006){//Recieving@Drag
+		if(id==100006){//Recieving@Drag
 			return (5);
 		}
 		else{
-		if(qqq==100021){//珍稀1
+		if(id==100021){//珍稀1
 			return (6);
 		}
 		else{
-		if(qqq==100022){//珍稀2
+		if(id==100022){//珍稀2
 			return (7);
 		}
 		else{
-		if(qqq==100031){//吸血1
+		if(id==100031){//吸血1
 			return (8);
 		}
 		else{
-		if(qqq==100032){//吸血2
+		if(id==100032){//吸血2
 			return (9);
 		}
 		else{
-		if(qqq==100041){//翻倍1
+		if(id==100041){//翻倍1
 			return (10);
 		}
 		else{
-		if(qqq==100042){//翻倍2
+		if(id==100042){//翻倍2
 			return (11);
 		}
 		else{
-		if(qqq==100051){
+		if(id==100051){
 			return (12);
 		}
 		else{
-		if(qqq==100052){
+		if(id==100052){
 			return (13);
 		}
 		else{
-		if(qqq==100053){
+		if(id==100053){
 			return (14);
 		}
 		else{
-		if(qqq==100054){
+		if(id==100054){
 			return (15);
 		}
 		else{
-		if(qqq==100055){
+		if(id==100055){
 			return (16);
 		}
 		else{
-		if(qqq==100056){
+		if(id==100056){
 			return (17);
 		}
 		else{
-		if(qqq==100151){
+		if(id==100151){
 			return (18);
 		}
 		else{
-		if(qqq==100152){
+		if(id==100152){
 			return (19);
 		}
 		else{
-		if(qqq==100153){
+		if(id==100153){
 			return (20);
 		}
 		else{
-		if(qqq==100161){
+		if(id==100161){
 			return (21);
 		}
 		else{
-		if(qqq==100162){
+		if(id==100162){
 			return (22);
 		}
 		else{
-		if(qqq==100163){
+		if(id==100163){
 			return (23);
 		}
 		else{
-		if(qqq==100164){
+		if(id==100164){
 			return (24);
 		}
 		else{
-		if(qqq==100165){
+		if(id==100165){
 			return (25);
 		}
 		else{
-		if(qqq==100211){
+		if(id==100211){
 			return (26);
 		}
 		else{
-		if(qqq==100212){
+		if(id==100212){
 			return (27);
 		}
 		else{
-		if(qqq==100213){
+		if(id==100213){
 			return (28);
 		}
 		else{
-		if(qqq==100214){
+		if(id==100214){
 			return (29);
 		}
 		else{
-		if(qqq==100215){
+		if(id==100215){
 			return (30);
 		}
 		else{
-		if(qqq==100261){
+		if(id==100261){
 			return (31);
 		}
 		else{
 
-			if(qqq==501){
+			if(id==501){
 				return (32);
 			}
 			else{
-			if(qqq==502){
+			if(id==502){
 				return (33);
 			}
 			else{
-			if(qqq==503){
+			if(id==503){
 				return (34);
 			}
 			else{
-			if(qqq==511){
+			if(id==511){
 				return (35);
 			}
 			else{
-			if(qqq==512){
+			if(id==512){
 				return (36);
 			}
 			else{
-			if(qqq==513){
+			if(id==513){
 				return (37);
 			}
 			else{
-			if(qqq==521){
+			if(id==521){
 				return (38);
 			}
 			else{
-			if(qqq==522){
+			if(id==522){
 				return (39);
 			}
 			else{
-			if(qqq==523){
+			if(id==523){
 				return (40);
 			}
 			else{
-			if(qqq==531){
+			if(id==531){
 				return (41);
 			}
 			else{
-			if(qqq==532){
+			if(id==532){
 				return (42);
 			}
 			else{
-			if(qqq==533){
+			if(id==533){
 				return (43);
 			}
 			else{
-			if(qqq==541){
+			if(id==541){
 				return (44);
 			}
 			else{
-			if(qqq==542){
+			if(id==542){
 				return (45);
 			}
 			else{
-			if(qqq==543){
+			if(id==543){
 				return (46);
 			}
 			else{
-			if(qqq==551){
+			if(id==551){
 				return (47);
 			}
 			else{
-			if(qqq==552){
+			if(id==552){
 				return (48);
 			}
 			else{
-			if(qqq==553){
+			if(id==553){
 				return (49);
 			}
 			else{
-			if(qqq==101){
+			if(id==101){
 				return (50);
 			}
 			else{
-			if(qqq==102){
+			if(id==102){
 				return (51);
 			}
 			else{
-			if(qqq==103){
+			if(id==103){
 				return (52);
 			}
 			else{
-			if(qqq==111){
+			if(id==111){
 				return (53);
 			}
 			else{
-			if(qqq==112){
+			if(id==112){
 				return (54);
 			}
 			else{
-			if(qqq==113){
+			if(id==113){
 				return (55);
 			}
 			else{
-			if(qqq==121){
+			if(id==121){
 				return (56);
 			}
 			else{
-			if(qqq==122){
+			if(id==122){
 				return (57);
 			}
 			else{
-			if(qqq==123){
+			if(id==123){
 				return (58);
 			}
 			else{
-			if(qqq==131){
+			if(id==131){
 				return (59);
 			}
 			else{
-			if(qqq==132){
+			if(id==132){
 				return (60);
 			}
 			else{
-			if(qqq==133){
+			if(id==133){
 				return (61);
 			}
 			else{
-			if(qqq==1101){
+			if(id==1101){
 				chengjiu.wancheng_chengjiu(1);
 				return (62);
 			}
 			else{
-			if(qqq==1102){
+			if(id==1102){
 				chengjiu.wancheng_chengjiu(2);
 				return (63);
 			}
 			else{
-			if(qqq==1103){
+			if(id==1103){
 				chengjiu.wancheng_chengjiu(3);
 				return (64);
 			}
 			else{
-			if(qqq==1104){
+			if(id==1104){
 				chengjiu.wancheng_chengjiu(4);
 				return (65);
 			}
 			else{
-			if(qqq==1105){
+			if(id==1105){
 				chengjiu.wancheng_chengjiu(5);
 				return (66);
 			}
 			else{
-			if(qqq==1106){
+			if(id==1106){
 				chengjiu.wancheng_chengjiu(6);
 				return (67);
 			}
 			else{
-			if(qqq==2101){
+			if(id==2101){
 				chengjiu.wancheng_chengjiu(7);
 				return (68);
 			}
 			else{
-			if(qqq==2102){
+			if(id==2102){
 				chengjiu.wancheng_chengjiu(8);
 				return (69);
 			}
 			else{
-			if(qqq==2103){
+			if(id==2103){
 				chengjiu.wancheng_chengjiu(9);
 				return (70);
 			}
 			else{
-			if(qqq==2104){
+			if(id==2104){
 				chengjiu.wancheng_chengjiu(10);
 				return (71);
 			}
 			else{
-			if(qqq==2105){
+			if(id==2105){
 				chengjiu.wancheng_chengjiu(11);
 				return (72);
 			}
 			else{
-			if(qqq==2106){
+			if(id==2106){
 				chengjiu.wancheng_chengjiu(12);
 				return (73);
 			}
 			else{
-			if(qqq==3101){
+			if(id==3101){
 				chengjiu.wancheng_chengjiu(13);
 				return (74);
 			}
 			else{
-			if(qqq==3102){
+			if(id==3102){
 				chengjiu.wancheng_chengjiu(14);
 				return (75);
 			}
 			else{
-			if(qqq==3103){
+			if(id==3103){
 				chengjiu.wancheng_chengjiu(15);
 				return (76);
 			}
 			else{
-			if(qqq==3104){
+			if(id==3104){
 				chengjiu.wancheng_chengjiu(16);
 				return (77);
 			}
 			else{
-			if(qqq==3105){
+			if(id==3105){
 				chengjiu.wancheng_chengjiu(17);
 				return (78);
 			}
 			else{
-			if(qqq==3106){
+			if(id==3106){
 				chengjiu.wancheng_chengjiu(18);
 				return (79);
 			}
 			else{
-			if(qqq==4101){
+			if(id==4101){
 				chengjiu.wancheng_chengjiu(19);
 				return (80);
 			}
 			else{
-			if(qqq==4102){
+			if(id==4102){
 				chengjiu.wancheng_chengjiu(20);
 				return (81);
 			}
 			else{
-			if(qqq==4103){
+			if(id==4103){
 				chengjiu.wancheng_chengjiu(21);
 				return (82);
 			}
 			else{
-			if(qqq==4104){
+			if(id==4104){
 				chengjiu.wancheng_chengjiu(22);
 				return (83);
 			}
 			else{
-			if(qqq==4105){
+			if(id==4105){
 				chengjiu.wancheng_chengjiu(23);
 				return (84);
 			}
 			else{
-			if(qqq==4106){
+			if(id==4106){
 				chengjiu.wancheng_chengjiu(24);
 				return (85);
 			}
 			else{
 	//-----------------------------				
-			if(qqq==10100){
+			if(id==10100){
 				chengjiu.wancheng_chengjiu(1);
 				return (62);
 			}
 			else{
-			if(qqq==10101){
+			if(id==10101){
 				chengjiu.wancheng_chengjiu(2);
 				return (63);
 			}
 			else{
-			if(qqq==10102){
+			if(id==10102){
 				chengjiu.wancheng_chengjiu(3);
 				return (64);
 			}
 			else{
-			if(qqq==10103){
+			if(id==10103){
 				chengjiu.wancheng_chengjiu(4);
 				return (65);
 			}
 			else{
-			if(qqq==10104){
+			if(id==10104){
 				chengjiu.wancheng_chengjiu(5);
 				return (66);
 			}
 			else{
-			if(qqq==10105){
+			if(id==10105){
 				chengjiu.wancheng_chengjiu(6);
 				return (67);
 			}
 			else{
-			if(qqq==10200){
+			if(id==10200){
 				chengjiu.wancheng_chengjiu(7);
 				return (68);
 			}
 			else{
-			if(qqq==10201){
+			if(id==10201){
 				chengjiu.wancheng_chengjiu(8);
 				return (69);
 			}
 			else{
-			if(qqq==10202){
+			if(id==10202){
 				chengjiu.wancheng_chengjiu(9);
 				return (70);
 			}
 			else{
-			if(qqq==10203){
+			if(id==10203){
 				chengjiu.wancheng_chengjiu(10);
 				return (71);
 			}
 			else{
-			if(qqq==10204){
+			if(id==10204){
 				chengjiu.wancheng_chengjiu(11);
 				return (72);
 			}
 			else{
-			if(qqq==10205){
+			if(id==10205){
 				chengjiu.wancheng_chengjiu(12);
 				return (73);
 			}
 			else{
-			if(qqq==10300){
+			if(id==10300){
 				chengjiu.wancheng_chengjiu(13);
 				return (74);
 			}
 			else{
-			if(qqq==10301){
+			if(id==10301){
 				chengjiu.wancheng_chengjiu(14);
 				return (75);
 			}
 			else{
-			if(qqq==10302){
+			if(id==10302){
 				chengjiu.wancheng_chengjiu(15);
 				return (76);
 			}
 			else{
-			if(qqq==10303){
+			if(id==10303){
 				chengjiu.wancheng_chengjiu(16);
 				return (77);
 			}
 			else{
-			if(qqq==10304){
+			if(id==10304){
 				chengjiu.wancheng_chengjiu(17);
 				return (78);
 			}
 			else{
-			if(qqq==10305){
+			if(id==10305){
 				chengjiu.wancheng_chengjiu(18);
 				return (79);
 			}
 			else{
-			if(qqq==10400){
+			if(id==10400){
 				chengjiu.wancheng_chengjiu(19);
 				return (80);
 			}
 			else{
-			if(qqq==10401){
+			if(id==10401){
 				chengjiu.wancheng_chengjiu(20);
 				return (81);
 			}
 			else{
-			if(qqq==10402){
+			if(id==10402){
 				chengjiu.wancheng_chengjiu(21);
 				return (82);
 			}
 			else{
-			if(qqq==10403){
+			if(id==10403){
 				chengjiu.wancheng_chengjiu(22);
 				return (83);
 			}
 			else{
-			if(qqq==10404){
+			if(id==10404){
 				chengjiu.wancheng_chengjiu(23);
 				return (84);
 			}
 			else{
-			if(qqq==10405){
+			if(id==10405){
 				chengjiu.wancheng_chengjiu(24);
 				return (85);
 			}
@@ -1695,102 +1694,102 @@ public class youxi_jiaoben : MonoBehaviour {
 
 			//jiesuo juesechengjiu
 
-			if(qqq==10131){//Lottery_1_10
+			if(id==10131){//Lottery_1_10
 				chengjiu.wancheng_chengjiu(25);
 				return (86);
 			}
 			else{
-			if(qqq==10132){//Lottery_1_20
+			if(id==10132){//Lottery_1_20
 				chengjiu.wancheng_chengjiu(26);
 				return (87);
 			}
 			else{
-			if(qqq==10133){//Lottery_1_50
+			if(id==10133){//Lottery_1_50
 				chengjiu.wancheng_chengjiu(27);
 				return (88);
 			}
 			else{
-			if(qqq==10134){//Lottery_1_100
+			if(id==10134){//Lottery_1_100
 				chengjiu.wancheng_chengjiu(28);
 				return (89);
 			}
 			else{
-			if(qqq==10135){//Lottery_1_200
+			if(id==10135){//Lottery_1_200
 				chengjiu.wancheng_chengjiu(29);
 				return (90);
 			}
 			else{
-			if(qqq==10231){//Lottery_2_10
+			if(id==10231){//Lottery_2_10
 				chengjiu.wancheng_chengjiu(30);
 				return (91);
 			}
 			else{
-			if(qqq==10232){//Lottery_2_20
+			if(id==10232){//Lottery_2_20
 				chengjiu.wancheng_chengjiu(31);
 				return (92);
 			}
 			else{
-			if(qqq==10233){//Lottery_2_50
+			if(id==10233){//Lottery_2_50
 				chengjiu.wancheng_chengjiu(32);
 				return (93);
 			}
 			else{
-			if(qqq==10234){//Lottery_2_100
+			if(id==10234){//Lottery_2_100
 				chengjiu.wancheng_chengjiu(33);
 				return (94);
 			}
 			else{
-			if(qqq==10235){//Lottery_2_200
+			if(id==10235){//Lottery_2_200
 				chengjiu.wancheng_chengjiu(34);
 				return (95);
 			}
 			else{
-			if(qqq==10331){//Lottery_3_10
+			if(id==10331){//Lottery_3_10
 				chengjiu.wancheng_chengjiu(35);
 				return (96);
 			}
 			else{
-			if(qqq==10332){//Lottery_3_20
+			if(id==10332){//Lottery_3_20
 				chengjiu.wancheng_chengjiu(36);
 				return (97);
 			}
 			else{
-			if(qqq==10333){//Lottery_3_50
+			if(id==10333){//Lottery_3_50
 				chengjiu.wancheng_chengjiu(37);
 				return (98);
 			}
 			else{
-			if(qqq==10334){//Lottery_3_100
+			if(id==10334){//Lottery_3_100
 				chengjiu.wancheng_chengjiu(38);
 				return (99);
 			}
 			else{
-			if(qqq==10335){//Lottery_3_200
+			if(id==10335){//Lottery_3_200
 				chengjiu.wancheng_chengjiu(39);
 				return (100);
 			}
 			else{
-			if(qqq==10431){//Lottery_4_10
+			if(id==10431){//Lottery_4_10
 				chengjiu.wancheng_chengjiu(40);
 				return (101);
 			}
 			else{
-			if(qqq==10432){//Lottery_4_20
+			if(id==10432){//Lottery_4_20
 				chengjiu.wancheng_chengjiu(41);
 				return (102);
 			}
 			else{
-			if(qqq==10433){//Lottery_4_50
+			if(id==10433){//Lottery_4_50
 				chengjiu.wancheng_chengjiu(42);
 				return (103);
 			}
 			else{
-			if(qqq==10434){//Lottery_4_100
+			if(id==10434){//Lottery_4_100
 				chengjiu.wancheng_chengjiu(43);
 				return (104);
 			}
 			else{
-			if(qqq==10435){//Lottery_4_200
+			if(id==10435){//Lottery_4_200
 				chengjiu.wancheng_chengjiu(44);
 				return (105);
 			}
