@@ -92,36 +92,36 @@ public class jinengshu_jiaoben : MonoBehaviour
 		if (ditudengji > 99) {
 			Application.Quit ();
 		} else {
-			int aa;
-			aa = 0;
+			int dituleixing;
+			dituleixing = 0;
 			if (ditudengji > 5 && r (0, 10) == 0) {
 				if (youxi.jilu.jilu_zuigaocengshu - ditudengji < 3 || youxi.zhuangbei.dangqian_zhuangbei_shuliang < 5) {
-					aa = r (301, 306);
+					dituleixing = r (301, 306);
 				} else {
-					aa = r (401, 405);
+					dituleixing = r (401, 405);
 				}
 			} else {
 				if (youxi.jilu.jilu_zuigaocengshu - ditudengji < 3 || youxi.zhuangbei.dangqian_zhuangbei_shuliang < 5) {
-					aa = r (101, 103);
+					dituleixing = r (101, 103);
 				} else {
-					aa = r (201, 205);
+					dituleixing = r (201, 205);
 				}
 			}
 			if (youxi.jilu.dangqian_jiluwenjian == 1) {
 				youxi.jilu.jilu1_ceng = ditudengji;
- 		     	youxi.jilu.jilu1_dituleixing = aa;
+ 		     	youxi.jilu.jilu1_dituleixing = dituleixing;
 				youxi.jilu.jilu1_defen = youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu1_dituleixing);
 				youxi.jilu.jilu1_yincang = 1;
 			} else if (youxi.jilu.dangqian_jiluwenjian == 2) {
 				youxi.jilu.jilu2_ceng = ditudengji;
- 		     	youxi.jilu.jilu2_dituleixing = aa;
+ 		     	youxi.jilu.jilu2_dituleixing = dituleixing;
 				youxi.jilu.jilu2_defen = youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu2_dituleixing);
 				youxi.jilu.jilu2_yincang = 1;
 			} else if (youxi.jilu.dangqian_jiluwenjian == 3) {
 				youxi.jilu.jilu3_ceng = ditudengji;
-				youxi.jilu.jilu3_dituleixing = aa;
+				youxi.jilu.jilu3_dituleixing = dituleixing;
 				youxi.jilu.jilu3_defen = youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen;
 				chongzhi ((int)youxi.jilu.jilu3_dituleixing);
 				youxi.jilu.jilu3_yincang = 1;
@@ -136,17 +136,17 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	public void shengcheng_ditu ()
 	{
-		int aa;
-		aa = 0;
+		int dituleixing;
+		dituleixing = 0;
 		if (youxi.jilu.dangqian_jiluwenjian == 1) {
-			aa= (int)youxi.jilu.jilu1_dituleixing;
+			dituleixing= (int)youxi.jilu.jilu1_dituleixing;
 		} else if (youxi.jilu.dangqian_jiluwenjian == 2) {
-			aa = (int)youxi.jilu.jilu2_dituleixing;
+			dituleixing = (int)youxi.jilu.jilu2_dituleixing;
 		} else if (youxi.jilu.dangqian_jiluwenjian == 3) {
-			aa = (int)youxi.jilu.jilu3_dituleixing;
+			dituleixing = (int)youxi.jilu.jilu3_dituleixing;
 		} 
 
-		if (aa > 300) {
+		if (dituleixing > 300) {
 			chongzhi_bianjie (5);
 		} else if (ditudengji <= 1) {
 			chongzhi_bianjie (3);
@@ -157,12 +157,12 @@ public class jinengshu_jiaoben : MonoBehaviour
 		for (int xx = 0; xx < jineng_shuliang; xx++) {
 			float w = jineng_fangkuai [xx].transform.localPosition.x - jineng_fangkuai [bianchang * bianchang / 2].transform.localPosition.x;
 			float h = jineng_fangkuai [xx].transform.localPosition.y - jineng_fangkuai [bianchang * bianchang / 2].transform.localPosition.y;	
-			float z = Mathf.Sqrt (w * w + h * h) / r (25, 27) * 10 + ditudengji;
-			if (z > 9)
-				z = 9;
-			if (z < 1)
-				z = 1;	
-				jineng_fangkuai_shuxing [xx].lv = (int)z;
+			float dengji = Mathf.Sqrt (w * w + h * h) / r (25, 27) * 10 + ditudengji;
+			if (dengji > 9)
+				dengji = 9;
+			if (dengji < 1)
+				dengji = 1;	
+				jineng_fangkuai_shuxing [xx].lv = (int)dengji;
 		}
 		tianjia_jineng ();
 
@@ -190,110 +190,110 @@ public class jinengshu_jiaoben : MonoBehaviour
 		jineng_fangkuai_shuxing [bianchang * bianchang / 2].id = 2;
 		jineng_fangkuai_shuxing [bianchang * bianchang / 2].zhuangtai = 3;
 		tianjia_jineng_fangkuai (0, 1000);
-		int aa;
-		aa = 0;
+		int dituleixing;
+		dituleixing = 0;
 		if (youxi.jilu.dangqian_jiluwenjian == 1) {
-			aa= (int)youxi.jilu.jilu1_dituleixing;
+			dituleixing= (int)youxi.jilu.jilu1_dituleixing;
 		} else if (youxi.jilu.dangqian_jiluwenjian == 2) {
-			aa = (int)youxi.jilu.jilu2_dituleixing;
+			dituleixing = (int)youxi.jilu.jilu2_dituleixing;
 		} else if (youxi.jilu.dangqian_jiluwenjian == 3) {
-			aa = (int)youxi.jilu.jilu3_dituleixing;
+			dituleixing = (int)youxi.jilu.jilu3_dituleixing;
 		} 
-		if (aa == 1) {
+		if (dituleixing == 1) {
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 101) {
+		} else if (dituleixing == 101) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 102) {
+		} else if (dituleixing == 102) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 103) {
+		} else if (dituleixing == 103) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
-		} else if (aa == 201) {
+		} else if (dituleixing == 201) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 202) {
+		} else if (dituleixing == 202) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1100);
-		} else if (aa == 203) {
+		} else if (dituleixing == 203) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 204) {
+		} else if (dituleixing == 204) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 205) {
+		} else if (dituleixing == 205) {
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
-		} else if (aa == 301) {
+		} else if (dituleixing == 301) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
-		} else if (aa == 302) {
+		} else if (dituleixing == 302) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
-		} else if (aa == 303) {
+		} else if (dituleixing == 303) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1100);
-		} else if (aa == 304) {
+		} else if (dituleixing == 304) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 305) {
+		} else if (dituleixing == 305) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 306) {
+		} else if (dituleixing == 306) {
 			tianjia_jineng_fangkuai (0, 500);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 1200);
-		} else if (aa == 401) {
+		} else if (dituleixing == 401) {
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 402) {
+		} else if (dituleixing == 402) {
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 403) {
+		} else if (dituleixing == 403) {
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 404) {
+		} else if (dituleixing == 404) {
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 1200);
 			tianjia_jineng_fangkuai (0, 700);
 			tianjia_jineng_fangkuai (0, 700);
-		} else if (aa == 405) {
+		} else if (dituleixing == 405) {
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1100);
 			tianjia_jineng_fangkuai (0, 1200);
@@ -302,7 +302,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 		}
 		//雷区图墙总量
 		int qiang_zongliang = 0;
-		if (aa < 300) { 
+		if (dituleixing < 300) { 
 			if (ditudengji == 1) {
 				leiqu_xingzhuang = r (1, 3);
 				qiang_zongliang = 4;
@@ -664,41 +664,41 @@ public class jinengshu_jiaoben : MonoBehaviour
 	public void tianjia_jineng_fangkuai (int lv, int id)
 	{
 		for (int i = 0; i < 10000; i++) {
-			int kkk;
-			kkk = r (0, bianchang * bianchang - 1);
-			if (jineng_fangkuai_shuxing [kkk].id== 100) { 
-				int wz = bianchang * bianchang / 2;
-				if (kkk == wz || kkk == wz + 1 || kkk == wz + 2 || kkk == wz - 1 || kkk == wz - 2
-					|| kkk == wz + bianchang || kkk == wz + bianchang * 2 || kkk == wz + bianchang + 1
-					|| kkk == wz + bianchang - 1 || kkk == wz - bianchang || kkk == wz - bianchang * 2
-					|| kkk == wz - bianchang + 1 || kkk == wz - bianchang - 1) {
+			int weizhi;
+			weizhi = r (0, bianchang * bianchang - 1);
+			if (jineng_fangkuai_shuxing [weizhi].id== 100) { 
+				int zhongxin = bianchang * bianchang / 2;
+				if (weizhi == zhongxin || weizhi == zhongxin + 1 || weizhi == zhongxin + 2 || weizhi == zhongxin - 1 || weizhi == zhongxin - 2
+					|| weizhi == zhongxin + bianchang || weizhi == zhongxin + bianchang * 2 || weizhi == zhongxin + bianchang + 1
+					|| weizhi == zhongxin + bianchang - 1 || weizhi == zhongxin - bianchang || weizhi == zhongxin - bianchang * 2
+					|| weizhi == zhongxin - bianchang + 1 || weizhi == zhongxin - bianchang - 1) {
 					continue;
 				}
 				if (id > 499) {
-					if (jineng_fangkuai_shuxing [kkk + 1].id == 0 || jineng_fangkuai_shuxing [kkk - 1].id == 0
-					    || jineng_fangkuai_shuxing [kkk + bianchang].id == 0
-					    || jineng_fangkuai_shuxing [kkk - bianchang].id == 0) {
+					if (jineng_fangkuai_shuxing [weizhi + 1].id == 0 || jineng_fangkuai_shuxing [weizhi - 1].id == 0
+					    || jineng_fangkuai_shuxing [weizhi + bianchang].id == 0
+					    || jineng_fangkuai_shuxing [weizhi - bianchang].id == 0) {
 					    continue;
 					}
 				}
 				//周围8格没有墙
-				if (jineng_fangkuai_shuxing [kkk + 1].id == 200 || jineng_fangkuai_shuxing [kkk - 1].id == 200
-					|| jineng_fangkuai_shuxing [kkk + bianchang].id == 200 || jineng_fangkuai_shuxing [kkk - bianchang].id == 200
-					|| jineng_fangkuai_shuxing [kkk + bianchang + 1].id == 200 || jineng_fangkuai_shuxing [kkk + bianchang - 1].id == 200 
-					|| jineng_fangkuai_shuxing [kkk - bianchang + 1].id == 200 || jineng_fangkuai_shuxing [kkk - bianchang - 1].id == 200){
+				if (jineng_fangkuai_shuxing [weizhi + 1].id == 200 || jineng_fangkuai_shuxing [weizhi - 1].id == 200
+					|| jineng_fangkuai_shuxing [weizhi + bianchang].id == 200 || jineng_fangkuai_shuxing [weizhi - bianchang].id == 200
+					|| jineng_fangkuai_shuxing [weizhi + bianchang + 1].id == 200 || jineng_fangkuai_shuxing [weizhi + bianchang - 1].id == 200 
+					|| jineng_fangkuai_shuxing [weizhi - bianchang + 1].id == 200 || jineng_fangkuai_shuxing [weizhi - bianchang - 1].id == 200){
 					continue;
 				}
 				//周围12格内没有其他雷区方块
-				if (jineng_fangkuai_shuxing [kkk + 1].id > 499 || jineng_fangkuai_shuxing [kkk - 1].id > 499
-				    || jineng_fangkuai_shuxing [kkk - 2].id > 499 || jineng_fangkuai_shuxing [kkk + 2].id > 499 || jineng_fangkuai_shuxing [kkk + bianchang].id > 499
-					|| jineng_fangkuai_shuxing [kkk - bianchang].id > 499 || jineng_fangkuai_shuxing [kkk + bianchang*2].id > 499 || jineng_fangkuai_shuxing [kkk - bianchang*2].id > 499
-					|| jineng_fangkuai_shuxing [kkk + bianchang + 1].id > 499 || jineng_fangkuai_shuxing [kkk + bianchang - 1].id > 499 
-					|| jineng_fangkuai_shuxing [kkk - bianchang + 1].id > 499 || jineng_fangkuai_shuxing [kkk - bianchang - 1].id > 499) {
+				if (jineng_fangkuai_shuxing [weizhi + 1].id > 499 || jineng_fangkuai_shuxing [weizhi - 1].id > 499
+				    || jineng_fangkuai_shuxing [weizhi - 2].id > 499 || jineng_fangkuai_shuxing [weizhi + 2].id > 499 || jineng_fangkuai_shuxing [weizhi + bianchang].id > 499
+					|| jineng_fangkuai_shuxing [weizhi - bianchang].id > 499 || jineng_fangkuai_shuxing [weizhi + bianchang*2].id > 499 || jineng_fangkuai_shuxing [weizhi - bianchang*2].id > 499
+					|| jineng_fangkuai_shuxing [weizhi + bianchang + 1].id > 499 || jineng_fangkuai_shuxing [weizhi + bianchang - 1].id > 499 
+					|| jineng_fangkuai_shuxing [weizhi - bianchang + 1].id > 499 || jineng_fangkuai_shuxing [weizhi - bianchang - 1].id > 499) {
 					continue;
 				}
 				//开启格子
-				jineng_fangkuai_shuxing [kkk].id = id;
-				jineng_fangkuai_shuxing [kkk].lv = lv;
+				jineng_fangkuai_shuxing [weizhi].id = id;
+				jineng_fangkuai_shuxing [weizhi].lv = lv;
 				break;
 			}
 		}
@@ -706,13 +706,13 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	public void dengji_shan (int weizhi, int lv)
 	{
-		int jjz = weizhi + bianchang;
-		if (jjz < bianchang * bianchang && jineng_fangkuai_shuxing [jjz].lv < lv) {
-			jineng_fangkuai_shuxing [jjz].lv = lv;
+		int xiayihang = weizhi + bianchang;
+		if (xiayihang < bianchang * bianchang && jineng_fangkuai_shuxing [xiayihang].lv < lv) {
+			jineng_fangkuai_shuxing [xiayihang].lv = lv;
 		}
-		int jjy = weizhi - bianchang;
-		if (jjy >= 0 && jineng_fangkuai_shuxing [jjy].lv < lv) {
-			jineng_fangkuai_shuxing [jjy].lv = lv;
+		int shangyihang = weizhi - bianchang;
+		if (shangyihang >= 0 && jineng_fangkuai_shuxing [shangyihang].lv < lv) {
+			jineng_fangkuai_shuxing [shangyihang].lv = lv;
 		}
 		if (weizhi % bianchang == 0) {
 			if (jineng_fangkuai_shuxing [weizhi + 1].lv < lv) {
@@ -738,13 +738,13 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 		for (int xx = 0; xx < bianchang * bianchang; xx++) {
 			if (jineng_fangkuai_shuxing [xx].zhuangtai == 3) {
-				int jjz = xx + bianchang;
-				if (jjz < bianchang * bianchang && jineng_fangkuai_shuxing [jjz].zhuangtai < 1) {
-					jineng_fangkuai_shuxing [jjz].zhuangtai = 1;
+				int xiayihang = xx + bianchang;
+				if (xiayihang < bianchang * bianchang && jineng_fangkuai_shuxing [xiayihang].zhuangtai < 1) {
+					jineng_fangkuai_shuxing [xiayihang].zhuangtai = 1;
 				}
-				int jjy = xx - bianchang;
-				if (jjy >= 0 && jineng_fangkuai_shuxing [jjy].zhuangtai < 1) {
-					jineng_fangkuai_shuxing [jjy].zhuangtai = 1;
+				int shangyihang = xx - bianchang;
+				if (shangyihang >= 0 && jineng_fangkuai_shuxing [shangyihang].zhuangtai < 1) {
+					jineng_fangkuai_shuxing [shangyihang].zhuangtai = 1;
 				}
 				if (xx % bianchang == 0) {
 					if (jineng_fangkuai_shuxing [xx + 1].zhuangtai < 1) {
@@ -870,9 +870,9 @@ public class jinengshu_jiaoben : MonoBehaviour
 		}
 	}
 
-	public void xiangji_suofang (float kk)
+	public void xiangji_suofang (float suofangliang)
 	{
-		cam.fieldOfView += kk;
+		cam.fieldOfView += suofangliang;
 		if (cam.fieldOfView < 25)
 			cam.fieldOfView = 25;
 		if (cam.fieldOfView > 70)
@@ -1052,9 +1052,9 @@ public class jinengshu_jiaoben : MonoBehaviour
 		if (jineng_fangkuai_shuxing [dangqianxuanzhong].id == 1000) {
 				xianshi_zhandou_gezi ();	
 				//周围格子雷仙灵出现			
-			int bb;
-			bb = 0;
-			bb = (int)Mathf.Floor ((youxi.p_shuxing[0].hp+youxi.p_shuxing[1].hp+youxi.p_shuxing[2].hp+youxi.p_shuxing[3].hp)/(youxi.p_shuxing[0].zuidahp+youxi.p_shuxing[1].zuidahp+youxi.p_shuxing[2].zuidahp+youxi.p_shuxing[3].zuidahp)*100);
+			int xueliang_baifenbi;
+			xueliang_baifenbi = 0;
+			xueliang_baifenbi = (int)Mathf.Floor ((youxi.p_shuxing[0].hp+youxi.p_shuxing[1].hp+youxi.p_shuxing[2].hp+youxi.p_shuxing[3].hp)/(youxi.p_shuxing[0].zuidahp+youxi.p_shuxing[1].zuidahp+youxi.p_shuxing[2].zuidahp+youxi.p_shuxing[3].zuidahp)*100);
 			bool xianlingshifoucunzai;
 			xianlingshifoucunzai = false;
 			if (youxi.jilu.dangqian_jiluwenjian == 1) {
@@ -1070,19 +1070,19 @@ public class jinengshu_jiaoben : MonoBehaviour
 					xianlingshifoucunzai = true;
 				}
 			}
-			if ( xianlingshifoucunzai && r(0,100) <= bb) {
-					int jjj = dangqianxuanzhong + 1;
-					int jjz = dangqianxuanzhong - 1;
-					int jyj = dangqianxuanzhong + bianchang;
-					int jyz = dangqianxuanzhong - bianchang;
-					if(jineng_fangkuai_shuxing[jjj].id == 100){
-						kaiqi_yincang_fangjian(jjj);
-					}else if(jineng_fangkuai_shuxing[jjz].id == 100){
-						kaiqi_yincang_fangjian(jjz);
-					}else if(jineng_fangkuai_shuxing[jyj].id == 100){
-						kaiqi_yincang_fangjian(jyj);
-					}else if(jineng_fangkuai_shuxing[jyz].id == 100){
-						kaiqi_yincang_fangjian(jyz);
+			if ( xianlingshifoucunzai && r(0,100) <= xueliang_baifenbi) {
+					int hou_weizhi = dangqianxuanzhong + 1;
+					int qian_weizhi = dangqianxuanzhong - 1;
+					int xiayihang = dangqianxuanzhong + bianchang;
+					int shangyihang = dangqianxuanzhong - bianchang;
+					if(jineng_fangkuai_shuxing[hou_weizhi].id == 100){
+						kaiqi_yincang_fangjian(hou_weizhi);
+					}else if(jineng_fangkuai_shuxing[qian_weizhi].id == 100){
+						kaiqi_yincang_fangjian(qian_weizhi);
+					}else if(jineng_fangkuai_shuxing[xiayihang].id == 100){
+						kaiqi_yincang_fangjian(xiayihang);
+					}else if(jineng_fangkuai_shuxing[shangyihang].id == 100){
+						kaiqi_yincang_fangjian(shangyihang);
 					}			
 			}
 		}	
@@ -1110,18 +1110,18 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	}
 
-	public void kaiqi_yincang_fangjian (int aa)
+	public void kaiqi_yincang_fangjian (int weizhi)
 	{
-		jineng_fangkuai_shuxing [aa].zhuangtai = 2;
-		jineng_fangkuai_shuxing [aa].id = 900;
-		jineng_fangkuai_shuxing [aa].shengcheng_jiqiren ();
+		jineng_fangkuai_shuxing [weizhi].zhuangtai = 2;
+		jineng_fangkuai_shuxing [weizhi].id = 900;
+		jineng_fangkuai_shuxing [weizhi].shengcheng_jiqiren ();
 		yincangguan_yinxiao.Play ();
-		youxi.fashezidan (0, "texiao", "yincangtexiao1", 0, 0, 15, jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 2, 1, 0.1f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 15, 0, 0);
-		youxi.fashezidan (0, "texiao", "yincangtexiao2", 0, 0, 30,jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 3, 1, 0.3f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 25, 0, 0);
-		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 3, r (-35, -15), r (330, 360), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
-		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 3, r (70, 85), r (330, 360), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
-		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 2, r (15, 30), r (170, 190), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
-		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [aa].px (), jineng_fangkuai_shuxing [aa].py ()-0.5f, -0.3f, 2, r (100, 125), r (170, 190), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
+		youxi.fashezidan (0, "texiao", "yincangtexiao1", 0, 0, 15, jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 2, 1, 0.1f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 15, 0, 0);
+		youxi.fashezidan (0, "texiao", "yincangtexiao2", 0, 0, 30,jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 3, 1, 0.3f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 25, 0, 0);
+		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 3, r (-35, -15), r (330, 360), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
+		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 3, r (70, 85), r (330, 360), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
+		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 2, r (15, 30), r (170, 190), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
+		youxi.fashezidan (1, "texiao", "yincangtexiao3", 0, 0, 10, jineng_fangkuai_shuxing [weizhi].px (), jineng_fangkuai_shuxing [weizhi].py ()-0.5f, -0.3f, 2, r (100, 125), r (170, 190), 0, (r (50, 60)) * 0.02f, -0.05f, 0, 0, 0, 0, r (14, 15), 1, -1.4f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
 	}
 
 	public void qiehuan_zhuangtai3 ()

@@ -60,14 +60,14 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		lunpanjiaodu = (float)(-xuanzhongliaoji*22.5f);
 	}
 
-	public virtual void huanliaoji(int a)
+	public virtual void huanliaoji(int fangxiang)
 	{
 		if (qiehuanliaojicd > 0) return;
 		qiehuanliaojicd = (int)10;
-		xuanzhongliaoji+=a;
+		xuanzhongliaoji+=fangxiang;
 		if (xuanzhongliaoji > (int)15) xuanzhongliaoji-=16;
 		if (xuanzhongliaoji < 0) xuanzhongliaoji+=16;
-		lunpanjiaodu-=(float)(a*22.5f);
+		lunpanjiaodu-=(float)(fangxiang*22.5f);
 	}
 
 	public virtual void jihuopanduan()
@@ -201,9 +201,8 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 	}
 
-	public virtual void leixing(int a)
+	public virtual void leixing(int bianhao)
 	{
-		int bianhao = a;
 		if (bianhao == 0)
 		{
 			if (youxi.yuyan == (int)0)
@@ -1038,9 +1037,8 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 	}
 
-	public virtual void huoli(int a)
+	public virtual void huoli(int bianhao)
 	{
-		int bianhao = a;
 		if (bianhao == 0)
 		{
 			liaoji_huoli1.SetActive(false);
