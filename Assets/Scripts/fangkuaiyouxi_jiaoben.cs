@@ -371,23 +371,23 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     
     public virtual void tianjia_fangkuai(int weizhi, int hang, int id)
     {
-        int weizhi2;
-        weizhi2 = default(int);
+        int hang_shangxian;
+        hang_shangxian = default(int);
         if (id > 3)
-            weizhi2 = zuidafangkuaishuliang + 4;
+            hang_shangxian = zuidafangkuaishuliang + 4;
         else
-            weizhi2 = zuidafangkuaishuliang;
+            hang_shangxian = zuidafangkuaishuliang;
         if (fangkuai_dangqianshuliang >= fangkuai_shuliang)
             return;
-        if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[1], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[2], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[3], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[4], weizhi2)))
+        if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[1], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[2], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[3], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[4], hang_shangxian)))
             return;
         int tmphang;
-        if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[1], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[2], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[3], weizhi2)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[4], weizhi2)))
+        if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[1], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[2], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[3], hang_shangxian)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", hang_shuliang[4], hang_shangxian)))
         {
         }
         else
         {
-            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[hang], weizhi2)))
+            if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", hang_shuliang[hang], hang_shangxian)))
             {
                 hang = 1;
                 for (tmphang = 1; tmphang < 4; tmphang++)
@@ -400,31 +400,31 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", weizhi, hang_shuliang[hang])))
             weizhi = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(hang_shuliang[hang]);
         tmphang = 0;
-        int tmpweizhi;
-        tmpweizhi = default(int);
+        int kongxian_bianhao;
+        kongxian_bianhao = default(int);
         for (; tmphang < fangkuai_shuliang; tmphang++)
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(fangkuai[tmphang].GetComponent("fangkuai_jiaoben"), "cunzai"), false))
             {
-                tmpweizhi = tmphang;
+                kongxian_bianhao = tmphang;
                 break;
             }
         }
         if (weizhi == -1)
         {
             weizhi = 0;
-            UnityScript.Lang.UnityRuntimeServices.Invoke(fangkuai[tmpweizhi].GetComponent("fangkuai_jiaoben"), "chushihua", new object[] {30, hang, id, tmpweizhi}, typeof(MonoBehaviour));
+            UnityScript.Lang.UnityRuntimeServices.Invoke(fangkuai[kongxian_bianhao].GetComponent("fangkuai_jiaoben"), "chushihua", new object[] {30, hang, id, kongxian_bianhao}, typeof(MonoBehaviour));
         }
         else
-            UnityScript.Lang.UnityRuntimeServices.Invoke(fangkuai[tmpweizhi].GetComponent("fangkuai_jiaoben"), "chushihua", new object[] {30, hang, id, tmpweizhi}, typeof(MonoBehaviour));
-        ((Renderer)((MeshRenderer)(fangkuai[tmpweizhi].GetComponent(typeof(MeshRenderer))))).material.mainTexture = caizhiqiu.xuanqutietu(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, id));
+            UnityScript.Lang.UnityRuntimeServices.Invoke(fangkuai[kongxian_bianhao].GetComponent("fangkuai_jiaoben"), "chushihua", new object[] {30, hang, id, kongxian_bianhao}, typeof(MonoBehaviour));
+        ((Renderer)((MeshRenderer)(fangkuai[kongxian_bianhao].GetComponent(typeof(MeshRenderer))))).material.mainTexture = caizhiqiu.xuanqutietu(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, id));
         if (hang == 1)
         {
             tmphang = hang_fangkuaishuliang - 5;
             for (; tmphang >= weizhi; tmphang--)
                 hang_1[tmphang + 1] = hang_1[tmphang];
             hang_shuliang[1] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[1], 1);
-            hang_1[weizhi] = fangkuai[tmpweizhi];
+            hang_1[weizhi] = fangkuai[kongxian_bianhao];
         }
         else
         {
@@ -434,7 +434,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                 for (; tmphang >= weizhi; tmphang--)
                     hang_2[tmphang + 1] = hang_2[tmphang];
                 hang_shuliang[2] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[2], 1);
-                hang_2[weizhi] = fangkuai[tmpweizhi];
+                hang_2[weizhi] = fangkuai[kongxian_bianhao];
             }
             else
             {
@@ -444,7 +444,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                     for (; tmphang >= weizhi; tmphang--)
                         hang_3[tmphang + 1] = hang_3[tmphang];
                     hang_shuliang[3] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[3], 1);
-                    hang_3[weizhi] = fangkuai[tmpweizhi];
+                    hang_3[weizhi] = fangkuai[kongxian_bianhao];
                 }
                 else
                 {
@@ -454,7 +454,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                         for (; tmphang >= weizhi; tmphang--)
                             hang_4[tmphang + 1] = hang_4[tmphang];
                         hang_shuliang[4] = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", hang_shuliang[4], 1);
-                        hang_4[weizhi] = fangkuai[tmpweizhi];
+                        hang_4[weizhi] = fangkuai[kongxian_bianhao];
                     }
                 }
             }
@@ -501,8 +501,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     {
 		youxi.zhuangbei.jineng_431();
 		youxi.zhuangbei.jineng_433();
-		int a = bianhao;
-        if (a == 100001)
+        if (bianhao == 100001)
         {
             youxi.p_shuxing[0].huifu_shijian = 500;
             youxi.p_shuxing[1].huifu_shijian = 500;
@@ -511,7 +510,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         }
         else
         {
-            if (a == 100002)
+            if (bianhao == 100002)
             {
                 youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + 200;
                 youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + 200;
@@ -520,7 +519,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             }
             else
             {
-                if (a == 100003)
+                if (bianhao == 100003)
                 {
                     youxi.p_shuxing[0].huifu_shijian = 1000;
                     youxi.p_shuxing[1].huifu_shijian = 1000;
@@ -529,7 +528,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                 }
                 else
                 {
-                    if (a == 100004)
+                    if (bianhao == 100004)
                     {
                         youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + 400;
                         youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + 400;
@@ -538,7 +537,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                     }
                     else
                     {
-                        if (a == 100005)
+                        if (bianhao == 100005)
                         {
                             youxi.p_shuxing[0].huifu_shijian = 1500;
                             youxi.p_shuxing[1].huifu_shijian = 1500;
@@ -547,7 +546,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                         }
                         else
                         {
-                            if (a == 100006)
+                            if (bianhao == 100006)
                             {
                                 youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + 600;
                                 youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + 600;
@@ -556,7 +555,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                             }
                             else
                             {
-                                if (a == 100021)
+                                if (bianhao == 100021)
                                 {
                                     youxi.p_shuxing[0].tianjia_weilibuff(480);
                                     youxi.p_shuxing[1].tianjia_weilibuff(480);
@@ -565,7 +564,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (a == 100022)
+                                    if (bianhao == 100022)
                                     {
                                         youxi.p_shuxing[0].tianjia_weilibuff(2700);
                                         youxi.p_shuxing[1].tianjia_weilibuff(2700);
@@ -574,7 +573,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (a == 100031)
+                                        if (bianhao == 100031)
                                         {
                                             youxi.p_shuxing[0].tianjia_hudunbuff(480);
                                             youxi.p_shuxing[1].tianjia_hudunbuff(480);
@@ -583,7 +582,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (a == 100032)
+                                            if (bianhao == 100032)
                                             {
                                                 youxi.p_shuxing[0].tianjia_hudunbuff(2700);
                                                 youxi.p_shuxing[1].tianjia_hudunbuff(2700);
@@ -592,7 +591,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                             }
                                             else
                                             {
-                                                if (a == 100041)
+                                                if (bianhao == 100041)
                                                 {
                                                     youxi.p_shuxing[0].tianjia_gongsubuff(480);
                                                     youxi.p_shuxing[1].tianjia_gongsubuff(480);
@@ -601,7 +600,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    if (a == 100042)
+                                                    if (bianhao == 100042)
                                                     {
                                                         youxi.p_shuxing[0].tianjia_gongsubuff(2700);
                                                         youxi.p_shuxing[1].tianjia_gongsubuff(2700);
@@ -610,7 +609,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                     }
                                                     else
                                                     {
-                                                        if (a == 100051)
+                                                        if (bianhao == 100051)
                                                         {//随机方块
                                                             tianjia_fangkuai(92, r(1, 4), r(0, 3));
                                                             tianjia_fangkuai(92, r(1, 4), r(0, 3));
@@ -619,7 +618,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                         }
                                                         else
                                                         {
-                                                            if (a == 100052)
+                                                            if (bianhao == 100052)
                                                             {
                                                                 tianjia_fangkuai(92, r(1, 4), r(0, 3));
                                                                 tianjia_fangkuai(92, r(1, 4), r(0, 3));
@@ -636,7 +635,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                             }
                                                             else
                                                             {
-                                                                if (a == 100053)
+                                                                if (bianhao == 100053)
                                                                 {//全列
                                                                     tianjia_fangkuai(92, 1, 0);
                                                                     tianjia_fangkuai(92, 2, 0);
@@ -645,7 +644,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                                 }
                                                                 else
                                                                 {
-                                                                    if (a == 100054)
+                                                                    if (bianhao == 100054)
                                                                     {
                                                                         tianjia_fangkuai(92, 1, 1);
                                                                         tianjia_fangkuai(92, 2, 1);
@@ -654,7 +653,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                                     }
                                                                     else
                                                                     {
-                                                                        if (a == 100055)
+                                                                        if (bianhao == 100055)
                                                                         {
                                                                             tianjia_fangkuai(92, 1, 2);
                                                                             tianjia_fangkuai(92, 2, 2);
@@ -663,7 +662,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                                         }
                                                                         else
                                                                         {
-                                                                            if (a == 100056)
+                                                                            if (bianhao == 100056)
                                                                             {
                                                                                 tianjia_fangkuai(92, 1, 3);
                                                                                 tianjia_fangkuai(92, 2, 3);
@@ -672,18 +671,18 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (a == 100151)
+                                                                                if (bianhao == 100151)
                                                                                     tianjia_fangkuai(92, r(1, 4), r(1, 4) * 1000 + 100 + r(4, 5));
                                                                                 else
                                                                                 {
-                                                                                    if (a == 100152)
+                                                                                    if (bianhao == 100152)
                                                                                     {
                                                                                         tianjia_fangkuai(92, r(1, 4), r(1, 4) * 1000 + 100 + r(4, 5));
                                                                                         tianjia_fangkuai(92, r(1, 4), r(1, 4) * 1000 + 100 + r(4, 5));
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        if (a == 100153)
+                                                                                        if (bianhao == 100153)
                                                                                         {
                                                                                             tianjia_fangkuai(92, r(1, 4), r(1, 4) * 1000 + 100 + r(4, 5));
                                                                                             tianjia_fangkuai(92, r(1, 4), r(1, 4) * 1000 + 100 + r(4, 5));
@@ -691,47 +690,47 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                                                                                         }
                                                                                         else
                                                                                         {
-                                                                                            if (a == 100161)
+                                                                                            if (bianhao == 100161)
                                                                                                 youxi.gk.daodanshuliang = 8;
                                                                                             else
                                                                                             {
-                                                                                                if (a == 100162)
+                                                                                                if (bianhao == 100162)
                                                                                                     youxi.gk.daodanshuliang = 11;
                                                                                                 else
                                                                                                 {
-                                                                                                    if (a == 100163)
+                                                                                                    if (bianhao == 100163)
                                                                                                         youxi.gk.daodanshuliang = 14;
                                                                                                     else
                                                                                                     {
-                                                                                                        if (a == 100164)
+                                                                                                        if (bianhao == 100164)
                                                                                                             youxi.gk.daodanshuliang = 17;
                                                                                                         else
                                                                                                         {
-                                                                                                            if (a == 100165)
+                                                                                                            if (bianhao == 100165)
                                                                                                                 youxi.gk.daodanshuliang = 20;
                                                                                                             else
                                                                                                             {
-                                                                                                                if (a == 100211)
+                                                                                                                if (bianhao == 100211)
                                                                                                                     youxi.gk.jiguangshuliang = 8;
                                                                                                                 else
                                                                                                                 {
-                                                                                                                    if (a == 100212)
+                                                                                                                    if (bianhao == 100212)
                                                                                                                         youxi.gk.jiguangshuliang = 11;
                                                                                                                     else
                                                                                                                     {
-                                                                                                                        if (a == 100213)
+                                                                                                                        if (bianhao == 100213)
                                                                                                                             youxi.gk.jiguangshuliang = 14;
                                                                                                                         else
                                                                                                                         {
-                                                                                                                            if (a == 100214)
+                                                                                                                            if (bianhao == 100214)
                                                                                                                                 youxi.gk.jiguangshuliang = 17;
                                                                                                                             else
                                                                                                                             {
-                                                                                                                                if (a == 100215)
+                                                                                                                                if (bianhao == 100215)
                                                                                                                                     youxi.gk.jiguangshuliang = 20;
                                                                                                                                 else
                                                                                                                                 {
-                                                                                                                                    if (a == 100261)
+                                                                                                                                    if (bianhao == 100261)
                                                                                                                                         youxi.guaiwu_bunenggongji = youxi.guaiwu_bunenggongji + 240;
                                                                                                                                 }
                                                                                                                             }
@@ -768,39 +767,39 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     
     public virtual int chouqian(int a0, int a1, int a2, int a3, int a4, int a5, int a6, int a7, int a8, int a9)
     {
-        int c = r(0, 9);
-        return c != 0 ? c != 1 ? c != 2 ? c != 3 ? c != 4 ? c != 5 ? c != 6 ? c != 7 ? c != 8 ? c != 9 ? 0 : a9 : a8 : a7 : a6 : a5 : a4 : a3 : a2 : a1 : a0;
+        int suiji = r(0, 9);
+        return suiji != 0 ? suiji != 1 ? suiji != 2 ? suiji != 3 ? suiji != 4 ? suiji != 5 ? suiji != 6 ? suiji != 7 ? suiji != 8 ? suiji != 9 ? 0 : a9 : a8 : a7 : a6 : a5 : a4 : a3 : a2 : a1 : a0;
     }
     
     public virtual void jiangli_daoju()
     {
-        long a;
-        a = default(long);
+        long daoju_id;
+        daoju_id = default(long);
         if (r(0, 100) < 3)
-            a = chouqian(5, 6, 261, 151, 52, 22, 32, 42, 165, 215) + 100000;
+            daoju_id = chouqian(5, 6, 261, 151, 52, 22, 32, 42, 165, 215) + 100000;
         else
         {
             if (youxi.jinengshu.ditudengji < 4)
-                a = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 161, 211) + 100000;
+                daoju_id = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 161, 211) + 100000;
             else
             {
                 if (youxi.jinengshu.ditudengji < 8)
-                    a = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 162, 212) + 100000;
+                    daoju_id = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 162, 212) + 100000;
                 else
                 {
                     if (youxi.jinengshu.ditudengji < 12)
-                        a = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 163, 213) + 100000;
+                        daoju_id = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 163, 213) + 100000;
                     else
                     {
                         if (youxi.jinengshu.ditudengji < 16)
-                            a = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 164, 214) + 100000;
+                            daoju_id = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 164, 214) + 100000;
                         else
-                            a = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 165, 215) + 100000;
+                            daoju_id = chouqian(1, 2, 3, 4, 51, 21, 31, 41, 165, 215) + 100000;
                     }
                 }
             }
         }
-        tianjia_fangkuai(92, r(1, 4), (int)(a));
+        tianjia_fangkuai(92, r(1, 4), (int)(daoju_id));
     }
     
     public virtual void shuxing_diejia()
@@ -822,20 +821,20 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             if (hit.collider.tag != "fangkuai")
                 return;
             fangkai_miaoshu.SetActive(true);
-            float a;
+            float x;
             Vector3 pos;
             if (!(hit.collider.GetComponent<fangkuai_jiaoben>().transform.position.x < -10))
             {
-                a = hit.collider.gameObject.transform.position.x - 4.3f;
+                x = hit.collider.gameObject.transform.position.x - 4.3f;
                 pos = fangkai_miaoshu.transform.position;
-                pos.x = a;
+                pos.x = x;
                 fangkai_miaoshu.transform.position = pos;
             }
             else
 			{
-				a = hit.collider.gameObject.transform.position.x;
+				x = hit.collider.gameObject.transform.position.x;
                 pos = fangkai_miaoshu.transform.position;
-                pos.x = a;
+                pos.x = x;
                 fangkai_miaoshu.transform.position = pos;
             }
             float y;
@@ -882,8 +881,8 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     
     public virtual void dengguang_yunxing()
     {
-        float a;
-        float b;
+        float shubiao_bili_x;
+        float shubiao_bili_y;
         float tmppos = dongtai_dengguang.transform.position.x + 0.8f;
         Vector3 pos = dongtai_dengguang.transform.position;
         pos.x = tmppos;
@@ -895,13 +894,13 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             pos.x = tmppos2;
             dongtai_dengguang.transform.position = pos;
         }
-        a = (Input.mousePosition.x) / (Screen.width);
-        b = (Input.mousePosition.y) / (Screen.height);
-        float x = a * 45 - 30;
+        shubiao_bili_x = (Input.mousePosition.x) / (Screen.width);
+        shubiao_bili_y = (Input.mousePosition.y) / (Screen.height);
+        float x = shubiao_bili_x * 45 - 30;
         pos = dongtai_dengguang.transform.position;
         pos.x = x;
         dongtai_dengguang.transform.position = pos;
-        float y = b * 20 - 3;
+        float y = shubiao_bili_y * 20 - 3;
         pos = dongtai_dengguang.transform.localPosition;
         pos.y = y;
         dongtai_dengguang.transform.localPosition = pos;
@@ -912,7 +911,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
             pos.y = tmppos3;
             dongtai_dengguang.transform.localPosition = pos;
         }
-        float x2 = a*45-30;
+        float x2 = shubiao_bili_x*45-30;
         pos = dongtai_dengguang2.transform.position;
         pos.x = x2;
         dongtai_dengguang2.transform.position = pos;
@@ -923,9 +922,9 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         tianjia_fangkuai(40, r(1, 4), 999);
     }
     
-    public virtual void bofang_fangkuaiyouxiyinxiao(string a)
+    public virtual void bofang_fangkuaiyouxiyinxiao(string yinxiao_mingzi)
     {
-        fangkuaiyouxi_yinxiao.clip = ((AudioClip)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("yinxiao/qitayinxiao/", a), typeof(AudioClip))));
+        fangkuaiyouxi_yinxiao.clip = ((AudioClip)(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("yinxiao/qitayinxiao/", yinxiao_mingzi), typeof(AudioClip))));
         fangkuaiyouxi_yinxiao.Play();
     }
     

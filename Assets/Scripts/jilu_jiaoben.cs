@@ -216,16 +216,16 @@ public virtual void baocun(){
 public virtual void baocun_shenchengshuju(){
 	baocun_shuju = string.Empty;
 	string groupString;
-	int a;
-	a = 80;
-	int b;
-	b = jiluchangdu/a;
+	int meizu_changdu;
+	meizu_changdu = 80;
+	int zushu;
+	zushu = jiluchangdu/meizu_changdu;
 	
 	
-	for(int i = 0;i<b;i++){
+	for(int i = 0;i<zushu;i++){
 		groupString = string.Empty;
-		for(int j = 0;j<a;j++){
-			groupString = groupString + dangqianjilu[i*a+j];
+		for(int j = 0;j<meizu_changdu;j++){
+			groupString = groupString + dangqianjilu[i*meizu_changdu+j];
 		}
 		baocun_shuju = baocun_shuju + groupString;
 	}
@@ -234,11 +234,11 @@ public virtual void baocun_shenchengshuju(){
 public virtual void duqu(string path){
 	//读取
 	duqu_neirong = File.ReadAllText(path);
-	int a;
-	a = jiluchangdu*19;
+	int cundang_changdu;
+	cundang_changdu = jiluchangdu*19;
 
 		//第一次游戏的时候，新的存档是什么，第二次游戏的时候都是那东西
-	if(duqu_neirong.Length < a) duqu_neirong = xinshuju;
+	if(duqu_neirong.Length < cundang_changdu) duqu_neirong = xinshuju;
 		
 	for(int i = 0;i<jiluchangdu;i++){
 		dangqianjilu[i] = long.Parse(duqu_neirong.Substring(19*i,19));

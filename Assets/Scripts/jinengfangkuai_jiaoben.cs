@@ -73,8 +73,8 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 
 	public virtual long suijishuaguai(long a0, long a1, long a2, long a3, long a4, long a5, long a6, long a7, long a8, long a9)
 	{
-		int num = r(0, 9);
-		return (num == 0) ? a0 : ((num == 1) ? a1 : ((num == 2) ? a2 : ((num == 3) ? a3 : ((num == 4) ? a4 : ((num != 5) ? ((num == 6) ? a6 : ((num == 7) ? a7 : ((num != 8) ? ((num != 9) ? 0L : a9) : a8))) : a5)))));
+		int suiji = r(0, 9);
+		return (suiji == 0) ? a0 : ((suiji == 1) ? a1 : ((suiji == 2) ? a2 : ((suiji == 3) ? a3 : ((suiji == 4) ? a4 : ((suiji != 5) ? ((suiji == 6) ? a6 : ((suiji == 7) ? a7 : ((suiji != 8) ? ((suiji != 9) ? 0L : a9) : a8))) : a5)))));
 	}
 
 	public virtual Texture huoqutietu(string tietumingzi)
@@ -116,10 +116,10 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 					{
 						youxi.p_shuxing[3].hp = youxi.p_shuxing[3].zuidahp;
 					}
-					long num = 0L;
-					num = 50 * jinengshu.ditudengji;
-					youxi.xianshi_dongtaiwenzi(transform.position.x, transform.position.y, RuntimeServices.op_Addition(string.Empty, num), 2f);
-					youxi.jilu.jilu_defen += num;
+					long defen = 0L;
+					defen = 50 * jinengshu.ditudengji;
+					youxi.xianshi_dongtaiwenzi(transform.position.x, transform.position.y, RuntimeServices.op_Addition(string.Empty, defen), 2f);
+					youxi.jilu.jilu_defen += defen;
 				}
 				zhuangtai = 3;
 				jinengshu.xianshi_kedianjifangkuai();
@@ -193,8 +193,8 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 
 	public virtual long diaoluo_putongdaoju(int lv)
 	{
-		int num = 85 + youxi.zhuangbei.dangqian_daoju_shuliang * 2;
-		return (lv >= 4) ? ((lv >= 8) ? ((lv >= 12) ? ((lv >= 16) ? ((r(0, 100) >= num) ? (suijishuaguai(r(51, 56), r(2, 4) * 10 + 1, 3L, 3L, 2L, 2L, 4L, 164L, 4L, 214L) + 100000L) : 0L) : ((r(0, 100) >= num) ? (suijishuaguai(r(51, 56), r(2, 4) * 10 + 1, 3L, 3L, 2L, 2L, 4L, 163L, 4L, 213L) + 100000L) : 0L)) : ((r(0, 100) >= num) ? (suijishuaguai(r(53, 56), r(2, 4) * 10 + 1, 1L, 3L, 2L, 4L, 2L, 162L, 2L, 212L) + 100000L) : 0L)) : ((r(0, 100) >= num) ? (suijishuaguai(r(53, 56), r(2, 4) * 10 + 1, 1L, 2L, 2L, 2L, 2L, 162L, 2L, 212L) + 100000L) : 0L)) : ((r(0, 100) >= num) ? (suijishuaguai(1L, 2L, 2L, 2L, 2L, 2L, 161L, 2L, 211L, 51L) + 100000L) : 0L);
+		int diaoluo_menkan = 85 + youxi.zhuangbei.dangqian_daoju_shuliang * 2;
+		return (lv >= 4) ? ((lv >= 8) ? ((lv >= 12) ? ((lv >= 16) ? ((r(0, 100) >= diaoluo_menkan) ? (suijishuaguai(r(51, 56), r(2, 4) * 10 + 1, 3L, 3L, 2L, 2L, 4L, 164L, 4L, 214L) + 100000L) : 0L) : ((r(0, 100) >= diaoluo_menkan) ? (suijishuaguai(r(51, 56), r(2, 4) * 10 + 1, 3L, 3L, 2L, 2L, 4L, 163L, 4L, 213L) + 100000L) : 0L)) : ((r(0, 100) >= diaoluo_menkan) ? (suijishuaguai(r(53, 56), r(2, 4) * 10 + 1, 1L, 3L, 2L, 4L, 2L, 162L, 2L, 212L) + 100000L) : 0L)) : ((r(0, 100) >= diaoluo_menkan) ? (suijishuaguai(r(53, 56), r(2, 4) * 10 + 1, 1L, 2L, 2L, 2L, 2L, 162L, 2L, 212L) + 100000L) : 0L)) : ((r(0, 100) >= diaoluo_menkan) ? (suijishuaguai(1L, 2L, 2L, 2L, 2L, 2L, 161L, 2L, 211L, 51L) + 100000L) : 0L);
 	}
 
 	public virtual void chushihua(float X, float Y, int id, int bianhao, int lv)
@@ -269,18 +269,18 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 	public virtual void dilei_baozha()
 	{
 		jinengshu.bofang_caileiyinxiao();
-		int num = r(0, 3);
+		int juese_xuhao = r(0, 3);
 		for (int i = 0; i < 4; i++)
 		{
-			if (youxi.p_shuxing[num].hp > 0)
+			if (youxi.p_shuxing[juese_xuhao].hp > 0)
 			{
-				youxi.p_shuxing[num].cailei(10000);
+				youxi.p_shuxing[juese_xuhao].cailei(10000);
 				break;
 			}
-			num++;
-			if (num > 3)
+			juese_xuhao++;
+			if (juese_xuhao > 3)
 			{
-				num = 0;
+				juese_xuhao = 0;
 			}
 		}
 		youxi.fashezidan(0, "texiao", "caileibaozha2", 0, 0, 15, transform.position.x, transform.position.y, -0.2f, 1f, 0f, 1f, 0f, 0.05f, 0f, 0f, 0f, 0f, 0f, 1f, 1f, 0.15f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0f, 0f, 0, 0, 1, 10f, 0f, 0f);

@@ -56,14 +56,13 @@ public class uigongneng_jiaoben : MonoBehaviour
 	}
 	
 	
-	public virtual void zhixing(string a)
+	public virtual void zhixing(string mingling)
 	{
-		if (a == "wu")
+		if (mingling == "wu")
 		{
 			return;
 		}
 		
-		var mingling = a;
 		if (mingling == "xianshi_saoleisiwang_chuangkou")
 		{
 			youxi.jiesuanzhong = true;
