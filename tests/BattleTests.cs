@@ -28,20 +28,20 @@ public class BattleTests
 		int mubiao = -1;
 		while (mubiao < 0)
 		{
-			int a = dui.Dequeue();
-			foreach (int b in new[] { a + 1, a - 1, a + n, a - n })
+			int dangqian = dui.Dequeue();
+			foreach (int linju in new[] { dangqian + 1, dangqian - 1, dangqian + n, dangqian - n })
 			{
-				if (b < 0 || b >= n * n || b / n != a / n && Math.Abs(b - a) == 1 || lai.ContainsKey(b) || ge[b].id == 0 || ge[b].id == 200)
+				if (linju < 0 || linju >= n * n || linju / n != dangqian / n && Math.Abs(linju - dangqian) == 1 || lai.ContainsKey(linju) || ge[linju].id == 0 || ge[linju].id == 200)
 				{
 					continue;
 				}
-				lai[b] = a;
-				if (zhonglei(ge[b].id))
+				lai[linju] = dangqian;
+				if (zhonglei(ge[linju].id))
 				{
-					mubiao = b;
+					mubiao = linju;
 					break;
 				}
-				dui.Enqueue(b);
+				dui.Enqueue(linju);
 			}
 		}
 		List<int> lu = new List<int>();

@@ -151,8 +151,8 @@ public class RewardTests
 			}
 			else
 			{
-				long a = zhonglei == 1100 ? 20000 : 20004;
-				Assert.Equal(new long[] { a, a + 1, a + 2, a + 3 }, d);
+				long shouge_id = zhonglei == 1100 ? 20000 : 20004;
+				Assert.Equal(new long[] { shouge_id, shouge_id + 1, shouge_id + 2, shouge_id + 3 }, d);
 			}
 			youxi.uigongneng.zhixing("jinru_saoleijiemian");
 			Player.Frame();

@@ -8,7 +8,7 @@ public class dlc_jiaoben : MonoBehaviour {
 	public AppId_t appId;		//需要检测的DLC的APP ID
 
 	bool available ;	
-	string name;
+	string dlc_mingzi;
 	int namechangdu;
 	public bool[] yongyou_dlc=new bool[4];
 
@@ -17,7 +17,7 @@ public class dlc_jiaoben : MonoBehaviour {
 		DLCCount = SteamApps.GetDLCCount ();
 		namechangdu = 128;
 		for (int i = 0; i < DLCCount && i < yongyou_dlc.Length; i++) {		//按DLC的顺序记下是否拥有
-			if (SteamApps.BGetDLCDataByIndex (i, out appId, out available, out name, namechangdu)) {
+			if (SteamApps.BGetDLCDataByIndex (i, out appId, out available, out dlc_mingzi, namechangdu)) {
 				yongyou_dlc [i] = SteamApps.BIsDlcInstalled (appId);
 			}
 		}

@@ -14,8 +14,8 @@ public class dongtaiwenzi_jiaoben : MonoBehaviour
     public GameObject dongtaiwenzi_neirong;
     public GameObject dongtaiwenzi_yingzi;
     public float daxiao;
-    public float xx;
-    public float yy;
+    public float sudu_x;
+    public float sudu_y;
 
     public virtual int r(int r1, int r2)
     {
@@ -34,8 +34,8 @@ public class dongtaiwenzi_jiaoben : MonoBehaviour
         weizhi.y = Y;
         transform.position = weizhi;
         this.daxiao = daxiao;
-        xx = ((r(-(5), 5) * daxiao) * 0.01f);
-        yy = ((3 * daxiao) * 0.01f);
+        sudu_x = ((r(-(5), 5) * daxiao) * 0.01f);
+        sudu_y = ((3 * daxiao) * 0.01f);
         Vector3 suofang = transform.localScale;
         suofang.x = daxiao;
         suofang.y = daxiao;
@@ -61,15 +61,15 @@ public class dongtaiwenzi_jiaoben : MonoBehaviour
         if (dongtaiwenzi_cunzai)
         {
             Vector3 weizhi = transform.position;
-            weizhi.x = (weizhi.x + xx);
-            weizhi.y = (weizhi.y + yy);
+            weizhi.x = (weizhi.x + sudu_x);
+            weizhi.y = (weizhi.y + sudu_y);
             transform.position = weizhi;
             Vector3 suofang = transform.localScale;
             suofang.x = ((suofang.x * 0.98f));
             suofang.y = ((suofang.y * 0.98f));
             transform.localScale = suofang;
-            xx = ((xx * 0.95f));
-            yy = (yy - (daxiao * 0.002f));
+            sudu_x = ((sudu_x * 0.95f));
+            sudu_y = (sudu_y - (daxiao * 0.002f));
             dongtaiwenzi_hp--;
             if ((dongtaiwenzi_hp < 0))
             {

@@ -6,7 +6,7 @@ using UnityScript.Lang;
 public class fram : MonoBehaviour
 {
 	public int fps;
-	public float aa;
+	public float shiji_fps;
 	public float shijian;
 	public float zhenshu;
 	public GameObject wuti;
@@ -29,11 +29,11 @@ public class fram : MonoBehaviour
 		zhenshu += 1;
 		zongshijian += 1;
 		if (!(shijian <= 1)) {
-			aa = Mathf.Floor (zhenshu / shijian);
+			shiji_fps = Mathf.Floor (zhenshu / shijian);
 			zhenshu = 0;
 			shijian -= 1;
 		}
-		RuntimeServices.SetProperty (GameObject.Find ("Text1").GetComponent ("Text"), "text", RuntimeServices.op_Addition (RuntimeServices.op_Addition (RuntimeServices.op_Addition ("fps:", aa), "zhenshu:"), zongshijian));
+		RuntimeServices.SetProperty (GameObject.Find ("Text1").GetComponent ("Text"), "text", RuntimeServices.op_Addition (RuntimeServices.op_Addition (RuntimeServices.op_Addition ("fps:", shiji_fps), "zhenshu:"), zongshijian));
 		if (!(Input.GetAxis ("Fire1") <= 0)) {
 			Application.targetFrameRate = fps / 2;
 			Time.timeScale = 0.5f;

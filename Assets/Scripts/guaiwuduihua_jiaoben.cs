@@ -10,7 +10,7 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 	public int zhuangtai;
 	public int keshuachu;
 	public float dangqian_yuyinsudu;
-	public int ls;
+	public int ceshi_yuyin_bianhao;
 	public int shuohua_cd;
 	public int shuohua_diren_bianhao;
 	public guaiwuduihua_jiaoben()
@@ -83,10 +83,10 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 	}
 	public virtual void  ceshiyong (){
 		if (!((AudioSource)GetComponent (typeof(AudioSource))).isPlaying) {
-			ls += 1;
-			((AudioSource)GetComponent (typeof(AudioSource))).clip = (AudioClip)Resources.Load (RuntimeServices.op_Addition (RuntimeServices.op_Addition ("yinxiao/guaiwuduihua/" + "sanxiao_zabing1_", ls), string.Empty), typeof(AudioClip));
+			ceshi_yuyin_bianhao += 1;
+			((AudioSource)GetComponent (typeof(AudioSource))).clip = (AudioClip)Resources.Load (RuntimeServices.op_Addition (RuntimeServices.op_Addition ("yinxiao/guaiwuduihua/" + "sanxiao_zabing1_", ceshi_yuyin_bianhao), string.Empty), typeof(AudioClip));
 			((AudioSource)GetComponent (typeof(AudioSource))).Play ();
-			youxi.zhuangbei.xianshi_duihua_zimu (RuntimeServices.op_Addition ("sanxiao_zabing1_", ls));
+			youxi.zhuangbei.xianshi_duihua_zimu (RuntimeServices.op_Addition ("sanxiao_zabing1_", ceshi_yuyin_bianhao));
 		}
 	}
 	public virtual void  direnshuohua (){
@@ -112,7 +112,7 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 	}
 	public virtual void  Main (){
 		youxi = (youxi_jiaoben)GameObject.Find ("youxi").GetComponent ("youxi_jiaoben");
-		ls = 1;
+		ceshi_yuyin_bianhao = 1;
 		shuohua_cd = 100;
 	}
 }

@@ -1,14 +1,14 @@
 using UnityEngine;
 [System.Serializable]
 public class jiqirenxuanzhuan_jiaoben : MonoBehaviour {
-	public float bianliang;
+	public float jiaodu;
 	public virtual void Update () {
-	bianliang += 1;
-	if (!(bianliang <= 360))
+	jiaodu += 1;
+	if (!(jiaodu <= 360))
 	{
-		bianliang = 0;
+		jiaodu = 0;
 	}
-	float angle = bianliang;
+	float angle = jiaodu;
 	
 	{
 		var targetObject = this.gameObject;

@@ -30,23 +30,23 @@ public class zhandouchuangkou_jiaoben : MonoBehaviour
             Physics.Raycast(zhandou_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000))
         {
             if (hit.collider.tag != "zanting") return;
-            string chanping_m
+            string anniu_mingzi
                 = hit.collider.name;
-            if (chanping_m == "yinliang_jia")
+            if (anniu_mingzi == "yinliang_jia")
             {
                 youxi.yinliang = youxi.yinliang + 1;
                 if (youxi.yinliang > 8) youxi.yinliang = 8;
                 AudioListener.volume = youxi.yinliang * 0.125f;
                 yinliang_1.text = string.Empty + youxi.yinliang;
             }
-            else if (chanping_m == "yinliang_jian")
+            else if (anniu_mingzi == "yinliang_jian")
             {
                 youxi.yinliang = youxi.yinliang - 1;
                 if (youxi.yinliang < 0) youxi.yinliang = 0;
                 AudioListener.volume = youxi.yinliang * 0.125f;
                 yinliang_1.text = string.Empty + youxi.yinliang;
             }
-            else if (chanping_m == "bgm_anniu")
+            else if (anniu_mingzi == "bgm_anniu")
             {
                 if (youxi.jilu.jilu_bgm_guanbi == 0)
                 {
@@ -62,17 +62,17 @@ public class zhandouchuangkou_jiaoben : MonoBehaviour
                 ((MeshRenderer)bgm_anniu_zhuangtai.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu("ui_wenzi/bgm_anniu_zhuangtai" + youxi.jilu.jilu_bgm_guanbi);
 
             }
-            else if (chanping_m == "guaiwuyuyin_anniu")
+            else if (anniu_mingzi == "guaiwuyuyin_anniu")
             {
                 if (youxi.jilu.jilu_guaiwuyuyin_guanbi == 0) youxi.jilu.jilu_guaiwuyuyin_guanbi = 1;
                 else if (youxi.jilu.jilu_guaiwuyuyin_guanbi == 1) youxi.jilu.jilu_guaiwuyuyin_guanbi = 0;
                 ((MeshRenderer)guaiwuyuyin_anniu_zhuangtai.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu("ui_wenzi/guaiwuyuyin_anniu_zhuangtai" + youxi.jilu.jilu_guaiwuyuyin_guanbi);
             }
-            else if (chanping_m == "fanhuiyouxi_anniu")
+            else if (anniu_mingzi == "fanhuiyouxi_anniu")
             {
                 youxi.uigongneng.zhixing("huifuyouxi");
             }
-            else if (chanping_m == "fanhuisaolei_anniu")
+            else if (anniu_mingzi == "fanhuisaolei_anniu")
             {
                 youxi.zhuangtai = "kaishijiemian";
                 youxi.gk.zantingtuichu();
