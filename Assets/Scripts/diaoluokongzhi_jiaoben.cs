@@ -109,20 +109,20 @@ public class diaoluokongzhi_jiaoben : MonoBehaviour
                 RuntimeServices.SetSlice(shuzu, System.String.Empty, new object[] {i, ((shuliang - i) - 1)});
             }
         }
-        int a;
-        a = 0;
-        int b;
-        b = 0;
+        int suiji_xuhao;
+        suiji_xuhao = 0;
+        int jiaohuan_zhi;
+        jiaohuan_zhi = 0;
         for (int i = 0; (i < shuliang); i++)
         {
-            a = UnityEngine.Random.Range(i, (i + (shuliang / suijixing)));
-            if ((a >= shuliang))
+            suiji_xuhao = UnityEngine.Random.Range(i, (i + (shuliang / suijixing)));
+            if ((suiji_xuhao >= shuliang))
             {
-                a = (shuliang - 1);
+                suiji_xuhao = (shuliang - 1);
             }
-            b = System.Convert.ToInt32(RuntimeServices.GetSlice(shuzu, System.String.Empty, new object[] {i}));
-            RuntimeServices.SetSlice(shuzu, System.String.Empty, new object[] {i, RuntimeServices.GetSlice(shuzu, System.String.Empty, new object[] {a})});
-            RuntimeServices.SetSlice(shuzu, System.String.Empty, new object[] {a, b});
+            jiaohuan_zhi = System.Convert.ToInt32(RuntimeServices.GetSlice(shuzu, System.String.Empty, new object[] {i}));
+            RuntimeServices.SetSlice(shuzu, System.String.Empty, new object[] {i, RuntimeServices.GetSlice(shuzu, System.String.Empty, new object[] {suiji_xuhao})});
+            RuntimeServices.SetSlice(shuzu, System.String.Empty, new object[] {suiji_xuhao, jiaohuan_zhi});
         }
     }
     public virtual int diaoluoguize(int leixing)

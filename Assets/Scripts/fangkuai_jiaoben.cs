@@ -57,11 +57,11 @@ public class fangkuai_jiaoben : MonoBehaviour
                         {
                             if ((fangkuaiyouxi.fangkuai[i] != gameObject))
                             {
-                                float xy1;
-                                float xy2;
-                                xy1 = (((fangkuaiyouxi.fangkuai[i].transform.position.x - transform.position.x)));
-                                xy2 = (((fangkuaiyouxi.fangkuai[i].transform.position.y - transform.position.y)));
-                                if (((id <= 3) && !((Mathf.Sqrt(((xy1 * xy1) + (xy2 * xy2))) >= 1.3f))))
+                                float juli_x;
+                                float juli_y;
+                                juli_x = (((fangkuaiyouxi.fangkuai[i].transform.position.x - transform.position.x)));
+                                juli_y = (((fangkuaiyouxi.fangkuai[i].transform.position.y - transform.position.y)));
+                                if (((id <= 3) && !((Mathf.Sqrt(((juli_x * juli_x) + (juli_y * juli_y))) >= 1.3f))))
                                 {
                                     if ((((fangkuai_jiaoben)(fangkuaiyouxi.fangkuai[i].GetComponent("fangkuai_jiaoben"))).id == id))
                                     {

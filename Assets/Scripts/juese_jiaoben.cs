@@ -156,10 +156,10 @@ public partial class juese_jiaoben : MonoBehaviour {
 		else if(leixing==2)shanghai=shanghai*hudun*(1-youxi.zhuangbei.chuanci);
 		else if(leixing==3)shanghai=shanghai*hudun*(1-youxi.zhuangbei.jiguang);
 		if(wudi<=0 && wuxiao<=0){
-			float yanse;
-			yanse=80+shanghai*0.05f;
-			if(!(yanse<=200))yanse=200;
-			youxi.xianshi_dongtaiwenzi(px()+r(-3,3),py()+r(-3,3),""+Mathf.Floor(shanghai),yanse);
+			float wenzidaxiao;
+			wenzidaxiao=80+shanghai*0.05f;
+			if(!(wenzidaxiao<=200))wenzidaxiao=200;
+			youxi.xianshi_dongtaiwenzi(px()+r(-3,3),py()+r(-3,3),""+Mathf.Floor(shanghai),wenzidaxiao);
 			if(!(shanghai<=0)){
 				hp-=shanghai;
 				if(dangqianjuese==1){

@@ -144,10 +144,10 @@ public class liaoji3_jiaoben : MonoBehaviour {
         dengdai_x = X;
     }
 
-    public virtual void donghuasudu(float a) {
-        if (cunzai && dangqian_donghuasudu != a) {
-            dangqian_donghuasudu = a;
-            donghua[dangqiandonghua].speed = a;
+    public virtual void donghuasudu(float xin_sudu) {
+        if (cunzai && dangqian_donghuasudu != xin_sudu) {
+            dangqian_donghuasudu = xin_sudu;
+            donghua[dangqiandonghua].speed = xin_sudu;
         }
     }
 
@@ -206,10 +206,10 @@ public class liaoji3_jiaoben : MonoBehaviour {
         mubiao = null;
         dangqianjuli = 999999999;
         juli = 999999999;
-        for (int a = 0; a < youxi.diren_shuliang; a++) if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(youxi.diren[a].GetComponent("shuxing_jiaoben"), "cunzai"))) {
-            dangqianjuli = Mathf.Abs(youxi.diren[a].transform.position.x - transform.position.x);
+        for (int i = 0; i < youxi.diren_shuliang; i++) if (RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(youxi.diren[i].GetComponent("shuxing_jiaoben"), "cunzai"))) {
+            dangqianjuli = Mathf.Abs(youxi.diren[i].transform.position.x - transform.position.x);
             if (!(dangqianjuli >= juli)) {
-                mubiao = youxi.diren[a];
+                mubiao = youxi.diren[i];
                 juli = dangqianjuli;
             }
         }

@@ -295,32 +295,31 @@ public partial class shuxing_jiaoben : MonoBehaviour
 	public  void xiaoshi(){
 		cunzai=false;
 		wuxiao=100;
-		string a=tag;
-		if(a=="zidan"){
+		if(tag=="zidan"){
 			youxi.shanchuzidan(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
 			int b=10000;
 			this.transform.position=new Vector3(b , transform.position.y , transform.position.z);
 		}
-			else if(a=="zidan2"){
+			else if(tag=="zidan2"){
 			youxi.shanchuzidan2(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
 			int c=20000;
 			this.transform.position=new Vector3(c , transform.position.y , transform.position.z);
 		}
-			else if(a=="texiao"){
+			else if(tag=="texiao"){
 			youxi.shanchutexiao(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
 			int d=30000;
 			this.transform.position=new Vector3(d , transform.position.y , transform.position.z);
 		}
-			else if(a=="danmu"){
+			else if(tag=="danmu"){
 			youxi.shanchudanmu(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
 			int e=        -10000;
 			this.transform.position=new Vector3(e , transform.position.y , transform.position.z);
 		}
-			else if(a=="diren"){
+			else if(tag=="diren"){
 			youxi.diren_dangqianshuliang=youxi.diren_dangqianshuliang-1;
 			int f=-20000;
 			this.transform.position=new Vector3(f , transform.position.y , transform.position.z);

@@ -59,8 +59,8 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		if (System.Object.Equals (shijian, 1)) {
 			shijian = 0;
 		} else if (gameObject.tag == "diren") {
-			object guaiwu = System.Convert.ToInt32 (shijian) / 10000;
-			if (System.Object.Equals (shijian, uu (guaiwu, 1))) {
+			object ai_bianhao = System.Convert.ToInt32 (shijian) / 10000;
+			if (System.Object.Equals (shijian, uu (ai_bianhao, 1))) {
 				//选目标(杂兵按顺序,boss随机)并转向
 				if (ai < 200) {
 					juese_beimiaozhun ("shunxu");
@@ -69,26 +69,26 @@ public partial class shuxing_jiaoben : MonoBehaviour
 				}
 				mubiao = youxi.p_shuxing [miaozhun_juese].gameObject;
 				zhuanxiang ();
-			} else if (System.Object.Equals (shijian, uu (guaiwu, 2))) {
+			} else if (System.Object.Equals (shijian, uu (ai_bianhao, 2))) {
 				//前进,到攻击距离(刷怪时按站位给的direnlei)停下
 				if (Mathf.Abs (mubiao.transform.position.x - px ()) > direnlei) {
 					sudu = jichu_sudu;
-					shijian = uu (guaiwu, 1);
+					shijian = uu (ai_bianhao, 1);
 				} else {
 					sudu = 0;
 				}
-			} else if (System.Object.Equals (shijian, uu (guaiwu, 3))) {
+			} else if (System.Object.Equals (shijian, uu (ai_bianhao, 3))) {
 				//攻击cd,到0时攻击目标角色
 				direngongjicd--;
 				if (direngongjicd > 0) {
-					shijian = uu (guaiwu, 2);
+					shijian = uu (ai_bianhao, 2);
 				} else {
 					bofang ("gongji", 0);
 					yinxiao (string.Empty + jizhongxiaoguo);
 					youxi.p_shuxing [miaozhun_juese].shouji (gongjili, ai % 3 + 1);
 					txkz.bofang (youxi.p_shuxing [miaozhun_juese].px (), youxi.p_shuxing [miaozhun_juese].py (), uu (3, r (1, 6)));
 					direngongjicd = r (400, 500);
-					shijian = uu (guaiwu, 0);
+					shijian = uu (ai_bianhao, 0);
 				}
 			}
 		}
@@ -317,13 +317,13 @@ public partial class shuxing_jiaoben : MonoBehaviour
 			xiaoshi ();
 		}
 	}
-	public virtual void donghuasudu (float a)
+	public virtual void donghuasudu (float xin_sudu)
 	{
-		if (gameObject.tag != "diren" || !cunzai || dangqian_donghuasudu == a) {
+		if (gameObject.tag != "diren" || !cunzai || dangqian_donghuasudu == xin_sudu) {
 			return;
 		}
-		dangqian_donghuasudu = a;
-		donghua [dangqiandonghua].speed = a;
+		dangqian_donghuasudu = xin_sudu;
+		donghua [dangqiandonghua].speed = xin_sudu;
 	}
 
 	public virtual void Main(){
