@@ -7,8 +7,7 @@ using Boo.Lang.Runtime;
 public class guanka_jiaoben : MonoBehaviour {
 	[Boo.Lang.DuckTypedAttribute]
 	public virtual object uu(object a, object b){
-		object chengji = RuntimeServices.InvokeBinaryOperator("op_Multiply", a, 10000);
-		return RuntimeServices.InvokeBinaryOperator("op_Addition", chengji, b);
+		return RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", a, 10000), b);
 	}
 	public youxi_jiaoben youxi = null;
 	public fangkuaiyouxi_jiaoben fangkuaiyouxi = null;
@@ -29,7 +28,7 @@ public class guanka_jiaoben : MonoBehaviour {
 	public int jiguangshuliang = 0;
 	public int daodanshuliang = 0;
 	public virtual int r(int r1, int r2){
-		return (int)(UnityEngine.Random.Range(r1, r2 + 1));
+		return UnityEngine.Random.Range(r1, r2 + 1);
 	}
 	public virtual void kaishixinyouxi(){
 		this.chushihua();
@@ -40,9 +39,8 @@ public class guanka_jiaoben : MonoBehaviour {
 		this.fangkuai_id = 0;
 		this.dangqian_guanka = 0;
 	}
-	public virtual void chansheng_guanka(int a, int bianhao){
+	public virtual void chansheng_guanka(int dengji, int bianhao){
 		if (bianhao == 0) {
-			int dengji = a;
 			if (dengji == 1) {
 				guanka_liebiao [0] = this.guankachouqian (5001, 5001, 5001, 5001, 5201, 5201, 5201, 5101, 5101, 5101);
 				this.jishu_hp = 9680.82f;
@@ -540,7 +538,6 @@ public class guanka_jiaoben : MonoBehaviour {
 			}
 		}
 		else if (bianhao == 1) {
-			int dengji = a;
 			if (dengji == 1) {
 				guanka_liebiao [0] = this.guankachouqian (6001, 6001, 6001, 6001, 6201, 6201, 6201, 6101, 6101, 6101);
 				this.jishu_hp = 5100;
@@ -1038,7 +1035,6 @@ public class guanka_jiaoben : MonoBehaviour {
 			}
 		}
 		else {
-			int dengji = a;
 			if (dengji == 1) {
 				guanka_liebiao [0] = this.guankachouqian (7001, 7001, 7001, 7001, 7001, 7001, 7001, 7001, 7001, 7001);
 				this.jishu_hp = 9680.82f;
@@ -1537,8 +1533,7 @@ public class guanka_jiaoben : MonoBehaviour {
 		}
 	}
 	public virtual long guankachouqian(long a0, long a1, long a2, long a3, long a4, long a5, long a6, long a7, long a8, long a9){
-		int suiji = this.r(0, 9);
-		switch (suiji) {
+		switch (this.r(0, 9)) {
 			case 0:
 				return a0;
 			case 1:
@@ -1639,8 +1634,7 @@ public class guanka_jiaoben : MonoBehaviour {
 			this.guankayunxing();
 		}
 	}
-	public virtual void shuaguai(int bianhao){
-		int zu = bianhao;
+	public virtual void shuaguai(int zu){
 		if (zu == 5001) {
 			this.suijishuaguai (8, 10600, 10600, 10600);
 			this.suijishuaguai (16, 10600, 10600, 10600);
@@ -2848,8 +2842,7 @@ public class guanka_jiaoben : MonoBehaviour {
 		}
 	}
 	public virtual void suijishuaguai(int shuaguaiweizhi, int guaiwu0, int guaiwu1, int guaiwu2){
-		int guaiwu_id;
-		guaiwu_id = default(int);
+		int guaiwu_id = 0;
 		int suiji = this.r(0, 2);
 		if (suiji == 0) {
 			guaiwu_id = guaiwu0;
@@ -3025,13 +3018,11 @@ public class guanka_jiaoben : MonoBehaviour {
 			UnityEngine.Object.Destroy (this.changjingliebiao [this.dangqianchangjing], 0);
 		}
 		this.changjingliebiao [this.dangqianchangjing] = (GameObject)UnityEngine.Object.Instantiate (Resources.Load ("changjing/" + this.suijifangjian (weizhi), typeof(GameObject)), base.transform.position, Quaternion.identity);
-		int weizhi_x = weizhi * 2000;
 		Vector3 changjing_pos = this.changjingliebiao [this.dangqianchangjing].transform.position;
-		changjing_pos.x = weizhi_x;
+		changjing_pos.x = weizhi * 2000;
 		this.changjingliebiao [this.dangqianchangjing].transform.position = changjing_pos;
-		int weizhi_z = 220;
 		Vector3 changjing_pos2 = this.changjingliebiao [this.dangqianchangjing].transform.position;
-		changjing_pos2.z = weizhi_z;
+		changjing_pos2.z = 220;
 		this.changjingliebiao [this.dangqianchangjing].transform.position = changjing_pos2;
 		this.changjingliebiao [this.dangqianchangjing].transform.parent = GameObject.Find("chanjing_all").transform;
 		this.dangqianchangjing++;
@@ -3040,7 +3031,7 @@ public class guanka_jiaoben : MonoBehaviour {
 		}
 	}
 	public virtual string suijifangjian(int weizhi){
-		int changjing_bianhao = (int)(this.youxi.jinengshu.ditudengji / 2);
+		int changjing_bianhao = this.youxi.jinengshu.ditudengji / 2;
 		if (changjing_bianhao < 1) {
 			changjing_bianhao = 1;
 		}
@@ -3116,16 +3107,14 @@ public class guanka_jiaoben : MonoBehaviour {
 		}
 		this.zhuangtai = "qiehuanchangjing";
 		this.qiehuanchangjing_jindu = 0;
-		int qishi_x = 0;
 		Vector3 changjing_weizhi = GameObject.Find ("chanjing_all").transform.position;
-		changjing_weizhi.x = qishi_x;
+		changjing_weizhi.x = 0;
 		GameObject.Find ("chanjing_all").transform.position = changjing_weizhi;
 		this.shuachuchangjing(0);
 		this.shuachuchangjing(1);
 		this.shuachuchangjing(2);
-		int pianyi_x = -1000;
 		Vector3 changjing_weizhi2 = GameObject.Find ("chanjing_all").transform.position;
-		changjing_weizhi2.x = pianyi_x;
+		changjing_weizhi2.x = -1000;
 		GameObject.Find ("chanjing_all").transform.position = changjing_weizhi2;
 		this.dangqian_guanka = 0;
 		this.youxi.uigongneng.zhixing("jinruzhandou");
