@@ -131,7 +131,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
 		this.bofang("daiji");
 		//特效洗血
 		zhenshu = 50;
-		juese_hp = ((GameObject)(this.gameObject.transform.FindChild(("juese" + (dangqianjuese + 1)) + "_hp").gameObject));
+		juese_hp = this.gameObject.transform.FindChild(("juese" + (dangqianjuese + 1)) + "_hp").gameObject;
 		juese_hpshuzhi = ((TextMesh)(this.gameObject.transform.FindChild(("juese" + (dangqianjuese + 1)) + "_hpshuzhi").gameObject.GetComponent(typeof(TextMesh))));
 		this.juese_jineng = new TextMesh[6];
 		for(int i=0; i<6; i++)juese_jineng[i] = ((TextMesh)(this.transform.FindChild(("juese_jineng" + i) + ("/juese_jineng_" + i)).gameObject.GetComponent(typeof(TextMesh))));

@@ -60,8 +60,7 @@ public class shangdian_jiaoben : MonoBehaviour
 					tishi.text = string.Empty;
 					return;
 				}
-				int shangpin = bianhao;
-				switch (shangpin)
+				switch (bianhao)
 				{
 				case 200:
 					if (youxi.yuyan == 0)
@@ -1768,9 +1767,8 @@ public class shangdian_jiaoben : MonoBehaviour
 							{
 								RuntimeServices.SetProperty(youxi.gk.changjingliebiao[i].GetComponent("juliyincang_jiaoben"), "cd", 0);
 							}
-							float x = 0;
 							Vector3 position = youxi.p1.transform.position;
-							position.x = x;
+							position.x = 0;
 							youxi.p1.transform.position = position;
 							cd = 3600;
 						}
@@ -1810,9 +1808,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi1 = 16;
 							object liaoji_shuju1 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju1, "wuqi", liaoji_wuqi1);
+							RuntimeServices.SetProperty(liaoji_shuju1, "wuqi", 16);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju1)
@@ -1855,9 +1852,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi2 = 17;
 							object liaoji_shuju2 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju2, "wuqi", liaoji_wuqi2);
+							RuntimeServices.SetProperty(liaoji_shuju2, "wuqi", 17);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju2)
@@ -1900,9 +1896,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi3 = 18;
 							object liaoji_shuju3 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju3, "wuqi", liaoji_wuqi3);
+							RuntimeServices.SetProperty(liaoji_shuju3, "wuqi", 18);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju3)
@@ -1945,9 +1940,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi4 = 19;
 							object liaoji_shuju4 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju4, "wuqi", liaoji_wuqi4);
+							RuntimeServices.SetProperty(liaoji_shuju4, "wuqi", 19);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju4)
@@ -1990,9 +1984,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi5 = 20;
 							object liaoji_shuju5 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju5, "wuqi", liaoji_wuqi5);
+							RuntimeServices.SetProperty(liaoji_shuju5, "wuqi", 20);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju5)
@@ -2035,9 +2028,8 @@ public class shangdian_jiaoben : MonoBehaviour
 						if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThanOrEqual", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000)))
 						{
 							RuntimeServices.SetProperty(youxi.p1shuxing, "jinbi", RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(youxi.p1shuxing, "jinbi"), 2000));
-							int liaoji_wuqi6 = 21;
 							object liaoji_shuju6 = UnityRuntimeServices.GetProperty(youxi, "liaoji2");
-							RuntimeServices.SetProperty(liaoji_shuju6, "wuqi", liaoji_wuqi6);
+							RuntimeServices.SetProperty(liaoji_shuju6, "wuqi", 21);
 							UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
 							{
 								new UnityRuntimeServices.MemberValueTypeChange(youxi, "liaoji2", liaoji_shuju6)
@@ -2072,7 +2064,7 @@ public class shangdian_jiaoben : MonoBehaviour
 			if (shuachu_cd <= 0)
 			{
 				shuachu_cd = 600;
-				dlkz.shuachudiaoluo2((float)(transform.position.x + r(-30, 30)), (int)r(200, 220), (int)50001, 1);
+				dlkz.shuachudiaoluo2(transform.position.x + r(-30, 30), r(200, 220), 50001, 1);
 			}
 		}
 		if (bianhao == 999)
@@ -2091,7 +2083,7 @@ public class shangdian_jiaoben : MonoBehaviour
 				if (shuachu_cd <= 0)
 				{
 					shuachu_cd = 300;
-					dlkz.shuachudiaoluo2((float)(transform.position.x + r(-30, 30)), (int)r(200, 220), (int)50000, 1);
+					dlkz.shuachudiaoluo2(transform.position.x + r(-30, 30), r(200, 220), 50000, 1);
 				}
 			}
 		}
