@@ -159,14 +159,14 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 						youxi.beijingyinyue.enabled = false;
 						youxi.jilu.jilu_bgm_guanbi = 0;
 					}
-					bgm_anniu_zhuangtai.GetComponent<MeshRenderer> ().GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/bgm_anniu_zhuangtai"+youxi.jilu.jilu_bgm_guanbi);
+					bgm_anniu_zhuangtai.GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/bgm_anniu_zhuangtai"+youxi.jilu.jilu_bgm_guanbi);
 				}else if (hit.collider.name == "guaiwuyuyin_anniu") {
 					if (youxi.jilu.jilu_guaiwuyuyin_guanbi == 0) {
 						youxi.jilu.jilu_guaiwuyuyin_guanbi = 1;
 					}else if (youxi.jilu.jilu_guaiwuyuyin_guanbi == 1) {
 						youxi.jilu.jilu_guaiwuyuyin_guanbi = 0;
 					}
-					guaiwuyuyin_anniu_zhuangtai.GetComponent<MeshRenderer> ().GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/guaiwuyuyin_anniu_zhuangtai"+youxi.jilu.jilu_guaiwuyuyin_guanbi);
+					guaiwuyuyin_anniu_zhuangtai.GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/guaiwuyuyin_anniu_zhuangtai"+youxi.jilu.jilu_guaiwuyuyin_guanbi);
 				}else if (hit.collider.name == "tuichuyouxi_anniu") {
 					Application.Quit();
 					print("退出游戏");
@@ -283,8 +283,8 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 	
 	//重置游戏界面
 	public void chongzhi(){
-		guaiwuyuyin_anniu_zhuangtai.GetComponent<MeshRenderer> ().GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/guaiwuyuyin_anniu_zhuangtai"+youxi.jilu.jilu_guaiwuyuyin_guanbi);
-		bgm_anniu_zhuangtai.GetComponent<MeshRenderer> ().GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/bgm_anniu_zhuangtai"+youxi.jilu.jilu_bgm_guanbi);
+		guaiwuyuyin_anniu_zhuangtai.GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/guaiwuyuyin_anniu_zhuangtai"+youxi.jilu.jilu_guaiwuyuyin_guanbi);
+		bgm_anniu_zhuangtai.GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("ui_wenzi/bgm_anniu_zhuangtai"+youxi.jilu.jilu_bgm_guanbi);
 		luolie_wupin ();
 	}
 	
@@ -312,8 +312,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 	public void luolie_wupin(){
 		for (int i=0;i<106;i++) {
 			if (youxi.jilu.jilu_luolie_jiesuo[i] == 1) {
-				int bianhao=0;
-				bianhao=luolie_bianhao[i];
+				int bianhao=luolie_bianhao[i];
 				if (bianhao>100000) {
 					luolie_duixiang[i].GetComponent<MeshRenderer> ().material.mainTexture=huoqutietu("daoju/"+bianhao);
 				}else if (bianhao>10000) {
@@ -350,8 +349,7 @@ public class kaishichuangkou_jiaoben : MonoBehaviour {
 		if (zuigao_guanka<1) {
 			zuigao_guanka=1;
 		}
-		int jiesuo_shuliang;
-		jiesuo_shuliang=zuigao_guanka-dangqian_ye*4;
+		int jiesuo_shuliang=zuigao_guanka-dangqian_ye*4;
 		if(jiesuo_shuliang>4){
 			jiesuo_shuliang=4;
 			xiayiye_anniu.SetActive(true);

@@ -371,10 +371,7 @@ public class youxi_jiaoben : MonoBehaviour {
 			{
 				float fashe_jiaodu;
 				fashe_jiaodu=0;
-				float fashe_sudu;
-				fashe_sudu=0;
-				fashe_sudu=sudu;
-				fashe_sudu=sudu+(sudu*(Mathf.Abs(((i-((shuliang-1)/2)))))*hudu*0.01f);
+				float fashe_sudu=sudu+(sudu*(Mathf.Abs(((i-((shuliang-1)/2)))))*hudu*0.01f);
 				if ((shuliang == 1)) {
 					fashe_jiaodu=jiaodu1;
 				}
@@ -519,7 +516,6 @@ public class youxi_jiaoben : MonoBehaviour {
 	
 	public virtual void tuichuyouxi (){
 		qingkong();
-		int i=0;
 		youxidengji=0;
 		uigongneng.zhixing("jinengchuangkou");
 		qiehuanbgm(1);
@@ -583,23 +579,17 @@ public class youxi_jiaoben : MonoBehaviour {
 		for (; i < zhiliao_liaojishuliang; i += 1){
 			liaoji_zhiliao[i]=(GameObject)Instantiate(((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject))), transform.position, Quaternion.identity);
 			liaoji_zhiliao[i].transform.parent=liaojilei;
-			int aaa=-100000;
 			Vector3 weizhi=liaoji_zhiliao[i].transform.localPosition;
-			float ddd;
-			weizhi.x=ddd=aaa;
-			Vector3 eee;
-			liaoji_zhiliao[i].transform.localPosition=eee=weizhi;
+			weizhi.x=-100000;
+			liaoji_zhiliao[i].transform.localPosition=weizhi;
 		}
 		int ii=0;
 		for (; ii < gongji_liaojishuliang; ii += 1){
 			liaoji_gongji[ii]=(GameObject)Instantiate(((GameObject)Resources.Load("liaoji_gongji", typeof(GameObject))), transform.position, Quaternion.identity);
 			liaoji_gongji[ii].transform.parent=liaojilei;
-			int fff=-100000;
 			Vector3 weizhi=liaoji_gongji[ii].transform.localPosition;
-			float jjj;
-			weizhi.x=jjj=fff;
-			Vector3 kkk;
-			liaoji_gongji[ii].transform.localPosition=kkk=weizhi;
+			weizhi.x=-100000;
+			liaoji_gongji[ii].transform.localPosition=weizhi;
 		}
 	}
 	
@@ -963,7 +953,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	}
 	
 	public virtual long suijishuaguai (long a0,long a1,long a2,long a3,long a4,long a5,long a6,long a7,long a8,long a9){
-		int suiji=(int)((r(0, 9)));
+		int suiji=r(0, 9);
 		switch (suiji){
 		case 0:
 			return a0;
@@ -993,7 +983,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		long xuanzhongde;
 		xuanzhongde=-1;
 		for (int i=0; i < 100; i += 1) {
-			int suiji2=(int)((r(0, 19)));
+			int suiji2=r(0, 19);
 			
 			if (zhuangbei.jineng_jiesuo[keyong[suiji2]]==false){
 				xuanzhongde=suiji2;
@@ -1018,11 +1008,10 @@ public class youxi_jiaoben : MonoBehaviour {
 	
 	public virtual int suiji_zhudong (){
 		int suiji;
-		suiji=0;
 		int zhudong_jineng;
 		zhudong_jineng=0;
 		for (int i=0; i < 100; i += 1) {
-			suiji=(int)((r(0, 3)));
+			suiji=r(0, 3);
 			if ((zhuangbei.juese_jineng_dengji[suiji] < 5)) {
 				zhudong_jineng=((zhuangbei.juese_jineng_dengji[suiji]+1)+((suiji*100)+100));
 				break;
@@ -1078,7 +1067,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		exp+=jingyan;
 		exp_dengji=0;
 		for (int ii=1; ii < 9; ii += 1) {
-			if ((exp >= zuida_exp[(int)exp_dengji])) {
+			if ((exp >= zuida_exp[exp_dengji])) {
 				exp_dengji=ii;
 			}
 		}
@@ -1096,11 +1085,11 @@ public class youxi_jiaoben : MonoBehaviour {
 		if ((jilu.dangqian_jiluwenjian == 1)) {
 			jinengshu.ditudengji=((int)(jilu.jilu1_ceng));
 			if ((jilu.jilu1_dituleixing > 400)) {
-				jilu.jilu1_dituleixing=((int)(r(201, 205)));
+				jilu.jilu1_dituleixing=r(201, 205);
 			}
 			else{
 				if ((jilu.jilu1_dituleixing > 300)) {
-					jilu.jilu1_dituleixing=((int)(r(101, 103)));
+					jilu.jilu1_dituleixing=r(101, 103);
 				}
 			}
 			jilu.jilu1_yincang=0;
@@ -1110,11 +1099,11 @@ public class youxi_jiaoben : MonoBehaviour {
 			if ((jilu.dangqian_jiluwenjian == 2)) {
 				jinengshu.ditudengji=((int)(jilu.jilu2_ceng));
 				if ((jilu.jilu2_dituleixing > 400)) {
-					jilu.jilu2_dituleixing=((int)(r(201, 205)));
+					jilu.jilu2_dituleixing=r(201, 205);
 				}
 				else{
 					if ((jilu.jilu2_dituleixing > 300)) {
-						jilu.jilu2_dituleixing=((int)(r(101, 103)));
+						jilu.jilu2_dituleixing=r(101, 103);
 					}
 				}
 				jinengshu.chongzhi((int)jilu.jilu2_dituleixing);
@@ -1124,11 +1113,11 @@ public class youxi_jiaoben : MonoBehaviour {
 				if ((jilu.dangqian_jiluwenjian == 3)) {
 					jinengshu.ditudengji=((int)(jilu.jilu3_ceng));
 					if ((jilu.jilu3_dituleixing > 400)) {
-						jilu.jilu3_dituleixing=((int)(r(201, 205)));
+						jilu.jilu3_dituleixing=r(201, 205);
 					}
 					else{
 						if ((jilu.jilu3_dituleixing > 300)) {
-							jilu.jilu3_dituleixing=((int)(r(101, 103)));
+							jilu.jilu3_dituleixing=r(101, 103);
 						}
 					}
 					jinengshu.chongzhi((int)jilu.jilu3_dituleixing);
@@ -1193,9 +1182,7 @@ public class youxi_jiaoben : MonoBehaviour {
 	}
 	
 	public virtual void luolie_jiesuo (long bianhao){
-		int luolie_xuhao;
-		luolie_xuhao=0;
-		luolie_xuhao=luolie_bianhao_zhuanhuan(bianhao);
+		int luolie_xuhao=luolie_bianhao_zhuanhuan(bianhao);
 		if ((luolie_xuhao >= 0)) {
 			jilu.jilu_luolie_jiesuo[luolie_xuhao]=1;
 		}
@@ -1830,7 +1817,7 @@ public class youxi_jiaoben : MonoBehaviour {
 		gk= (guanka_jiaoben) GameObject.Find("guanka").GetComponent("guanka_jiaoben");
 		jilu=(jilu_jiaoben) GameObject.Find("youxi").GetComponent("jilu_jiaoben");
 		uigongneng=(uigongneng_jiaoben) GameObject.Find("UI").GetComponent("uigongneng_jiaoben");
-		paihang=(paihang_jiaoben)GameObject.Find("paihang").gameObject.GetComponent("paihang_jiaoben");
+		paihang=(paihang_jiaoben)GameObject.Find("paihang").GetComponent("paihang_jiaoben");
 		chengjiu=(chengjiu_jiaoben)GameObject.Find("chengjiu").GetComponent("chengjiu_jiaoben");
 		liaoji2=(liaoji2_jiaoben)GameObject.Find("p1_liaoji").GetComponent("liaoji2_jiaoben");
 		fangkuaiyouxi=(fangkuaiyouxi_jiaoben)GameObject.Find("fangkuaiyouxi").GetComponent("fangkuaiyouxi_jiaoben");
