@@ -19,7 +19,7 @@ public class beibao_jiaoben : MonoBehaviour
 
 	public virtual void Main()
 	{
-		youxi = (youxi_jiaoben)(object)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 		duqu_wancheng = false;
 	}
 }

@@ -175,13 +175,11 @@ public class jinengshu_jiaoben : MonoBehaviour
 	public void chongzhi_xiangji_weizhi ()
 	{
 		//航向居中
-		float w = bianchang / 2 - 1.5f;
 		Vector3 weizhi = cam_zujian.transform.localPosition;
-		weizhi.x = w;
+		weizhi.x = bianchang / 2 - 1.5f;
 		cam_zujian.transform.localPosition = weizhi;
-		float h = bianchang / 2 + 1.5f;
 		weizhi = cam_zujian.transform.localPosition;
-		weizhi.y = h;
+		weizhi.y = bianchang / 2 + 1.5f;
 		cam_zujian.transform.localPosition = weizhi;
 	}
 
@@ -842,17 +840,14 @@ public class jinengshu_jiaoben : MonoBehaviour
 			gunlun_suofang ();
 			shubiao_zhixing ();
 			//本体移动
-			float ww = jineng_fangkuai [dangqianxuanzhong].transform.position.x;
 			Vector3 weizhi = xuanzhongkuang.transform.position;
-			weizhi.x = ww;
+			weizhi.x = jineng_fangkuai [dangqianxuanzhong].transform.position.x;
 			xuanzhongkuang.transform.position = weizhi;
-			float hh = jineng_fangkuai [dangqianxuanzhong].transform.position.y;
 			weizhi = xuanzhongkuang.transform.position;
-			weizhi.y = hh;
+			weizhi.y = jineng_fangkuai [dangqianxuanzhong].transform.position.y;
 			xuanzhongkuang.transform.position = weizhi;
-			float zz = jineng_fangkuai [dangqianxuanzhong].transform.position.z;
 			weizhi = xuanzhongkuang.transform.position;
-			weizhi.z = zz;
+			weizhi.z = jineng_fangkuai [dangqianxuanzhong].transform.position.z;
 			xuanzhongkuang.transform.position = weizhi;
 
 			//输赢状态判断
@@ -1053,7 +1048,6 @@ public class jinengshu_jiaoben : MonoBehaviour
 				xianshi_zhandou_gezi ();	
 				//周围格子雷仙灵出现			
 			int xueliang_baifenbi;
-			xueliang_baifenbi = 0;
 			xueliang_baifenbi = (int)Mathf.Floor ((youxi.p_shuxing[0].hp+youxi.p_shuxing[1].hp+youxi.p_shuxing[2].hp+youxi.p_shuxing[3].hp)/(youxi.p_shuxing[0].zuidahp+youxi.p_shuxing[1].zuidahp+youxi.p_shuxing[2].zuidahp+youxi.p_shuxing[3].zuidahp)*100);
 			bool xianlingshifoucunzai;
 			xianlingshifoucunzai = false;
@@ -1090,7 +1084,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	public void xianshi_zhandou_gezi ()
 	{
-		for (int bb = 0; bb < 625; bb++) {
+		for (int bb = 0; bb < jineng_shuliang; bb++) {
 			if (jineng_fangkuai_shuxing [bb].id == 1000) {
 				continue;
 			}
@@ -1138,7 +1132,7 @@ public class jinengshu_jiaoben : MonoBehaviour
 
 	public void duqu_jilu ()
 	{
-		for (int xx = 0; xx < 625; xx++) {
+		for (int xx = 0; xx < jineng_shuliang; xx++) {
 			jineng_fangkuai_shuxing [xx].duqu_jilu ((int)youxi.jilu.jilu_jinengge_id [xx], (int)youxi.jilu.jilu_jinengge_zhuangtai [xx], (int)youxi.jilu.jilu_jinengge_biaoji [xx], (int)youxi.jilu.jilu_jinengge_lv [xx]);
 		}
 		ditudengji = (int)youxi.jilu.jilu_ditudengji;

@@ -57,29 +57,29 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 	{
 		jiaodu = -22.5f * Convert.ToSingle(id);
 		xuanzhongliaoji = Convert.ToInt32(id);
-		lunpanjiaodu = (float)(-xuanzhongliaoji*22.5f);
+		lunpanjiaodu = -xuanzhongliaoji*22.5f;
 	}
 
 	public virtual void huanliaoji(int fangxiang)
 	{
 		if (qiehuanliaojicd > 0) return;
-		qiehuanliaojicd = (int)10;
+		qiehuanliaojicd = 10;
 		xuanzhongliaoji+=fangxiang;
-		if (xuanzhongliaoji > (int)15) xuanzhongliaoji-=16;
+		if (xuanzhongliaoji > 15) xuanzhongliaoji-=16;
 		if (xuanzhongliaoji < 0) xuanzhongliaoji+=16;
-		lunpanjiaodu-=(float)(fangxiang*22.5f);
+		lunpanjiaodu-=fangxiang*22.5f;
 	}
 
 	public virtual void jihuopanduan()
 	{
 		for (int i = 0; i < 16; i++) if ((Convert.ToDouble(liaojijiageliebiao[i]) <= Convert.ToDouble(beibao.yuansu4)))
 		{
-			jihuoliebiao[i] = (object)(int)1;
+			jihuoliebiao[i] = 1;
 			((MeshRenderer)tubiao[i].GetComponentInChildren(typeof(MeshRenderer))).material.SetColor("_Color",new Color(1,1,1));
 		}
 		else
 		{
-			jihuoliebiao[i] = (object)(int)0;
+			jihuoliebiao[i] = 0;
 			((MeshRenderer)tubiao[i].GetComponentInChildren(typeof(MeshRenderer))).material.SetColor("_Color",new Color(0.2f,0.2f,0.2f));
 		}
 	}
@@ -150,54 +150,54 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		liaojizhongxin.transform.eulerAngles = new Vector3(liaojizhongxin.transform.eulerAngles.x,liaojizhongxin.transform.eulerAngles.y,jiaodu);
 		leixing(xuanzhongliaoji);
 		huoli(xuanzhongliaoji);
-		if (youxi.yuyan == (int)0)
+		if (youxi.yuyan == 0)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "按W或S键选择一个\n小尾巴来增强战力";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("需要:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "奖励:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("需要:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "奖励:X1";
 		}
-		if (youxi.yuyan == (int)1)
+		if (youxi.yuyan == 1)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "Press W or S to select a L-TAIL\n increase your combat power";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("need:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "Bonuses:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("need:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "Bonuses:X1";
 		}
-		if (youxi.yuyan == (int)2)
+		if (youxi.yuyan == 2)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "WまたはSを押して、尻尾ちゃん\nを選択して戦闘力を強化します";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("価格:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "報酬:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("価格:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "報酬:X1";
 		}
-		if (youxi.yuyan == (int)3)
+		if (youxi.yuyan == 3)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "Нажмите W или S, чтобы выбрать \n L-TAIL, увеличить свою боевую силумощь";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("цена:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "бонусы:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("цена:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "бонусы:X1";
 		}
-		if (youxi.yuyan == (int)4)
+		if (youxi.yuyan == 4)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "Drücke W oder S, um einen \n L-TAIL zu wählen, steigere deine Kampfkraft";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("Preis:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "Boni:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("Preis:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "Boni:X1";
 		}
-		if (youxi.yuyan == (int)5)
+		if (youxi.yuyan == 5)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "W 또는 S를 눌러 전투력을 높이기위한\n 작은 꼬리를  선택하십시오";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("가격:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "보상:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("가격:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "보상:X1";
 		}
-		if (youxi.yuyan == (int)6)
+		if (youxi.yuyan == 6)
 		{
 			liaoji_tishi.characterSize = 0.11f;
 			liaoji_tishi.text = "Appuyez sur W ou S pour sélectionner un  L-TAIL \npour augmenter votre puissance de combat";
-			liaoji_yuansushuliang.text = (string)Convert.ToString("Prix:X" + liaojijiageliebiao[xuanzhongliaoji]);
-			if (xuanzhongliaoji == (int)0) liaoji_yuansushuliang.text = "Bonus:X1";
+			liaoji_yuansushuliang.text = Convert.ToString("Prix:X" + liaojijiageliebiao[xuanzhongliaoji]);
+			if (xuanzhongliaoji == 0) liaoji_yuansushuliang.text = "Bonus:X1";
 		}
 	}
 
@@ -205,49 +205,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 	{
 		if (bianhao == 0)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\t僚机类型\t:", "  "), "不需要，我很强"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "\t僚机火力\t:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\tType\t:", "  "), "Not need.I'm strong"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "\tFirepower\t:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\t僚機のタイプ:", " "), "私は強いから、いらない"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "\t僚機の火力\t:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\tТип\t:", "  "), "Нет, я сильный\t"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\tArt\t:", " "), "Nicht brauchen.Ich bin stark\t"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "\tFeuerkraft\t:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "\t종류:", "  "), "아니, 나는 강하다"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "\t전투력\t:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -257,49 +257,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 1)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "机枪"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "machine gun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "機関銃"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "Пулемет"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Maschinengewehr"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "기관총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -309,49 +309,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 2)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "散弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "shotgun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "散弾"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "дробовик"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Schrotflinte"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "산탄 총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -361,49 +361,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 3)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "榴弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "グレネード"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "수류탄"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -413,49 +413,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 4)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "火箭"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "rocket"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce("僚機のタイプ:ロケットランチャー"+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "로켓 발사기"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -465,49 +465,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 5)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "激光"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "レーザー"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "лазер"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "레이저 건"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -517,49 +517,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 6)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "机枪"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "machine gun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "機関銃"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "Пулемет"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Maschinengewehr"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "기관총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -569,49 +569,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 7)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "散弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "shotgun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "散弾"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "дробовик"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Schrotflinte"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "산탄 총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -621,49 +621,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 8)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "榴弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "グレネード"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "수류탄"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -673,49 +673,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 9)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "火箭"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "rocket"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce("僚機のタイプ:ロケットランチャー"+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "로켓 발사기"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -725,49 +725,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 10)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "激光"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "レーザー"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "лазер"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "레이저 건"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -777,49 +777,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 11)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "机枪"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "machine gun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "機関銃"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "Пулемет"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Maschinengewehr"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "기관총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -829,49 +829,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 12)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "散弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "shotgun"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "散弾"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "дробовик"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Schrotflinte"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "산탄 총"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -881,49 +881,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 13)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "榴弹"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "grenade"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "グレネード"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "граната"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Granate"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "수류탄"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -933,49 +933,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 14)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "火箭"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "rocket"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce("僚機のタイプ:ロケットランチャー"+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "ракета"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Rakete"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "로켓 발사기"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -985,49 +985,49 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 		}
 		else if (bianhao == 15)
 		{
-			if (youxi.yuyan == (int)0)
+			if (youxi.yuyan == 0)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚机类型:", "        "), "激光"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚机火力:";
 			}
-			if (youxi.yuyan == (int)1)
+			if (youxi.yuyan == 1)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "type:", "        "), "laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "firepower:";
 			}
-			if (youxi.yuyan == (int)2)
+			if (youxi.yuyan == 2)
 			{
 				liaoji_leixing.characterSize = 0.08f;
 				liaoji_huoli.characterSize = 0.09f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "僚機のタイプ:", "        "), "レーザー"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "僚機の火力:";
 			}
-			if (youxi.yuyan == (int)3)
+			if (youxi.yuyan == 3)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Тип:", "        "), "лазер"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Огневая \n мощь:";
 			}
-			if (youxi.yuyan == (int)4)
+			if (youxi.yuyan == 4)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "Art:", "        "), "Laser"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "Feuerkraft:";
 			}
-			if (youxi.yuyan == (int)5)
+			if (youxi.yuyan == 5)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
 				liaoji_leixing.text = (string)RuntimeServices.Coerce(RuntimeServices.Coerce(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", "종류:", "        "), "레이저 건"), typeof(string))+(string)RuntimeServices.Coerce("",typeof(string)),typeof(string));
 				liaoji_huoli.text = "전투력:";
 			}
-			if (youxi.yuyan == (int)6)
+			if (youxi.yuyan == 6)
 			{
 				liaoji_leixing.characterSize = 0.1f;
 				liaoji_huoli.characterSize = 0.1f;
@@ -1139,30 +1139,30 @@ public class xuanliaoji_jiaoben : MonoBehaviour
 
 	public virtual void liaojijiage()
 	{
-		liaojijiageliebiao[0] = (object)(int)0;
-		liaojijiageliebiao[1] = (object)(int)3;
-		liaojijiageliebiao[2] = (object)(int)3;
-		liaojijiageliebiao[3] = (object)(int)3;
-		liaojijiageliebiao[4] = (object)(int)5;
-		liaojijiageliebiao[5] = (object)(int)9;
-		liaojijiageliebiao[6] = (object)(int)25;
-		liaojijiageliebiao[7] = (object)(int)25;
-		liaojijiageliebiao[8] = (object)(int)25;
-		liaojijiageliebiao[9] = (object)(int)30;
-		liaojijiageliebiao[10] = (object)(int)35;
-		liaojijiageliebiao[11] = (object)(int)60;
-		liaojijiageliebiao[12] = (object)(int)60;
-		liaojijiageliebiao[13] = (object)(int)60;
-		liaojijiageliebiao[14] = (object)(int)65;
-		liaojijiageliebiao[15] = (object)(int)80;
+		liaojijiageliebiao[0] = 0;
+		liaojijiageliebiao[1] = 3;
+		liaojijiageliebiao[2] = 3;
+		liaojijiageliebiao[3] = 3;
+		liaojijiageliebiao[4] = 5;
+		liaojijiageliebiao[5] = 9;
+		liaojijiageliebiao[6] = 25;
+		liaojijiageliebiao[7] = 25;
+		liaojijiageliebiao[8] = 25;
+		liaojijiageliebiao[9] = 30;
+		liaojijiageliebiao[10] = 35;
+		liaojijiageliebiao[11] = 60;
+		liaojijiageliebiao[12] = 60;
+		liaojijiageliebiao[13] = 60;
+		liaojijiageliebiao[14] = 65;
+		liaojijiageliebiao[15] = 80;
 	}
 
 	public virtual void Main()
 	{
-		beibao = (beibao_jiaoben)(object)GameObject.Find("juese0").GetComponent("beibao_jiaoben");
-		youxi = (youxi_jiaoben)(object)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-		liaoji2 = (liaoji2_jiaoben)(object)GameObject.Find("p1_liaoji").GetComponent("liaoji2_jiaoben");
-		uigongneng = (uigongneng_jiaoben)(object)GameObject.Find("UI").GetComponent("uigongneng_jiaoben");
+		beibao = (beibao_jiaoben)GameObject.Find("juese0").GetComponent("beibao_jiaoben");
+		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+		liaoji2 = (liaoji2_jiaoben)GameObject.Find("p1_liaoji").GetComponent("liaoji2_jiaoben");
+		uigongneng = (uigongneng_jiaoben)GameObject.Find("UI").GetComponent("uigongneng_jiaoben");
 		liaojiliebiao = new Array();
 		jihuoliebiao = new Array();
 		liaojitubiao = GameObject.Find("xuanzeliaoji");
