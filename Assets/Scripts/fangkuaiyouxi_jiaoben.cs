@@ -130,17 +130,14 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
 				fangkuai_shuxing[a] = ((fangkuai_jiaoben)fangkuai[a].GetComponent("fangkuai_jiaoben"));
 				fangkuai[a].transform.SetParent(fangkuai_zong.transform);
                 fangkuai[a].name = "f_" + a;
-				int x = 100000;
 				Vector3 pos = fangkuai[a].transform.position;
-				pos.x = x;
+				pos.x = 100000;
 				fangkuai[a].transform.position = pos;
-				int y = 0;
 				pos = fangkuai[a].transform.position;
-				pos.y = y;
+				pos.y = 0;
 				fangkuai[a].transform.position = pos;
-				int z = 0;
 				pos = fangkuai[a].transform.position;
-				pos.z = z;
+				pos.z = 0;
 				fangkuai[a].transform.position = pos;
         }
     }
@@ -173,9 +170,8 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                     youxi.fashezidan(1, "texiao", Boo.Lang.Runtime.RuntimeServices.op_Addition(leixing, "_xiaochutexiao4"), 0, 4, 15, fangkuai[a].transform.position.x, fangkuai[a].transform.position.y, -1, 2, r(0, 360), r(180, 360), 0, 0.05f, -0.001f, 0, 0, 0, 0, 0.5f, 0.5f, 0, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 0, 18, 0, 0, 0, 1, 5, r(-1, 1) * 0.08f, 0);
                     youxi.fashezidan(1, "texiao", Boo.Lang.Runtime.RuntimeServices.op_Addition(leixing, "_xiaochutexiao2"), 0, 4, 15, fangkuai[a].transform.position.x, fangkuai[a].transform.position.y, -1, 1, r(0, 360), 360, 0, 0, 0, 0, 0, 0, 0, 1, 1, 0.11666667f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 0, 0, 0, 0, 0, 1, 5, 0, 0);
                 }
-                int y = 100;
                 Vector3 pos = fangkuai[a].transform.position;
-                pos.y = y;
+                pos.y = 100;
                 fangkuai[a].transform.position = pos;
                 Boo.Lang.Runtime.RuntimeServices.SetProperty(fangkuai[a].GetComponent("fangkuai_jiaoben"), "cunzai", false);
                 xiaochushuliang++;
@@ -324,46 +320,38 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             if (hang_1[a] != null)
             {
-                float x = hang_1[a].transform.position.x + (a - 19.1f - hang_1[a].transform.position.x) / 10;
                 Vector3 pos = hang_1[a].transform.position;
-                pos.x = x;
+                pos.x = hang_1[a].transform.position.x + (a - 19.1f - hang_1[a].transform.position.x) / 10;
                 hang_1[a].transform.position = pos;
-                float z = (a - 19.1f - hang_1[a].transform.position.x)*90;
                 Vector3 rot = hang_1[a].transform.eulerAngles;
-                rot.z = z;
+                rot.z = (a - 19.1f - hang_1[a].transform.position.x)*90;
                 hang_1[a].transform.eulerAngles = rot;
             }
             if (hang_2[a] != null)
             {
-                float x = hang_2[a].transform.position.x + (a - 19.1f - hang_2[a].transform.position.x) / 10;
                 Vector3 pos = hang_2[a].transform.position;
-                pos.x = x;
+                pos.x = hang_2[a].transform.position.x + (a - 19.1f - hang_2[a].transform.position.x) / 10;
                 hang_2[a].transform.position = pos;
-                float z = (a - 19.1f - hang_2[a].transform.position.x)*90;
                 Vector3 rot = hang_2[a].transform.eulerAngles;
-                rot.z = z;
+                rot.z = (a - 19.1f - hang_2[a].transform.position.x)*90;
                 hang_2[a].transform.eulerAngles = rot;
             }
             if (hang_3[a] != null)
             {
-                float x = hang_3[a].transform.position.x + (a - 19.1f - hang_3[a].transform.position.x) / 10;
                 Vector3 pos = hang_3[a].transform.position;
-                pos.x = x;
+                pos.x = hang_3[a].transform.position.x + (a - 19.1f - hang_3[a].transform.position.x) / 10;
                 hang_3[a].transform.position = pos;
-                float z = (a - 19.1f - hang_3[a].transform.position.x)*90;
                 Vector3 rot = hang_3[a].transform.eulerAngles;
-                rot.z = z;
+                rot.z = (a - 19.1f - hang_3[a].transform.position.x)*90;
                 hang_3[a].transform.eulerAngles = rot;
             }
             if (hang_4[a] != null)
             {
-                float x = hang_4[a].transform.position.x + (a - 19.1f - hang_4[a].transform.position.x) / 10;
                 Vector3 pos = hang_4[a].transform.position;
-                pos.x = x;
+                pos.x = hang_4[a].transform.position.x + (a - 19.1f - hang_4[a].transform.position.x) / 10;
                 hang_4[a].transform.position = pos;
-                float z = (a - 19.1f - hang_4[a].transform.position.x)*90;
                 Vector3 rot = hang_4[a].transform.eulerAngles;
-                rot.z = z;
+                rot.z = (a - 19.1f - hang_4[a].transform.position.x)*90;
                 hang_4[a].transform.eulerAngles = rot;
             }
         }
@@ -417,7 +405,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         }
         else
             UnityScript.Lang.UnityRuntimeServices.Invoke(fangkuai[kongxian_bianhao].GetComponent("fangkuai_jiaoben"), "chushihua", new object[] {30, hang, id, kongxian_bianhao}, typeof(MonoBehaviour));
-        ((Renderer)((MeshRenderer)(fangkuai[kongxian_bianhao].GetComponent(typeof(MeshRenderer))))).material.mainTexture = caizhiqiu.xuanqutietu(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, id));
+        ((MeshRenderer)(fangkuai[kongxian_bianhao].GetComponent(typeof(MeshRenderer)))).material.mainTexture = caizhiqiu.xuanqutietu(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, id));
         if (hang == 1)
         {
             tmphang = hang_fangkuaishuliang - 5;
@@ -470,9 +458,8 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         int a = 0;
         for (; a < fangkuai_shuliang; a++)
         {//全部不存在
-            float y = 100;
             Vector3 pos = fangkuai[a].transform.position;
-            pos.y = y;
+            pos.y = 100;
             fangkuai[a].transform.position = pos;
             Boo.Lang.Runtime.RuntimeServices.SetProperty(fangkuai[a].GetComponent("fangkuai_jiaoben"), "id", 0);
             Boo.Lang.Runtime.RuntimeServices.SetProperty(fangkuai[a].GetComponent("fangkuai_jiaoben"), "cunzai", false);
@@ -852,17 +839,14 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
                 pos.y = y;
                 fangkai_miaoshu.transform.position = pos;
             }
-            int z = -1;
             pos = fangkai_miaoshu.transform.position;
-            pos.z = z;
+            pos.z = -1;
             fangkai_miaoshu.transform.position = pos;
             if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"), 1000)) && Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"), 5000)))
             {
-                Material tmpm = (((Renderer)((MeshRenderer)(fangkuai_miaoshu_diban.GetComponent(typeof(MeshRenderer))))).material); //方块说明底板
-                fangkuaiyouxi_jiaoben self = this; //方块游戏脚本
                 object tmp = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), UnityScript.Lang.UnityRuntimeServices.GetProperty(hit.collider.GetComponent("fangkuai_jiaoben"), "id"));
                 if (!(tmp is string)) tmp = Boo.Lang.Runtime.RuntimeServices.Coerce(tmp, typeof(string));
-                tmpm.mainTexture = self.huoqutietu(((string)(tmp)));
+                ((MeshRenderer)(fangkuai_miaoshu_diban.GetComponent(typeof(MeshRenderer)))).material.mainTexture = huoqutietu(((string)(tmp))); //方块说明底板
             }
             else
                 (((MeshRenderer)(fangkuai_miaoshu_diban.GetComponent(typeof(MeshRenderer))))).material.mainTexture = huoqutietu("ui_wenzi/0/touming");
@@ -883,37 +867,31 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
     {
         float shubiao_bili_x;
         float shubiao_bili_y;
-        float tmppos = dongtai_dengguang.transform.position.x + 0.8f;
         Vector3 pos = dongtai_dengguang.transform.position;
-        pos.x = tmppos;
+        pos.x = dongtai_dengguang.transform.position.x + 0.8f;
         dongtai_dengguang.transform.position = pos;
         if (!(dongtai_dengguang.transform.position.x <= 20))
         {
-            int tmppos2 = -100;
             pos = dongtai_dengguang.transform.position;
-            pos.x = tmppos2;
+            pos.x = -100;
             dongtai_dengguang.transform.position = pos;
         }
         shubiao_bili_x = (Input.mousePosition.x) / (Screen.width);
         shubiao_bili_y = (Input.mousePosition.y) / (Screen.height);
-        float x = shubiao_bili_x * 45 - 30;
         pos = dongtai_dengguang.transform.position;
-        pos.x = x;
+        pos.x = shubiao_bili_x * 45 - 30;
         dongtai_dengguang.transform.position = pos;
-        float y = shubiao_bili_y * 20 - 3;
         pos = dongtai_dengguang.transform.localPosition;
-        pos.y = y;
+        pos.y = shubiao_bili_y * 20 - 3;
         dongtai_dengguang.transform.localPosition = pos;
         if (!(dongtai_dengguang.transform.localPosition.y <= 5))
         {
-            int tmppos3 = 5;
             pos = dongtai_dengguang.transform.localPosition;
-            pos.y = tmppos3;
+            pos.y = 5;
             dongtai_dengguang.transform.localPosition = pos;
         }
-        float x2 = shubiao_bili_x*45-30;
         pos = dongtai_dengguang2.transform.position;
-        pos.x = x2;
+        pos.x = shubiao_bili_x*45-30;
         dongtai_dengguang2.transform.position = pos;
     }
     
@@ -949,7 +927,7 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         hang[3] = hang_3;
         hang[4] = hang_4;
         fangkai_miaoshu = GameObject.Find("fangkai_miaoshu");
-        fangkuai_miaoshu_diban = ((GameObject)(((Component)this).gameObject.transform.Find("fangkai_miaoshu/fangkuai_miaoshu_diban")).gameObject);
+        fangkuai_miaoshu_diban = gameObject.transform.Find("fangkai_miaoshu/fangkuai_miaoshu_diban").gameObject;
         fangkuai_kucun = 0;
         fangkuai_zong = GameObject.Find("fangkuaiyouxi");
         fangkuai_shuliang = 120;
@@ -958,6 +936,6 @@ public class fangkuaiyouxi_jiaoben : MonoBehaviour
         fangkuai_dangqianshuliang = 0;
         dongtai_dengguang = GameObject.Find("dongtai_dengguang");
         dongtai_dengguang2 = GameObject.Find("dongtai_dengguang2");
-        fangkuaiyouxi_yinxiao = ((AudioSource)(((Component)this).gameObject.transform.Find("fangkuaiyouxi_yinxiao")).GetComponent(typeof(AudioSource)));
+        fangkuaiyouxi_yinxiao = ((AudioSource)(gameObject.transform.Find("fangkuaiyouxi_yinxiao")).GetComponent(typeof(AudioSource)));
     }
 }

@@ -116,8 +116,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 					{
 						youxi.p_shuxing[3].hp = youxi.p_shuxing[3].zuidahp;
 					}
-					long defen = 0L;
-					defen = 50 * jinengshu.ditudengji;
+					long defen = 50 * jinengshu.ditudengji;
 					youxi.xianshi_dongtaiwenzi(transform.position.x, transform.position.y, RuntimeServices.op_Addition(string.Empty, defen), 2f);
 					youxi.jilu.jilu_defen += defen;
 				}
@@ -169,7 +168,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 	public virtual void shua_wupin()
 	{
 		wupin_id = diaoluo_putongdaoju(jinengshu.ditudengji);
-		if ((int)wupin_id == 0)
+		if ((int)wupin_id == SHUXINGID.无物品)
 		{
 			if (r(0, 1) == 0)
 			{
@@ -188,7 +187,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 			jinengshu.diaoluo_yinxiao.Play();
 			youxi.fashezidan(0, "texiao", RuntimeServices.op_Addition(string.Empty, wupin_id), 0, 78, 200, transform.position.x, transform.position.y, -1.1f, 1f, 0f, 360f, 0f, 0f, 0f, 0f, 0f, 0f, 0f, 2.5f, 1f, 0f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 78, 0f, 0f, 0, 0, 1, 0f, 0f, 0.01f * (float)r(10, 20));
 		}
-		wupin_id = 0L;
+		wupin_id = SHUXINGID.无物品;
 	}
 
 	public virtual long diaoluo_putongdaoju(int lv)
@@ -199,18 +198,15 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 
 	public virtual void chushihua(float X, float Y, int id, int bianhao, int lv)
 	{
-		float num = X;
 		Vector3 localPosition = transform.localPosition;
-		float num2 = (localPosition.x = num);
-		Vector3 vector = (transform.localPosition = localPosition);
-		num = Y;
+		localPosition.x = X;
+		transform.localPosition = localPosition;
 		Vector3 localPosition2 = transform.localPosition;
-		float num3 = (localPosition2.y = num);
-		Vector3 vector2 = (transform.localPosition = localPosition2);
-		num = 0;
+		localPosition2.y = Y;
+		transform.localPosition = localPosition2;
 		Vector3 localPosition3 = transform.localPosition;
-		float num4 = (localPosition3.z = num);
-		Vector3 vector3 = (transform.localPosition = localPosition3);
+		localPosition3.z = 0;
+		transform.localPosition = localPosition3;
 		this.bianhao = bianhao;
 		this.id = id;
 		this.lv = lv;
@@ -223,10 +219,9 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 	{
 		cuihui_jiqiren();
 		((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
-		int num = 0;
 		Vector3 localPosition = transform.localPosition;
-		float num2 = (localPosition.z = num);
-		Vector3 vector = (transform.localPosition = localPosition);
+		localPosition.z = 0;
+		transform.localPosition = localPosition;
 		this.id = id;
 		this.lv = lv;
 		zhuangtai = 0;
@@ -306,10 +301,9 @@ public class jinengfangkuai_jiaoben : MonoBehaviour
 		}
 		jiqiren.transform.SetParent(gameObject.transform);
 		jiqiren.transform.position = gameObject.transform.position;
-		float num = gameObject.transform.position.z - 0.6f;
 		Vector3 position = jiqiren.transform.position;
-		float num2 = (position.z = num);
-		Vector3 vector = (jiqiren.transform.position = position);
+		position.z = gameObject.transform.position.z - 0.6f;
+		jiqiren.transform.position = position;
 		jiqiren.name = RuntimeServices.op_Addition("ceshi", id);
 		fujia_moxing = true;
 	}

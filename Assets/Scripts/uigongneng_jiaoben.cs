@@ -30,19 +30,19 @@ public class uigongneng_jiaoben : MonoBehaviour
 		if (youxi.jilu.jilu_yuyanid == 5)
 		{
 			youxi.yuyanid = 1;
-			if (((Enum)(Application.systemLanguage)).ToString() == "Chinese")
+			if (Application.systemLanguage.ToString() == "Chinese")
 			{
 				youxi.yuyanid = 0;
 			}
-			if (((Enum)(Application.systemLanguage)).ToString() == "Japanese")
+			if (Application.systemLanguage.ToString() == "Japanese")
 			{
 				youxi.yuyanid = 2;
 			}
-			if (((Enum)(Application.systemLanguage)).ToString() == "Russian")
+			if (Application.systemLanguage.ToString() == "Russian")
 			{
 				youxi.yuyanid = 3;
 			}
-			if (((Enum)(Application.systemLanguage)).ToString() == "Korean")
+			if (Application.systemLanguage.ToString() == "Korean")
 			{
 				youxi.yuyanid = 4;
 			}
