@@ -18,22 +18,22 @@ public class anniu_jiaoben : MonoBehaviour
 
     public virtual void Update()
     {
-        if (((gameObject as GameObject).name == "wu")) return;
+        if ((gameObject.name == "wu")) return;
         cd -= 1;
         if ((cd < 25)) cd = 25;
         (GetComponent(typeof (MeshRenderer)) as MeshRenderer).material.SetColor("_TintColor",  new Color((cd * 0.015f),(cd * 0.015f),(cd * 0.015f)));
         if ((!jihuo)) (GetComponent(typeof (MeshRenderer)) as MeshRenderer).material.SetColor("_TintColor",  new Color((cd * 0.005f),(cd * 0.005f),(cd * 0.005f)));
-        if (!(youxi.dangqianxuanzhong_anniu == ((gameObject as GameObject).name))) return;
+        if (!(youxi.dangqianxuanzhong_anniu == (gameObject.name))) return;
         cd = 50;
         xuanzhongshanshuo += 1;
         if ((xuanzhongshanshuo > 60)) xuanzhongshanshuo = 1;
         if ((xuanzhongshanshuo < 31))
         {
-            (gameObject as GameObject).transform.localScale = (new Vector3(((gameObject as GameObject).transform.localScale.x + 0.001f),((gameObject as GameObject).transform.localScale.y + 0.001f),((gameObject as GameObject).transform.localScale.z + 0.001f)));
+            gameObject.transform.localScale = (new Vector3((gameObject.transform.localScale.x + 0.001f),(gameObject.transform.localScale.y + 0.001f),(gameObject.transform.localScale.z + 0.001f)));
         }
         else
         {
-            (gameObject as GameObject).transform.localScale = (new Vector3(((gameObject as GameObject).transform.localScale.x - 0.001f),((gameObject as GameObject).transform.localScale.y - 0.001f),((gameObject as GameObject).transform.localScale.z - 0.001f)));
+            gameObject.transform.localScale = (new Vector3((gameObject.transform.localScale.x - 0.001f),(gameObject.transform.localScale.y - 0.001f),(gameObject.transform.localScale.z - 0.001f)));
         }
     }
 

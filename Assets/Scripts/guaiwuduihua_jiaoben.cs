@@ -70,7 +70,7 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 				youxi.zhuangbei.diren_duihua_cd = -1000;
 			} else
 				shuohua_cd = 300;
-			if (((AudioSource)GetComponent (typeof(AudioSource))).clip != (UnityEngine.AudioClip)null && !(((AudioSource)GetComponent (typeof(AudioSource))).time / ((AudioSource)GetComponent (typeof(AudioSource))).clip.length <= 0.95f) && keshuachu >= 1) {
+			if (((AudioSource)GetComponent (typeof(AudioSource))).clip != null && !(((AudioSource)GetComponent (typeof(AudioSource))).time / ((AudioSource)GetComponent (typeof(AudioSource))).clip.length <= 0.95f) && keshuachu >= 1) {
 				youxi.fangkuaiyouxi.shuachu_heifangkuai ();
 				keshuachu = 0;
 			}
@@ -79,7 +79,7 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 	public virtual void  tuichu_zhandou (){
 		shuohua_cd = 100;
 		((AudioSource)GetComponent (typeof(AudioSource))).Stop ();
-		((AudioSource)GetComponent (typeof(AudioSource))).clip = (UnityEngine.AudioClip)null;
+		((AudioSource)GetComponent (typeof(AudioSource))).clip = null;
 	}
 	public virtual void  ceshiyong (){
 		if (!((AudioSource)GetComponent (typeof(AudioSource))).isPlaying) {

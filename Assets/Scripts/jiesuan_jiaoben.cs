@@ -15,11 +15,10 @@ public class jiesuan_jiaoben : MonoBehaviour
 
     public virtual void shubiao_zhixing()
     {
-        if ((Input.GetMouseButtonDown(0) && Physics.Raycast((cam as Camera).ScreenPointToRay(Input.mousePosition), out this.hit, 1000)))
+        if ((Input.GetMouseButtonDown(0) && Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out this.hit, 1000)))
         {
             if ((hit.collider.tag != "jiesuan")) return;
-            System.String mingzi = ((hit.collider as Collider).gameObject as GameObject).name;
-            switch (mingzi)
+            switch (hit.collider.gameObject.name)
             {
                 case "fanhuizhucaidan_anniu":
                     youxi.qingkong();
@@ -35,9 +34,9 @@ public class jiesuan_jiaoben : MonoBehaviour
 
     public virtual void Update()
     {
-        if (((gameObject as GameObject).transform.localScale.x < 1))
+        if ((gameObject.transform.localScale.x < 1))
         {
-            (gameObject as GameObject).transform.localScale = (new Vector3(((gameObject as GameObject).transform.localScale.x + 0.03f),((gameObject as GameObject).transform.localScale.y + 0.03f),(gameObject as GameObject).transform.localScale.z));
+            gameObject.transform.localScale = (new Vector3((gameObject.transform.localScale.x + 0.03f),(gameObject.transform.localScale.y + 0.03f),gameObject.transform.localScale.z));
         }
         this.shubiao_zhixing();
     }
@@ -45,7 +44,7 @@ public class jiesuan_jiaoben : MonoBehaviour
     public virtual void Main()
     {
         this.youxi = (youxi_jiaoben) GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-        this.cam = (this.transform.FindChild("Camera") as Transform).GetComponent(typeof (Camera)) as Camera;
+        this.cam = this.transform.FindChild("Camera").GetComponent(typeof (Camera)) as Camera;
     }
 
     public jiesuan_jiaoben()

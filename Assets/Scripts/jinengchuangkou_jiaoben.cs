@@ -48,24 +48,20 @@ public class jinengchuangkou_jiaoben : MonoBehaviour
 
 	public void Hp_xianshi() {
 		xuetiao1 += (youxi.p_shuxing [0].hp * 0.00036f - xuetiao1)/10;
-		float n = xuetiao1;
 		Vector3 suofang1 = juese1_hp.transform.localScale;
-		juese1_hp.transform.localScale = suofang1 = new Vector3 (n, suofang1.y, suofang1.z);
+		juese1_hp.transform.localScale = new Vector3 (xuetiao1, suofang1.y, suofang1.z);
 		
 		xuetiao2 += (youxi.p_shuxing [1].hp * 0.00036f - xuetiao2)/10;
-		float m = xuetiao2;
 		Vector3 suofang2 = juese2_hp.transform.localScale;
-		juese2_hp.transform.localScale = suofang2 = new Vector3 (m, suofang2.y, suofang2.z);
+		juese2_hp.transform.localScale = new Vector3 (xuetiao2, suofang2.y, suofang2.z);
 		
 		xuetiao3 += (youxi.p_shuxing [2].hp * 0.00036f - xuetiao3)/10;
-		float k = xuetiao3;
 		Vector3 suofang3 = juese3_hp.transform.localScale;
-		juese3_hp.transform.localScale = suofang3 = new Vector3 (k, suofang3.y, suofang3.z);
+		juese3_hp.transform.localScale = new Vector3 (xuetiao3, suofang3.y, suofang3.z);
 		
 		xuetiao4 += (youxi.p_shuxing [3].hp * 0.00036f - xuetiao4)/10;
-		float l = xuetiao4;
 		Vector3 suofang4 = juese4_hp.transform.localScale;
-		juese4_hp.transform.localScale =suofang4 = new Vector3 (l, suofang4.y, suofang4.z);
+		juese4_hp.transform.localScale =new Vector3 (xuetiao4, suofang4.y, suofang4.z);
 
 	}
 	// Update is called once per frame

@@ -8,21 +8,9 @@ public class jiqirenxuanzhuan_jiaoben : MonoBehaviour {
 	{
 		jiaodu = 0;
 	}
-	float angle = jiaodu;
-	
-	{
-		var targetObject = this.gameObject;
-		UnityEngine.Vector3 rotation;
-		{
-			rotation = targetObject.transform.eulerAngles;
-			{
-				float newZ;
-				newZ = angle;
-				rotation.z = newZ;
-			}
-			targetObject.transform.eulerAngles = rotation;
-		}
-	}
+	UnityEngine.Vector3 rotation = transform.eulerAngles;
+	rotation.z = jiaodu;
+	transform.eulerAngles = rotation;
 }
 public virtual void Main () {
 }

@@ -12,6 +12,6 @@ public class linshi : MonoBehaviour
  }
  public void Main() {
  zhenshu = 0;
- youxi = (youxi_jiaoben)(((GameObject)(GameObject.Find("youxi"))).GetComponent("youxi_jiaoben"));
+ youxi = (youxi_jiaoben)(GameObject.Find("youxi").GetComponent("youxi_jiaoben"));
  }
 }

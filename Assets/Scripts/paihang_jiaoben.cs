@@ -57,12 +57,12 @@ public class paihang_jiaoben : MonoBehaviour {
 		}
 		paihang = lbfs.m_hSteamLeaderboard;
 		//查找完排行榜的话再上传分数
-		UploadScore((int)youxifenshu);
+		UploadScore(youxifenshu);
 	}
 
 	void OnLeaderboardScoreUploaded(LeaderboardScoreUploaded_t pCallback, bool bIOFailure){
 		if (pCallback.m_bSuccess != 1) {
-			UploadScore ((int)youxifenshu);
+			UploadScore (youxifenshu);
 			return;
 		}
 		paihangmingci = pCallback.m_nGlobalRankNew;

@@ -5,8 +5,7 @@ using UnityEngine;
 public class pengzhuang_jiaoben : MonoBehaviour {
     public youxi_jiaoben youxi;
     public virtual void OnTriggerStay(Collider collider) {
-        bool bm = true;
-        if (youxi.zanting == bm) return;
+        if (youxi.zanting) return;
         string ziji_tag = tag;
         string duifang_tag;
         if (ziji_tag == "diren") {

@@ -16,7 +16,7 @@ public class shanshuo_jiaoben : MonoBehaviour
     }
     public virtual void Main()
     {
-        youxi = (youxi_jiaoben)(((youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben")));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         shanshuo_cd = 0;
     }
 }

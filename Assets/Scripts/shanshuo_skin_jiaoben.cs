@@ -11,7 +11,7 @@ public class shanshuo_skin_jiaoben : MonoBehaviour
     // 函数:
     public virtual void Main()
     {
-        youxi = (youxi_jiaoben)(((youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben")));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         shanshuo_cd = 0;
     }
 }

@@ -35,20 +35,17 @@ public class touxiang_jiaoben : MonoBehaviour
 	{
 		if (youxi.p_shuxing[dangqianjuese].zuidahp > 0)
 		{
-			xuetiao1 = xuetiao1 + ((float)youxi.p_shuxing[dangqianjuese].hp * ((float)0.816 / (float)youxi.p_shuxing[dangqianjuese].zuidahp) - xuetiao1) / 10;
-			float x = xuetiao1;
+			xuetiao1 = xuetiao1 + (youxi.p_shuxing[dangqianjuese].hp * ((float)0.816 / youxi.p_shuxing[dangqianjuese].zuidahp) - xuetiao1) / 10;
 			Vector3 localScale = zhandou_xuetiao.transform.localScale;
-			localScale.x = x;
+			localScale.x = xuetiao1;
 			zhandou_xuetiao.transform.localScale = localScale;
 		}
-		zhandou_hpzhi.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, (object)Mathf.Floor(youxi.p_shuxing[dangqianjuese].hp)), "/"), (object)Mathf.Floor(youxi.p_shuxing[dangqianjuese].zuidahp));
+		zhandou_hpzhi.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, Mathf.Floor(youxi.p_shuxing[dangqianjuese].hp)), "/"), Mathf.Floor(youxi.p_shuxing[dangqianjuese].zuidahp));
 		zhandou_hpzhi_yingzi.text = zhandou_hpzhi.text;
-		zhandou_gongjicishu.text = RuntimeServices.op_Addition(string.Empty, (object)youxi.p_shuxing[dangqianjuese].gongjicishu);
+		zhandou_gongjicishu.text = RuntimeServices.op_Addition(string.Empty, youxi.p_shuxing[dangqianjuese].gongjicishu);
 		zhandou_gongjicishu_yingzi.text = zhandou_gongjicishu.text;
-		float num = (300 - youxi.p_shuxing[dangqianjuese].gongjicishu_cd) * 0.00217f;
-		float x2 = num;
 		Vector3 localScale2 = zhandou_gongjicishutiao.transform.localScale;
-		localScale2.x = x2;
+		localScale2.x = (300 - youxi.p_shuxing[dangqianjuese].gongjicishu_cd) * 0.00217f;
 		zhandou_gongjicishutiao.transform.localScale = localScale2;
 	}
 

@@ -27,7 +27,7 @@ public class yuyantietu_jiaoben : MonoBehaviour
     }
     public virtual void Main()
     {
-        youxi = (youxi_jiaoben)(((youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben")));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         dangqian_yuyan = -1;
     }
 }

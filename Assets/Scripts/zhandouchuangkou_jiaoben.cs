@@ -91,16 +91,16 @@ public class zhandouchuangkou_jiaoben : MonoBehaviour
     }
     public virtual void Main()
     {
-        youxi = (youxi_jiaoben)(((youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben")));
-        zhandou_xiangji = (Camera)(((Camera)this.transform.FindChild("zhandou_xiangji").gameObject.GetComponent(typeof(Camera))));
-        yinliang_anniu = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu").gameObject);
-        bgm_anniu = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu").gameObject);
-        guaiwuyuyin_anniu = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu").gameObject);
-        fanhuiyouxi_anniu = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuiyouxi_anniu").gameObject);
-        fanhuisaolei_anniu = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuisaolei_anniu").gameObject);
-        yinliang_1 = (TextMesh)(((TextMesh)this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu/yinliang_1").gameObject.GetComponent(typeof(TextMesh))));
-        bgm_anniu_zhuangtai = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu/bgm_anniu_zhuangtai").gameObject);
-        guaiwuyuyin_anniu_zhuangtai = (GameObject)(this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai").gameObject);
-        guaiwu_duihua = (guaiwuduihua_jiaoben)(((guaiwuduihua_jiaoben)GameObject.Find("guaiwuduihua").GetComponent("guaiwuduihua_jiaoben")));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+        zhandou_xiangji = (Camera)this.transform.FindChild("zhandou_xiangji").gameObject.GetComponent(typeof(Camera));
+        yinliang_anniu = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu").gameObject;
+        bgm_anniu = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu").gameObject;
+        guaiwuyuyin_anniu = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu").gameObject;
+        fanhuiyouxi_anniu = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuiyouxi_anniu").gameObject;
+        fanhuisaolei_anniu = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuisaolei_anniu").gameObject;
+        yinliang_1 = (TextMesh)this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu/yinliang_1").gameObject.GetComponent(typeof(TextMesh));
+        bgm_anniu_zhuangtai = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu/bgm_anniu_zhuangtai").gameObject;
+        guaiwuyuyin_anniu_zhuangtai = this.transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai").gameObject;
+        guaiwu_duihua = (guaiwuduihua_jiaoben)GameObject.Find("guaiwuduihua").GetComponent("guaiwuduihua_jiaoben");
     }
 }

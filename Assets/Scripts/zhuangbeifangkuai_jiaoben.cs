@@ -66,7 +66,7 @@ public class zhuangbeifangkuai_jiaoben : MonoBehaviour
  qiehuan_tietu();
  }
  public void fenge_wuqishuxing() {
- zhuangbei_shuxing = ((string.Empty)) + ((object)(id));
+ zhuangbei_shuxing = ((string.Empty)) + id;
  juese_jineng[0] = int.Parse(zhuangbei_shuxing.Substring(17,2)) / 100f;
  juese_jineng[1] = int.Parse(zhuangbei_shuxing.Substring(15,2)) / 100f;
  juese_jineng[2] = int.Parse(zhuangbei_shuxing.Substring(13,2)) / 100f;
@@ -77,7 +77,7 @@ public class zhuangbeifangkuai_jiaoben : MonoBehaviour
  zhuangbei_tubiao = int.Parse(zhuangbei_shuxing.Substring(1,3));
  }
  public void fenge_fangjushuxing() {
- zhuangbei_shuxing = ((string.Empty)) + ((object)(id));
+ zhuangbei_shuxing = ((string.Empty)) + id;
  baozha = int.Parse(zhuangbei_shuxing.Substring(16,3)) / 100f;
  jiguang = int.Parse(zhuangbei_shuxing.Substring(13,3)) / 100f;
  chuanci = int.Parse(zhuangbei_shuxing.Substring(10,3)) / 100f;
@@ -97,7 +97,7 @@ public class zhuangbeifangkuai_jiaoben : MonoBehaviour
  chuanci = 0;
  }
  public void Main() {
- zhuangbei = (zhuangbei_jiaoben)(((GameObject)(GameObject.Find("zhuangbei"))).GetComponent("zhuangbei_jiaoben"));
+ zhuangbei = (zhuangbei_jiaoben)(GameObject.Find("zhuangbei").GetComponent("zhuangbei_jiaoben"));
  juese_jineng = new float[6];
  }
 }
