@@ -47,7 +47,6 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 
 	public virtual void kaishi_cgjianshang()
 	{
-		bool flag = true;
 		cgchuangkou_boss.SetActive(true);
 		cgchuangkou_bossposuncg.SetActive(false);
 		cunzai = true;
@@ -69,7 +68,7 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 		{
 			RuntimeServices.SetProperty(bossshuzu[2].GetComponent("anniu_jiaoben"), "jihuo", false);
 		}
-		if (dlc.yongyou_dlc[0] == flag || dlc.yongyou_dlc[1] == flag || RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id"), 6))
+		if (dlc.yongyou_dlc[0] || dlc.yongyou_dlc[1] || RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id"), 6))
 		{
 			RuntimeServices.SetProperty(bossshuzu[3].GetComponent("anniu_jiaoben"), "jihuo", true);
 		}
@@ -87,7 +86,7 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 		posunjiesuo();
 		for (int i = 0; i < 7; i++)
 		{
-			((Renderer)(MeshRenderer)bosspocuncg[i].GetComponent(typeof(MeshRenderer))).material.mainTexture = cgcaizhiqiu.xuanqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(xuanzhongboss, "_"), i));
+			((MeshRenderer)bosspocuncg[i].GetComponent(typeof(MeshRenderer))).material.mainTexture = cgcaizhiqiu.xuanqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(xuanzhongboss, "_"), i));
 			if (i <= bosscgid)
 			{
 				RuntimeServices.SetProperty(bosspocuncg[i].GetComponent("anniu_jiaoben"), "jihuo", true);
@@ -106,7 +105,7 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 	{
 		if (jianshangmoshi == 0)
 		{
-			((Renderer)(MeshRenderer)cg_renwuposun.GetComponent(typeof(MeshRenderer))).material.mainTexture = cgcaizhiqiu.xuanqutietu(RuntimeServices.op_Addition(youxi.dangqianxuanzhong_anniu, "_0"));
+			((MeshRenderer)cg_renwuposun.GetComponent(typeof(MeshRenderer))).material.mainTexture = cgcaizhiqiu.xuanqutietu(RuntimeServices.op_Addition(youxi.dangqianxuanzhong_anniu, "_0"));
 			xuanzhongboss = youxi.dangqianxuanzhong_anniu;
 			dangqianxuanzhongtupian = youxi.dangqianxuanzhong_anniu;
 		}
@@ -120,27 +119,22 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 	public virtual void quanping()
 	{
 		jianshangmoshi = 2;
-		float z = -1.6f;
 		Vector3 localPosition = cg_renwuposun.transform.localPosition;
-		localPosition.z = z;
+		localPosition.z = -1.6f;
 		cg_renwuposun.transform.localPosition = localPosition;
-		float z2 = -1.5f;
 		Vector3 localPosition2 = cg_diban.transform.localPosition;
-		localPosition2.z = z2;
+		localPosition2.z = -1.5f;
 		cg_diban.transform.localPosition = localPosition2;
 	}
 
 	public virtual void tuichuquanping()
 	{
 		jianshangmoshi = 1;
-		int num = 0;
-		float z = num;
 		Vector3 localPosition = cg_renwuposun.transform.localPosition;
-		localPosition.z = z;
+		localPosition.z = 0;
 		cg_renwuposun.transform.localPosition = localPosition;
-		float z2 = 0.1f;
 		Vector3 localPosition2 = cg_diban.transform.localPosition;
-		localPosition2.z = z2;
+		localPosition2.z = 0.1f;
 		cg_diban.transform.localPosition = localPosition2;
 		youxi.dangqianxuanzhong_anniu = "CGjieju_0";
 		dangqianxuanzhongtupian = ((Renderer)GameObject.Find(youxi.dangqianxuanzhong_anniu).GetComponent(typeof(MeshRenderer))).material.mainTexture.name;
@@ -194,7 +188,7 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 		caozuo_tishi();
 		if (jianshangmoshi != 2)
 		{
-			if (((Renderer)(MeshRenderer)GameObject.Find(youxi.dangqianxuanzhong_anniu).GetComponent(typeof(MeshRenderer))).material.mainTexture.name != dangqianxuanzhongtupian)
+			if (((MeshRenderer)GameObject.Find(youxi.dangqianxuanzhong_anniu).GetComponent(typeof(MeshRenderer))).material.mainTexture.name != dangqianxuanzhongtupian)
 			{
 				tietuqiehuan();
 			}
@@ -203,20 +197,19 @@ public class CGchuangkou_jiaoben : MonoBehaviour
 
 	public virtual void posunjiesuo()
 	{
-		string a = xuanzhongboss;
-		if (a == "cg_shine")
+		if (xuanzhongboss == "cg_shine")
 		{
 			bosscgid = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id"));
 		}
-		else if (a == "cg_niuniu")
+		else if (xuanzhongboss == "cg_niuniu")
 		{
 			bosscgid = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id_niuniu"));
 		}
-		else if (a == "cg_nvpu")
+		else if (xuanzhongboss == "cg_nvpu")
 		{
 			bosscgid = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id_nvpu"));
 		}
-		else if (a == "cg_xingjianshi")
+		else if (xuanzhongboss == "cg_xingjianshi")
 		{
 			bosscgid = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(youxi.jilu, "jieju_id_xingjianshi"));
 		}

@@ -13,14 +13,14 @@ public class diaoluo_jiaoben : MonoBehaviour
     {
         cunzai = true;
         transform.position = new Vector3(System.Convert.ToSingle(X), System.Convert.ToSingle(Y), transform.position.z);
-        ((Renderer)(MeshRenderer)GetComponent(typeof(MeshRenderer))).material = caizhiqiu.xuanqucaizhiqiu(System.String.Empty + bianhao);
-        ((Renderer)(MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
+        ((MeshRenderer)GetComponent(typeof(MeshRenderer))).material = caizhiqiu.xuanqucaizhiqiu(System.String.Empty + bianhao);
+        ((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = true;
     }
     //收回到掉落物的存放位置
     public virtual void xiaoshi()
     {
         cunzai = false;
-        ((Renderer)(MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = false;
+        ((MeshRenderer)GetComponent(typeof(MeshRenderer))).enabled = false;
         transform.position = new Vector3(11110, 111110, 0);
     }
     public virtual void Main()

@@ -35,11 +35,11 @@ public class diaoluokongzhi_jiaoben : MonoBehaviour
         {
             for (int i = 0; (i < diaoluo_shuliang); i++)
             {
-                diaoluo[i] = (GameObject)Instantiate((GameObject.Find("diaoluo").gameObject), ((UnityEngine.Vector3)(new Vector3(11110, 111110, 0))), ((UnityEngine.Quaternion)(GameObject.Find("diaoluo").gameObject.transform.rotation)));
+                diaoluo[i] = (GameObject)Instantiate((GameObject.Find("diaoluo")), new Vector3(11110, 111110, 0), GameObject.Find("diaoluo").transform.rotation);
             }
             for (int i = 0; (i < diaoluo2_shuliang); i++)
             {
-                diaoluo2[i] = (GameObject)Instantiate((GameObject.Find("diaoluo").gameObject), ((UnityEngine.Vector3)(new Vector3(11110, 111110, 0))), ((UnityEngine.Quaternion)(GameObject.Find("diaoluo").gameObject.transform.rotation)));
+                diaoluo2[i] = (GameObject)Instantiate((GameObject.Find("diaoluo")), new Vector3(11110, 111110, 0), GameObject.Find("diaoluo").transform.rotation);
                 diaoluo2[i].tag = "diaoluo2";
             }
         }
@@ -49,7 +49,7 @@ public class diaoluokongzhi_jiaoben : MonoBehaviour
         {
             for (int i = 0; (i < shuliang); i++)
             {
-                ((diaoluo_jiaoben)((diaoluo[diaoluo_id].gameObject.GetComponent("diaoluo_jiaoben") as diaoluo_jiaoben))).chushihua(X, Y, bianhao);
+                (diaoluo[diaoluo_id].GetComponent("diaoluo_jiaoben") as diaoluo_jiaoben).chushihua(X, Y, bianhao);
                 diaoluo_id++;
                 if ((diaoluo_id == diaoluo_shuliang))
                 {
@@ -63,7 +63,7 @@ public class diaoluokongzhi_jiaoben : MonoBehaviour
         {
             for (int i = 0; (i < shuliang); i++)
             {
-                ((diaoluo_jiaoben)((diaoluo2[diaoluo2_id].GetComponent("diaoluo_jiaoben") as diaoluo_jiaoben))).chushihua(X, Y, bianhao);
+                (diaoluo2[diaoluo2_id].GetComponent("diaoluo_jiaoben") as diaoluo_jiaoben).chushihua(X, Y, bianhao);
                 diaoluo2_id++;
                 if ((diaoluo2_id == diaoluo2_shuliang))
                 {
@@ -207,7 +207,7 @@ public class diaoluokongzhi_jiaoben : MonoBehaviour
             a = this.uu(xuanzhongzhonglei, this.r(0, (System.Convert.ToInt32(daojushuliang[xuanzhongzhonglei]) - 1)));
             bianhao = (((System.Convert.ToInt32(daojushuliang[xuanzhongzhonglei]) > 0))? (a) : (null));
         }
-        return (object)bianhao;
+        return bianhao;
     }
     public virtual void daojuxiaoguo(object bianhao)
     {

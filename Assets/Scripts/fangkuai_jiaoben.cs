@@ -65,7 +65,7 @@ public class fangkuai_jiaoben : MonoBehaviour
                                 {
                                     if ((((fangkuai_jiaoben)(fangkuaiyouxi.fangkuai[i].GetComponent("fangkuai_jiaoben"))).id == id))
                                     {
-                                        ((fangkuai_jiaoben)(fangkuaiyouxi.fangkuai[i].GetComponent("fangkuai_jiaoben") as fangkuai_jiaoben)).xiaochu();
+                                        (fangkuaiyouxi.fangkuai[i].GetComponent("fangkuai_jiaoben") as fangkuai_jiaoben).xiaochu();
                                     }
                                 }
                             }

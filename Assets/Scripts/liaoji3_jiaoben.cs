@@ -78,37 +78,23 @@ public class liaoji3_jiaoben : MonoBehaviour {
 
     public virtual void xiaoshi() {
         cunzai = false;
-        int a = -3000;
-        Vector3 b = transform.position;
-        float c;
+        Vector3 weizhi = transform.position;
         Vector3 d;
-        float e;
-        b.x = e = a;
-        Vector3 f;
-        transform.position = f = b;
-        c = 200;
+        weizhi.x = -3000;
+        transform.position = weizhi;
         d = transform.position;
-        float g;
-        d.y = g = c;
-        Vector3 h;
-        transform.position = h = d;
+        d.y = 200;
+        transform.position = d;
     }
 
     public virtual void gongji(float X, float Y, int kongbaizhen, float gongjiqiangdu) {
-        int a = -1000;
-        Vector3 b = transform.position;
-        float c;
+        Vector3 weizhi = transform.position;
         Vector3 d;
-        float e;
-        b.x = e = a;
-        Vector3 f;
-        transform.position = f = b;
-        c = Y;
+        weizhi.x = -1000;
+        transform.position = weizhi;
         d = transform.position;
-        float g;
-        d.y = g = c;
-        Vector3 h;
-        transform.position = h = d;
+        d.y = Y;
+        transform.position = d;
         cunzai = true;
         zhenshu = kongbaizhen;
         xx = 0;
@@ -120,20 +106,13 @@ public class liaoji3_jiaoben : MonoBehaviour {
     public virtual void zhiliao_xingwei(float X, float Y, int zhiliaoqiangdu, int zhiliaoduixiang) {
         zhiliao_suijizhi = r(-20, 20);
         this.zhiliaoduixiang = zhiliaoduixiang;
-        float a = X;
-        Vector3 b = transform.position;
-        float c;
+        Vector3 weizhi = transform.position;
         Vector3 d;
-        float e;
-        b.x = e = a;
-        Vector3 f;
-        transform.position = f = b;
-        c = Y;
+        weizhi.x = X;
+        transform.position = weizhi;
         d = transform.position;
-        float g;
-        d.y = g = c;
-        Vector3 h;
-        transform.position = h = d;
+        d.y = Y;
+        transform.position = d;
         cunzai = true;
         this.zhiliaoqiangdu = zhiliaoqiangdu;
         xx = 0;
@@ -168,29 +147,21 @@ public class liaoji3_jiaoben : MonoBehaviour {
     public virtual void yunxing() {
         if (!cunzai) return;
         zhenshu++;
-        float a;
-        Vector3 b;
-        float c;
+        Vector3 weizhi;
         Vector3 d;
         if (zhenshu < 80) {
-            a = transform.position.x + (dengdai_x - transform.position.x) / 20;
-            b = transform.position;
-            float e;
-            b.x = e = a;
-            Vector3 f;
-            transform.position = f = b;
+            weizhi = transform.position;
+            weizhi.x = transform.position.x + (dengdai_x - transform.position.x) / 20;
+            transform.position = weizhi;
             if (zhenshu == 60 && dangqiandonghua != "gongji") {
                 bofang("gongji", 11111);
                 bofang_liaojiyinxiao();
             }
         } else if (zhenshu < 200) {
             xx += 1;
-            c = transform.position.x + xx;
             d = transform.position;
-            float g;
-            d.x = g = c;
-            Vector3 h;
-            transform.position = h = d;
+            d.x = transform.position.x + xx;
+            transform.position = d;
             youxi.fashezidan(0, "texiao", "chongfengtexiao3", 0, 0, (float)1, px() - 40, py(), pz(), (float)1, (float)(-90), (float)0, (float)0, (float)r(1, 3), (float)0, (float)0, (float)0, (float)0, (float)0, (float)100, (float)200, (float)r(-1, -3), 0, 0, 2, 20, 0, -1, 0, 0, "wu", 0, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0);
             youxi.fashezidan(1, "texiao", "chongfengtexiao", 0, 0, (float)5, px() + 40, py(), pz(), (float)1, (float)r(0, 360), (float)0, (float)0, (float)0, (float)0, (float)r(-5, 5), (float)0, (float)0, (float)0, (float)r(59, 80), (float)1, (float)20, 0, 0, 2, 0, 0, -1, 0, 0, "wu", 0, (float)0, (float)0, 0, 0, 1, (float)10, (float)20, (float)0);
             if (youxi.zhenshu % 4 == 0) youxi.fashezidan((int)gongjiqiangdu, "zidan", "wu", 0, 0, (float)1, px() - 40, py(), pz(), (float)1, (float)(-90), (float)0, (float)0, (float)0, (float)0, (float)r(-5, 5), (float)0, (float)0, (float)0, (float)100, (float)200, (float)20, 0, 0, 2, 10, 0, -1, 0, 0, "wu", 0, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0);
@@ -221,33 +192,20 @@ public class liaoji3_jiaoben : MonoBehaviour {
         zhenshu++;
         zhiliao_suijizhi++;
         if (zhiliao_suijizhi == 90) bofang_liaojiyinxiao();
-        float a;
-        Vector3 b;
-        float c;
+        Vector3 weizhi;
         Vector3 d;
-        float e;
         Vector3 f;
-        float g;
         Vector3 h;
         if (zhenshu < 80) {
-            a = transform.position.x + (youxi.p_shuxing[zhiliaoduixiang].px() + suijiweizhi_x - transform.position.x) / 20;
-            b = transform.position;
-            float i;
-            b.x = i = a;
-            Vector3 j;
-            transform.position = j = b;
-            c = transform.position.y + (youxi.p_shuxing[zhiliaoduixiang].py() + suijiweizhi_y - transform.position.y) / 20;
+            weizhi = transform.position;
+            weizhi.x = transform.position.x + (youxi.p_shuxing[zhiliaoduixiang].px() + suijiweizhi_x - transform.position.x) / 20;
+            transform.position = weizhi;
             d = transform.position;
-            float k;
-            d.y = k = c;
-            Vector3 l;
-            transform.position = l = d;
-            e = transform.position.z + (youxi.p_shuxing[zhiliaoduixiang].pz() - 50 - transform.position.z) / 20;
+            d.y = transform.position.y + (youxi.p_shuxing[zhiliaoduixiang].py() + suijiweizhi_y - transform.position.y) / 20;
+            transform.position = d;
             f = transform.position;
-            float m;
-            f.z = m = e;
-            Vector3 n;
-            transform.position = n = f;
+            f.z = transform.position.z + (youxi.p_shuxing[zhiliaoduixiang].pz() - 50 - transform.position.z) / 20;
+            transform.position = f;
         } else if (zhenshu < 130) {
             if (dangqiandonghua != "gongji") {
                 bofang("gongji", 1);
@@ -259,12 +217,9 @@ public class liaoji3_jiaoben : MonoBehaviour {
             }
         } else if (zhenshu < 250) {
             xx -= 1;
-            g = transform.position.x + xx;
             h = transform.position;
-            float o;
-            h.x = o = g;
-            Vector3 p;
-            transform.position = p = h;
+            h.x = transform.position.x + xx;
+            transform.position = h;
         } else xiaoshi();
     }
 

@@ -139,7 +139,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		bofangcishu=cishu;
 		dangqiandonghua=id;
 		donghua.Play(id);
-		donghua[dangqiandonghua.ToString()].normalizedTime=0.0001f;
+		donghua[dangqiandonghua].normalizedTime=0.0001f;
 	}
 	public void juese_beimiaozhun(string gongjixingshi){
 		switch(gongjixingshi){
@@ -298,31 +298,26 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		if(tag=="zidan"){
 			youxi.shanchuzidan(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
-			int b=10000;
-			this.transform.position=new Vector3(b , transform.position.y , transform.position.z);
+			this.transform.position=new Vector3(10000 , transform.position.y , transform.position.z);
 		}
 			else if(tag=="zidan2"){
 			youxi.shanchuzidan2(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
-			int c=20000;
-			this.transform.position=new Vector3(c , transform.position.y , transform.position.z);
+			this.transform.position=new Vector3(20000 , transform.position.y , transform.position.z);
 		}
 			else if(tag=="texiao"){
 			youxi.shanchutexiao(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
-			int d=30000;
-			this.transform.position=new Vector3(d , transform.position.y , transform.position.z);
+			this.transform.position=new Vector3(30000 , transform.position.y , transform.position.z);
 		}
 			else if(tag=="danmu"){
 			youxi.shanchudanmu(id);
 			tuxing.GetComponent<MeshRenderer>().enabled=false;
-			int e=        -10000;
-			this.transform.position=new Vector3(e , transform.position.y , transform.position.z);
+			this.transform.position=new Vector3(-10000 , transform.position.y , transform.position.z);
 		}
 			else if(tag=="diren"){
 			youxi.diren_dangqianshuliang=youxi.diren_dangqianshuliang-1;
-			int f=-20000;
-			this.transform.position=new Vector3(f , transform.position.y , transform.position.z);
+			this.transform.position=new Vector3(-20000 , transform.position.y , transform.position.z);
 			Object.Destroy(tuxing , 0);
 		}
 	}

@@ -355,8 +355,8 @@ public partial class shuxing_jiaoben : MonoBehaviour
 		jitui=0;//推动距离
 		bianjiexingwei = "wu";//边界超越方式,wu,fantan,chuanyue三种
 		if(gameObject.tag=="diren"){
-		direnxuetiao=(GameObject)transform.FindChild("xuetiao").gameObject;
-		direnlaba=(GameObject)transform.FindChild("diren_laba").gameObject;
+		direnxuetiao=transform.FindChild("xuetiao").gameObject;
+		direnlaba=transform.FindChild("diren_laba").gameObject;
 		}
 		miaozhun_juese=0;//谁会被瞄准
 		tietuleixing=0;

@@ -46,8 +46,7 @@ public class xuanjuesechuangkou_jiaoben : MonoBehaviour
 
     public virtual void qiehuanjuese(object anniu)
     {
-        object _anniu = anniu;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_anniu, "xuanjuese_shine"))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(anniu, "xuanjuese_shine"))
         {
             yincang_moxing();
             shine.SetActive(true);
@@ -56,7 +55,7 @@ public class xuanjuesechuangkou_jiaoben : MonoBehaviour
             shine_renwu.SetActive(true);
             shine_toufa.SetActive(true);
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_anniu, "xuanjuese_niuniu"))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(anniu, "xuanjuese_niuniu"))
         {
             yincang_moxing();
             niuniu.SetActive(true);
@@ -101,7 +100,7 @@ public class xuanjuesechuangkou_jiaoben : MonoBehaviour
         }
         else
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_anniu, "xuanjuese_nvpu"))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(anniu, "xuanjuese_nvpu"))
             {
                 yincang_moxing();
                 nvpu.SetActive(true);
@@ -146,7 +145,7 @@ public class xuanjuesechuangkou_jiaoben : MonoBehaviour
                     nvpu102_zong.SetActive(true);
                 }
             }
-            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_anniu, "xuanjuese_xingjianshi"))
+            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(anniu, "xuanjuese_xingjianshi"))
             {
                 yincang_moxing();
                 xingjianshi.SetActive(true);
