@@ -46,8 +46,8 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		diaoluo_bianhao[1] = 0L;
 		diaoluo_bianhao[2] = 0L;
 		diaoluo_bianhao[3] = 0L;
-		int num = default(int);
-		num = 0;
+		int manji_shuliang = default(int);
+		manji_shuliang = 0;
 		for (int i = 0; i < 4; i++)
 		{
 			if (youxi.zhuangbei.juese_jineng_dengji[i] < 5)
@@ -56,11 +56,11 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 			}
 			else
 			{
-				num++;
+				manji_shuliang++;
 				diaoluo_bianhao[i] = 0L;
 			}
 		}
-		if (num == 0)
+		if (manji_shuliang == 0)
 		{
 			diaoluo_bianhao[r(0, 3)] = 0L;
 		}
@@ -74,45 +74,45 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		diaoluo_bianhao[1] = 0L;
 		diaoluo_bianhao[2] = 0L;
 		diaoluo_bianhao[3] = 0L;
-		int num = 0;
-		long[] array = new long[4];
-		int num2 = default(int);
-		for (num2 = 0; num2 < 4; num2++)
+		int kexuan_shuliang = 0;
+		long[] kexuan_xuhao = new long[4];
+		int i = default(int);
+		for (i = 0; i < 4; i++)
 		{
-			if (youxi.zhuangbei.juese_jineng_dengji[num2] < 5)
+			if (youxi.zhuangbei.juese_jineng_dengji[i] < 5)
 			{
-				diaoluo_bianhao[num2] = youxi.zhuangbei.juese_jineng_dengji[num2] + 10001 + (num2 * 100 + 100);
-				array[num] = num2;
-				num++;
+				diaoluo_bianhao[i] = youxi.zhuangbei.juese_jineng_dengji[i] + 10001 + (i * 100 + 100);
+				kexuan_xuhao[kexuan_shuliang] = i;
+				kexuan_shuliang++;
 			}
 			else
 			{
-				diaoluo_bianhao[num2] = 0L;
+				diaoluo_bianhao[i] = 0L;
 			}
 		}
-		int num3 = 0;
-		int num4 = 0;
-		if (num > 3)
+		int yichu_1 = 0;
+		int yichu_2 = 0;
+		if (kexuan_shuliang > 3)
 		{
 			if (r(0, 1) == 0)
 			{
-				num3 = r(0, 1);
-				num4 = r(2, 3);
+				yichu_1 = r(0, 1);
+				yichu_2 = r(2, 3);
 			}
 			else
 			{
-				num3 = r(1, 2);
-				num4 = r(0, 1) * 3;
+				yichu_1 = r(1, 2);
+				yichu_2 = r(0, 1) * 3;
 			}
-			diaoluo_bianhao[num3] = 0L;
-			diaoluo_bianhao[num4] = 0L;
+			diaoluo_bianhao[yichu_1] = 0L;
+			diaoluo_bianhao[yichu_2] = 0L;
 		}
-		else if (num > 2)
+		else if (kexuan_shuliang > 2)
 		{
 			int index = r(0, 2);
-			diaoluo_bianhao[(int)array[index]] = 0L;
+			diaoluo_bianhao[(int)kexuan_xuhao[index]] = 0L;
 		}
-		else if (num <= 0)
+		else if (kexuan_shuliang <= 0)
 		{
 			diaoluo_bianhao[0] = 20004L;
 			diaoluo_bianhao[1] = 20005L;
@@ -123,13 +123,13 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		tubiao_weizhi("yiban_2ge");
 	}
 
-	public virtual void ewai_shuxing(int a)
+	public virtual void ewai_shuxing(int leixing)
 	{
 		diaoluo_bianhao[0] = 0L;
 		diaoluo_bianhao[1] = 0L;
 		diaoluo_bianhao[2] = 0L;
 		diaoluo_bianhao[3] = 0L;
-		if (a == 0)
+		if (leixing == 0)
 		{
 			diaoluo_bianhao[0] = 20000L;
 			diaoluo_bianhao[1] = 20001L;
@@ -138,7 +138,7 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 			xianshi_tubiao();
 			tubiao_weizhi("yiban");
 		}
-		else if (a == 1)
+		else if (leixing == 1)
 		{
 			diaoluo_bianhao[0] = 20004L;
 			diaoluo_bianhao[1] = 20005L;
@@ -230,64 +230,64 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		}
 		if (moshi == "suiji")
 		{
-			int[] array = new int[4];
-			int num = default(int);
-			num = 0;
-			num = r(0, 3);
-			if (num == 0)
+			int[] shunxu = new int[4];
+			int pailie = default(int);
+			pailie = 0;
+			pailie = r(0, 3);
+			if (pailie == 0)
 			{
-				array[0] = 0;
-				array[1] = 1;
-				array[2] = 2;
-				array[3] = 3;
+				shunxu[0] = 0;
+				shunxu[1] = 1;
+				shunxu[2] = 2;
+				shunxu[3] = 3;
 			}
-			else if (num == 1)
+			else if (pailie == 1)
 			{
-				array[0] = 3;
-				array[1] = 2;
-				array[2] = 1;
-				array[3] = 0;
+				shunxu[0] = 3;
+				shunxu[1] = 2;
+				shunxu[2] = 1;
+				shunxu[3] = 0;
 			}
-			else if (num == 2)
+			else if (pailie == 2)
 			{
-				array[0] = 2;
-				array[1] = 0;
-				array[2] = 1;
-				array[3] = 3;
+				shunxu[0] = 2;
+				shunxu[1] = 0;
+				shunxu[2] = 1;
+				shunxu[3] = 3;
 			}
-			else if (num == 3)
+			else if (pailie == 3)
 			{
-				array[0] = 1;
-				array[1] = 3;
-				array[2] = 0;
-				array[3] = 2;
+				shunxu[0] = 1;
+				shunxu[1] = 3;
+				shunxu[2] = 0;
+				shunxu[3] = 2;
 			}
-			Vector3 localPosition = jiesuan_shengli_tubiao[array[0]].transform.localPosition;
+			Vector3 localPosition = jiesuan_shengli_tubiao[shunxu[0]].transform.localPosition;
 			localPosition.x = -1.8f;
-			jiesuan_shengli_tubiao[array[0]].transform.localPosition = localPosition;
-			localPosition = jiesuan_shengli_tubiao[array[1]].transform.localPosition;
+			jiesuan_shengli_tubiao[shunxu[0]].transform.localPosition = localPosition;
+			localPosition = jiesuan_shengli_tubiao[shunxu[1]].transform.localPosition;
 			localPosition.x = -0.6f;
-			jiesuan_shengli_tubiao[array[1]].transform.localPosition = localPosition;
-			localPosition = jiesuan_shengli_tubiao[array[2]].transform.localPosition;
+			jiesuan_shengli_tubiao[shunxu[1]].transform.localPosition = localPosition;
+			localPosition = jiesuan_shengli_tubiao[shunxu[2]].transform.localPosition;
 			localPosition.x = 0.6f;
-			jiesuan_shengli_tubiao[array[2]].transform.localPosition = localPosition;
-			localPosition = jiesuan_shengli_tubiao[array[3]].transform.localPosition;
+			jiesuan_shengli_tubiao[shunxu[2]].transform.localPosition = localPosition;
+			localPosition = jiesuan_shengli_tubiao[shunxu[3]].transform.localPosition;
 			localPosition.x = 1.8f;
-			jiesuan_shengli_tubiao[array[3]].transform.localPosition = localPosition;
+			jiesuan_shengli_tubiao[shunxu[3]].transform.localPosition = localPosition;
 			return;
 		}
 		if (moshi == "yiban_2ge")
 		{
-			int num2 = default(int);
-			num2 = 0;
+			int xianshi_shuliang = default(int);
+			xianshi_shuliang = 0;
 			for (int i = 0; i < 4; i++)
 			{
 				if (diaoluo_bianhao[i] != 0)
 				{
 					Vector3 localPosition = jiesuan_shengli_tubiao[i].transform.localPosition;
-					localPosition.x = -1.8f + (float)num2 * 1.2f;
+					localPosition.x = -1.8f + (float)xianshi_shuliang * 1.2f;
 					jiesuan_shengli_tubiao[i].transform.localPosition = localPosition;
-					num2++;
+					xianshi_shuliang++;
 				}
 				else
 				{
@@ -386,7 +386,7 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		}
 	}
 
-	public virtual void xianshi_xuanfukuang(long a)
+	public virtual void xianshi_xuanfukuang(long id)
 	{
 		xuanfu_jishi = 5;
 		Vector3 position = xuanfu.transform.position;
@@ -401,17 +401,17 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		localScale = xuanfu.transform.localScale;
 		localScale.y = 1f;
 		xuanfu.transform.localScale = localScale;
-		if (a >= 10000 && a < 100000)
+		if (id >= 10000 && id < 100000)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), a));
+			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), id));
 		}
-		else if (a > 1000000000000000L)
+		else if (id > 1000000000000000L)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_zhuangbei_weijianding/", youxi.yuyanid), "/"), a / 1000000000000000L - 1000));
+			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_zhuangbei_weijianding/", youxi.yuyanid), "/"), id / 1000000000000000L - 1000));
 		}
-		else if (a >= 100000)
+		else if (id >= 100000)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_beibaotishi/", youxi.yuyanid), "/"), a));
+			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_beibaotishi/", youxi.yuyanid), "/"), id));
 		}
 	}
 
@@ -434,93 +434,93 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 
 	public virtual long diaoluo_wuqi(int lv)
 	{
-		int[] array = null;
-		array = new int[6];
-		int num = 6;
-		int num2 = default(int);
-		num2 = 0;
-		int num3 = default(int);
-		for (num3 = 0; num3 < num; num3++)
+		int[] shuxing = null;
+		shuxing = new int[6];
+		int shuxing_shuliang = 6;
+		int zonghe = default(int);
+		zonghe = 0;
+		int i = default(int);
+		for (i = 0; i < shuxing_shuliang; i++)
 		{
-			array[num3] = r(30, 99);
-			num2 += array[num3];
+			shuxing[i] = r(30, 99);
+			zonghe += shuxing[i];
 		}
-		int num4 = default(int);
-		for (num4 = 0; num4 < num; num4++)
+		int j = default(int);
+		for (j = 0; j < shuxing_shuliang; j++)
 		{
-			array[num4] = (int)((float)(lv * 12) / (float)num2 * (float)array[num4]);
-			if (array[num4] > 99)
+			shuxing[j] = (int)((float)(lv * 12) / (float)zonghe * (float)shuxing[j]);
+			if (shuxing[j] > 99)
 			{
-				array[num4] = 99;
+				shuxing[j] = 99;
 			}
 		}
-		long num5 = default(long);
-		num5 = 1000000000000000000L;
-		int num6 = default(int);
+		long wuqi_id = default(long);
+		wuqi_id = 1000000000000000000L;
+		int k = default(int);
 		long num7 = default(long);
-		for (num6 = 0; num6 < num; num6++)
+		for (k = 0; k < shuxing_shuliang; k++)
 		{
-			num7 = array[num6] * (long)Mathf.Pow(10, num6 * 2);
-			num5 += num7;
+			num7 = shuxing[k] * (long)Mathf.Pow(10, k * 2);
+			wuqi_id += num7;
 		}
-		float num8 = lv * 0.1f + 1f;
-		if (!(num8 >= 1f))
+		float pinzhi = lv * 0.1f + 1f;
+		if (!(pinzhi >= 1f))
 		{
-			num8 = 1f;
+			pinzhi = 1f;
 		}
-		if (!(num8 <= 3f))
+		if (!(pinzhi <= 3f))
 		{
-			num8 = 3f;
+			pinzhi = 3f;
 		}
-		long num9 = (long)(((float)r(0, 3) + 10f) * 10f + num8);
-		num5 += num9 * 100 * 100 * 100 * 100 * 100 * 100 * 100 * 10;
-		return num5;
+		long tubiao = (long)(((float)r(0, 3) + 10f) * 10f + pinzhi);
+		wuqi_id += tubiao * 100 * 100 * 100 * 100 * 100 * 100 * 100 * 10;
+		return wuqi_id;
 	}
 
 	public virtual long diaoluo_hujia(int lv)
 	{
-		int[] array = null;
-		array = new int[3];
-		int num = default(int);
-		num = 3;
-		int num2 = default(int);
-		num2 = 0;
-		int num3 = default(int);
-		for (num3 = 0; num3 < num; num3++)
+		int[] shuxing = null;
+		shuxing = new int[3];
+		int shuxing_shuliang = default(int);
+		shuxing_shuliang = 3;
+		int zonghe = default(int);
+		zonghe = 0;
+		int i = default(int);
+		for (i = 0; i < shuxing_shuliang; i++)
 		{
-			array[num3] = r(30, 99);
-			num2 += array[num3];
+			shuxing[i] = r(30, 99);
+			zonghe += shuxing[i];
 		}
-		int num4 = default(int);
-		for (num4 = 0; num4 < num; num4++)
+		int j = default(int);
+		for (j = 0; j < shuxing_shuliang; j++)
 		{
-			array[num4] = (int)((float)(lv * 3) / (float)num2 * (float)array[num4]);
-			if (array[num4] > 50)
+			shuxing[j] = (int)((float)(lv * 3) / (float)zonghe * (float)shuxing[j]);
+			if (shuxing[j] > 50)
 			{
-				array[num4] = 50;
+				shuxing[j] = 50;
 			}
 		}
-		long num5 = default(long);
-		num5 = 1000000000000000000L;
-		int num6 = default(int);
+		long hujia_id = default(long);
+		hujia_id = 1000000000000000000L;
+		int k = default(int);
 		long num7 = default(long);
-		for (num6 = 0; num6 < num; num6++)
+		for (k = 0; k < shuxing_shuliang; k++)
 		{
-			num7 = (long)((float)array[num6] * Mathf.Pow(10, num6 * 3));
-			num5 += num7;
+			num7 = (long)((float)shuxing[k] * Mathf.Pow(10, k * 3));
+			hujia_id += num7;
 		}
-		float num8 = lv * 0.1f + 1f;
-		if (!(num8 >= 1f))
+		float pinzhi = lv * 0.1f + 1f;
+		if (!(pinzhi >= 1f))
 		{
-			num8 = 1f;
+			pinzhi = 1f;
 		}
-		if (!(num8 <= 3f))
+		if (!(pinzhi <= 3f))
 		{
-			num8 = 3f;
+			pinzhi = 3f;
 		}
-		long num9 = (long)(((float)r(0, 5) + 50f) * 10f + num8);
-		num5 += num9 * 100 * 100 * 100 * 100 * 100 * 100 * 100 * 10;
-		return num5;
+		long tubiao = (long)(((float)r(0, 5) + 50f) * 10f + pinzhi);
+		hujia_id += tubiao * 100 * 100 * 100 * 100 * 100 * 100 * 100 * 10;
+		return hujia_id;
 	}
 
 	public virtual long diaoluo_gaojidaoju(int lv)
@@ -592,55 +592,55 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 
 	public virtual void beidong_suiji()
 	{
-		long num = default(long);
-		num = -1L;
-		long num2 = default(long);
-		num2 = -1L;
+		long xuanzhong_1 = default(long);
+		xuanzhong_1 = -1L;
+		long xuanzhong_2 = default(long);
+		xuanzhong_2 = -1L;
 		for (int i = 0; i < 100; i++)
 		{
-			int num3 = r(0, 19);
-			if (!youxi.zhuangbei.jineng_jiesuo[keyong[num3]])
+			int suiji_xuhao = r(0, 19);
+			if (!youxi.zhuangbei.jineng_jiesuo[keyong[suiji_xuhao]])
 			{
-				num = num3;
+				xuanzhong_1 = suiji_xuhao;
 				break;
 			}
 		}
-		if (num < 0)
+		if (xuanzhong_1 < 0)
 		{
 			for (int j = 0; j < 20; j++)
 			{
 				if (!youxi.zhuangbei.jineng_jiesuo[keyong[j]])
 				{
-					num = j;
+					xuanzhong_1 = j;
 					break;
 				}
 			}
 		}
 		for (int k = 0; k < 100; k++)
 		{
-			int num4 = r(0, 19);
-			if (!youxi.zhuangbei.jineng_jiesuo[keyong[num4]])
+			int suiji_xuhao = r(0, 19);
+			if (!youxi.zhuangbei.jineng_jiesuo[keyong[suiji_xuhao]])
 			{
-				num2 = num4;
+				xuanzhong_2 = suiji_xuhao;
 				break;
 			}
 		}
-		if (num2 < 0)
+		if (xuanzhong_2 < 0)
 		{
 			for (int l = 0; l < 20; l++)
 			{
 				if (!youxi.zhuangbei.jineng_jiesuo[keyong[l]])
 				{
-					num2 = l;
+					xuanzhong_2 = l;
 					break;
 				}
 			}
 		}
-		if (num >= 0)
+		if (xuanzhong_1 >= 0)
 		{
-			if (num == num2)
+			if (xuanzhong_1 == xuanzhong_2)
 			{
-				diaoluo_bianhao[0] = keyong[(int)num] + 10000;
+				diaoluo_bianhao[0] = keyong[(int)xuanzhong_1] + 10000;
 				diaoluo_bianhao[1] = 0L;
 				diaoluo_bianhao[2] = 0L;
 				diaoluo_bianhao[3] = 0L;
@@ -649,8 +649,8 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 			}
 			else
 			{
-				diaoluo_bianhao[0] = keyong[(int)num] + 10000;
-				diaoluo_bianhao[1] = keyong[(int)num2] + 10000;
+				diaoluo_bianhao[0] = keyong[(int)xuanzhong_1] + 10000;
+				diaoluo_bianhao[1] = keyong[(int)xuanzhong_2] + 10000;
 				diaoluo_bianhao[2] = 0L;
 				diaoluo_bianhao[3] = 0L;
 				xianshi_tubiao();

@@ -304,8 +304,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             return;
         if ((string)youxi.gk.zhuangtai == "qiehuanchangjing")
             return;
-        int a;
-        a = default(int);
+        int bianhao;
+        bianhao = default(int);
         if ((string)youxi.gk.zhuangtai == "zhandouzhong")
         {
             if (youxi.zanting)
@@ -314,8 +314,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
-                    a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
-                    zhandouzhong_shiyongdaoju(a, daoju_id[a]);
+                    bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                    zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
                 }
             }
             else if (Input.GetMouseButtonDown(0) && Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f))
@@ -325,14 +325,14 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         youxi.uigongneng.zhixing("zantingyouxi");
                 }else if (hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
-                    a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
-                    zhandouzhong_shiyongdaoju(a, daoju_id[a]);
+                    bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                    zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
                 }
         }
         else
         {
-            int b;
-            long c;
+            int leixing;
+            long id;
             float d;
             Vector3 e;
             float f;
@@ -350,22 +350,22 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f))
                     if (hit.collider.tag == "zhuangbei")
                     {
-                        a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                        bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                         if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 0)
-                            xiexia_zhuangbei(a, zhuangbei_id[a]);
+                            xiexia_zhuangbei(bianhao, zhuangbei_id[bianhao]);
                         else if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
-                            xiexia_daoju(a, daoju_id[a]);
+                            xiexia_daoju(bianhao, daoju_id[bianhao]);
                         else if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 2)
-                            if (dangqianxuanzhong_bianhao == a)
+                            if (dangqianxuanzhong_bianhao == bianhao)
                             {
-                                if ((long)beibao_id[a] > 100000000000000000L)
+                                if ((long)beibao_id[bianhao] > 100000000000000000L)
                                     tianjia_zhuangbei(dangqianxuanzhong_bianhao, beibao_id[dangqianxuanzhong_bianhao]);
                                 else
                                     tianjia_daoju(dangqianxuanzhong_bianhao, beibao_id[dangqianxuanzhong_bianhao]);
                             }
                             else
                             {
-                                dangqianxuanzhong_bianhao = a;
+                                dangqianxuanzhong_bianhao = bianhao;
                                 d = hit.collider.gameObject.transform.position.x;
                                 e = beibao_xuanzhongkuang.transform.position;
                                 float q;
@@ -389,16 +389,16 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                     }
             } else if (Input.GetMouseButtonDown(1) && Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei")
             {
-                b = default(int);
-                c = default(long);
-                a = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
-                b = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing;
-                c = (long)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().id;
-                if (c >= 100001L && c <= 100006L)
+                leixing = default(int);
+                id = default(long);
+                bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                leixing = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing;
+                id = (long)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().id;
+                if (id >= 100001L && id <= 100006L)
                 {
-                    if (b == 2)
+                    if (leixing == 2)
                     {
-                        dangqianxuanzhong_bianhao = a;
+                        dangqianxuanzhong_bianhao = bianhao;
                         h = beibao[dangqianxuanzhong_bianhao].gameObject.transform.position.x;
                         i = beibao_xuanzhongkuang.transform.position;
                         float x;
@@ -412,13 +412,13 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         Vector3 ab;
                         beibao_xuanzhongkuang.transform.position = ab = k;
                     }
-                    shiyong_daoju(a, c, b);
+                    shiyong_daoju(bianhao, id, leixing);
                 }
                 else
                 {
-                    if (b == 2)
+                    if (leixing == 2)
                     {
-                        dangqianxuanzhong_bianhao = a;
+                        dangqianxuanzhong_bianhao = bianhao;
                         l = beibao[dangqianxuanzhong_bianhao].gameObject.transform.position.x;
                         m = beibao_xuanzhongkuang.transform.position;
                         float ad;
@@ -432,7 +432,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         Vector3 ah;
                         beibao_xuanzhongkuang.transform.position = ah = o;
                     }
-                    chushou_zhuangbei(a, b);
+                    chushou_zhuangbei(bianhao, leixing);
                 }
             }
         }
@@ -474,15 +474,15 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
 
     public virtual void Update()
     {
-        long a;
-        a = default(long);
+        long dangqiandefen;
+        dangqiandefen = default(long);
         if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
-            a = (long)Mathf.Floor(youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+            dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
         else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
-            a = (long)Mathf.Floor(youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+            dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
         else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
-            a = (long)Mathf.Floor(youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
-        dangqiandefen_1.text = RuntimeServices.op_Addition(String.Empty, a);
+            dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
+        dangqiandefen_1.text = RuntimeServices.op_Addition(String.Empty, dangqiandefen);
         zuigaodefen_1.text = RuntimeServices.op_Addition(String.Empty, youxi.jilu.jilu_zuigaodefen / 5L);
         lv.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Lv.", youxi.jinengshu.ditudengji), "\t\t/\t\tLv."), youxi.jilu.jilu_zuigaocengshu);
         xingyu_shuliang.text = RuntimeServices.op_Addition("X", Mathf.Floor((float)(youxi.jilu.jilu_xingyu / 50L)));
@@ -644,8 +644,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             return;
         if (jineng131_cd > 0)
             return;
-        int a = (int)((100 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 0.3f);
-        if (r(1, 100) < a)
+        int gailv = (int)((100 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 0.3f);
+        if (r(1, 100) < gailv)
         {
             youxi.fangkuaiyouxi.tianjia_fangkuai(92, r(1, 4), 0);
             jineng131_cd = 10;
@@ -656,8 +656,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (!jineng_jiesuo[132])
             return;
-        int a = (int)((100 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 0.3f);
-        if (r(1, 100) < a)
+        int gailv = (int)((100 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 0.3f);
+        if (r(1, 100) < gailv)
             youxi.fangkuaiyouxi.tianjia_fangkuai(92, r(1, 4), 0);
     }
 
@@ -667,10 +667,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             return;
         if (jineng133_cd > 0)
             return;
-        int a = (int)((50 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 1f);
-        if (a > 0)
+        int shijian_jiacheng = (int)((50 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 1f);
+        if (shijian_jiacheng > 0)
         {
-            youxi.p_shuxing[0].hudun_shijian = youxi.p_shuxing[0].hudun_shijian + (a + 60);
+            youxi.p_shuxing[0].hudun_shijian = youxi.p_shuxing[0].hudun_shijian + (shijian_jiacheng + 60);
             jineng133_cd = 10;
         }
     }
@@ -681,10 +681,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             return;
         if (jineng134_cd > 0)
             return;
-        int a = (int)((50 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 1f);
-        if (a > 0)
+        int shijian_jiacheng = (int)((50 - (youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp) * 100f) * 1f);
+        if (shijian_jiacheng > 0)
         {
-            youxi.p_shuxing[0].weilifanbei_shijian = youxi.p_shuxing[0].weilifanbei_shijian + (a + 60);
+            youxi.p_shuxing[0].weilifanbei_shijian = youxi.p_shuxing[0].weilifanbei_shijian + (shijian_jiacheng + 60);
             jineng134_cd = 10;
         }
     }
@@ -745,13 +745,13 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (!jineng_jiesuo[332])
             return;
-        int a = 0;
+        int zhiliaoduixiang = 0;
         if (r(0, 99) < 100)
         {
             for (int b = 0; b < 3; b++)
-                if (!(youxi.p_shuxing[b + 1].hp / youxi.p_shuxing[b + 1].zuidahp >= youxi.p_shuxing[a].hp / youxi.p_shuxing[a].zuidahp))
-                    a = b + 1;
-            youxi.shuachu_liaoji2(r(-1250, -1150), r(80, 300), 300, a);
+                if (!(youxi.p_shuxing[b + 1].hp / youxi.p_shuxing[b + 1].zuidahp >= youxi.p_shuxing[zhiliaoduixiang].hp / youxi.p_shuxing[zhiliaoduixiang].zuidahp))
+                    zhiliaoduixiang = b + 1;
+            youxi.shuachu_liaoji2(r(-1250, -1150), r(80, 300), 300, zhiliaoduixiang);
         }
     }
 
@@ -1262,13 +1262,13 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         chuanci_fangyu.text = RuntimeServices.op_Addition("+", Mathf.Floor(chuanci * 100f));
     }
 
-    public virtual void benceng_jineng_jiesuo(int a)
+    public virtual void benceng_jineng_jiesuo(int jineng_id)
     {
-        if (a == 0)
+        if (jineng_id == 0)
             return;
         if (youxi.jilu.jilu_bencengshuliang >= 40L)
             return;
-        youxi.jilu.jilu_bencengliebiao[(int)youxi.jilu.jilu_bencengshuliang] = a;
+        youxi.jilu.jilu_bencengliebiao[(int)youxi.jilu.jilu_bencengshuliang] = jineng_id;
         youxi.jilu.jilu_bencengshuliang = youxi.jilu.jilu_bencengshuliang + 1L;
         jinengliebiao_zhuanhuan();
     }
