@@ -185,27 +185,27 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		{
 			if (diaoluo_bianhao[i] == 0)
 			{
-				((jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu("0");
+				(jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu("0");
 				continue;
 			}
 			if (diaoluo_bianhao[i] > 1500000000000000000L)
 			{
-				((jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition("hujia/", diaoluo_bianhao[i] / 1000000000000000L - 1000));
+				(jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition("hujia/", diaoluo_bianhao[i] / 1000000000000000L - 1000));
 				continue;
 			}
 			if (diaoluo_bianhao[i] > 1000000000000000000L)
 			{
-				((jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition("wuqi/", diaoluo_bianhao[i] / 1000000000000000L - 1000));
+				(jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition("wuqi/", diaoluo_bianhao[i] / 1000000000000000L - 1000));
 				continue;
 			}
 			if (diaoluo_bianhao[i] >= 100000)
 			{
-				((jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition("daoju/", diaoluo_bianhao[i]));
+				(jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition("daoju/", diaoluo_bianhao[i]));
 				continue;
 			}
 			if (diaoluo_bianhao[i] >= 10000 && diaoluo_bianhao[i] < 30000)
 			{
-				((jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition("jinengtubiao_zheng/", diaoluo_bianhao[i]));
+				(jiesuan_shengli_tubiao[i].GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition("jinengtubiao_zheng/", diaoluo_bianhao[i]));
 			}
 		}
 	}
@@ -403,15 +403,15 @@ public class jiesuan_shengli_jiaoben : MonoBehaviour
 		xuanfu.transform.localScale = localScale;
 		if (id >= 10000 && id < 100000)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), id));
+			(tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), id));
 		}
 		else if (id > 1000000000000000L)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_zhuangbei_weijianding/", youxi.yuyanid), "/"), id / 1000000000000000L - 1000));
+			(tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_zhuangbei_weijianding/", youxi.yuyanid), "/"), id / 1000000000000000L - 1000));
 		}
 		else if (id >= 100000)
 		{
-			((tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material as Material).mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_beibaotishi/", youxi.yuyanid), "/"), id));
+			(tupian.GetComponent(typeof(MeshRenderer)) as MeshRenderer).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_beibaotishi/", youxi.yuyanid), "/"), id));
 		}
 	}
 

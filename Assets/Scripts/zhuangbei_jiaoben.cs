@@ -302,11 +302,11 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (youxi.jiesuanzhong)
             return;
-        if ((string)youxi.gk.zhuangtai == "qiehuanchangjing")
+        if (youxi.gk.zhuangtai == "qiehuanchangjing")
             return;
         int bianhao;
         bianhao = default(int);
-        if ((string)youxi.gk.zhuangtai == "zhandouzhong")
+        if (youxi.gk.zhuangtai == "zhandouzhong")
         {
             if (youxi.zanting)
                 return;
@@ -314,7 +314,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
-                    bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                    bianhao = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                     zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
                 }
             }
@@ -325,7 +325,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         youxi.uigongneng.zhixing("zantingyouxi");
                 }else if (hit.collider.tag == "zhuangbei" && hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
                 {
-                    bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                    bianhao = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                     zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
                 }
         }
@@ -350,7 +350,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 if (Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f))
                     if (hit.collider.tag == "zhuangbei")
                     {
-                        bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                        bianhao = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
                         if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 0)
                             xiexia_zhuangbei(bianhao, zhuangbei_id[bianhao]);
                         else if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 1)
@@ -358,7 +358,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         else if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing == 2)
                             if (dangqianxuanzhong_bianhao == bianhao)
                             {
-                                if ((long)beibao_id[bianhao] > 100000000000000000L)
+                                if (beibao_id[bianhao] > 100000000000000000L)
                                     tianjia_zhuangbei(dangqianxuanzhong_bianhao, beibao_id[dangqianxuanzhong_bianhao]);
                                 else
                                     tianjia_daoju(dangqianxuanzhong_bianhao, beibao_id[dangqianxuanzhong_bianhao]);
@@ -391,9 +391,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 leixing = default(int);
                 id = default(long);
-                bianhao = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
-                leixing = (int)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing;
-                id = (long)hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().id;
+                bianhao = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().bianhao;
+                leixing = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().leixing;
+                id = hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().id;
                 if (id >= 100001L && id <= 100006L)
                 {
                     if (leixing == 2)
@@ -476,11 +476,11 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         long dangqiandefen;
         dangqiandefen = default(long);
-        if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
+        if (youxi.jilu.dangqian_jiluwenjian == 1L)
             dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu1_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
-        else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
+        else if (youxi.jilu.dangqian_jiluwenjian == 2L)
             dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu2_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
-        else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
+        else if (youxi.jilu.dangqian_jiluwenjian == 3L)
             dangqiandefen = (long)Mathf.Floor(youxi.jilu.jilu3_defen + youxi.jilu.jilu_defen + youxi.zhandoudefen);
         dangqiandefen_1.text = RuntimeServices.op_Addition(String.Empty, dangqiandefen);
         zuigaodefen_1.text = RuntimeServices.op_Addition(String.Empty, youxi.jilu.jilu_zuigaodefen / 5L);
@@ -917,12 +917,12 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         h.y = z = g;
                         Vector3 aa;
                         zhandou_xuanfu.transform.position = aa = h;
-                        ((MeshRenderer)zhandou_xuanfukuang.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), ((Texture)((MeshRenderer)hit.collider.GetComponent(typeof(MeshRenderer))).material.mainTexture).name));
+                        ((MeshRenderer)zhandou_xuanfukuang.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), ((MeshRenderer)hit.collider.GetComponent(typeof(MeshRenderer))).material.mainTexture.name));
                     }
                 }
                 else
                 {
-                    if ((string)youxi.gk.zhuangtai != "zhandouzhong")
+                    if (youxi.gk.zhuangtai != "zhandouzhong")
                         return;
                     if (hit.collider.GetComponent<zhuangbeifangkuai_jiaoben>().id != 0)
                     {
@@ -1072,7 +1072,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         h.y = z = g;
                         Vector3 aa;
                         saolei_xuanfu.transform.position = aa = h;
-                        ((MeshRenderer)saolei_xuanfukuang.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), ((Texture)((MeshRenderer)hit.collider.GetComponent(typeof(MeshRenderer))).material.mainTexture).name));
+                        ((MeshRenderer)saolei_xuanfukuang.GetComponent(typeof(MeshRenderer))).material.mainTexture = huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("ui_jinengtishi/", youxi.yuyanid), "/"), ((MeshRenderer)hit.collider.GetComponent(typeof(MeshRenderer))).material.mainTexture.name));
                         zhuangbei_tishi1.text = String.Empty;
                         zhuangbei_tishi2.text = String.Empty;
                         zhuangbei_tishi3.text = String.Empty;
@@ -1185,13 +1185,13 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         for (int b = 0; b < zhuangbei_gezishuliang; b++)
         {
             for (int c = 0; c < jineng_shuliang; c++)
-                if ((int)feizhandou_zhuangbei[b].zhuangbei_duixiang == 10)
+                if (feizhandou_zhuangbei[b].zhuangbei_duixiang == 10)
                     niuniu_jineng[c] = niuniu_jineng[c] + feizhandou_zhuangbei[b].juese_jineng[c];
-                else if ((int)feizhandou_zhuangbei[b].zhuangbei_duixiang == 11)
+                else if (feizhandou_zhuangbei[b].zhuangbei_duixiang == 11)
                     shine_jineng[c] = shine_jineng[c] + feizhandou_zhuangbei[b].juese_jineng[c];
-                else if ((int)feizhandou_zhuangbei[b].zhuangbei_duixiang == 12)
+                else if (feizhandou_zhuangbei[b].zhuangbei_duixiang == 12)
                     nvpu_jineng[c] = nvpu_jineng[c] + feizhandou_zhuangbei[b].juese_jineng[c];
-                else if ((int)feizhandou_zhuangbei[b].zhuangbei_duixiang == 13)
+                else if (feizhandou_zhuangbei[b].zhuangbei_duixiang == 13)
                     xingjianshi_jineng[c] = xingjianshi_jineng[c] + feizhandou_zhuangbei[b].juese_jineng[c];
             baozha += feizhandou_zhuangbei[b].baozha;
             jiguang += feizhandou_zhuangbei[b].jiguang;
@@ -1204,21 +1204,21 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 chuanci = 0.66f;
         }
         for (int d = 0; d < 6; d++)
-            if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
+            if (youxi.jilu.dangqian_jiluwenjian == 1L)
             {
                 niuniu_jineng[d] = niuniu_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[0] + youxi.jilu.jilu1_ewai_gongjili[0]) / 200f;
                 shine_jineng[d] = shine_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[1] + youxi.jilu.jilu1_ewai_gongjili[1]) / 200f;
                 nvpu_jineng[d] = nvpu_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[2] + youxi.jilu.jilu1_ewai_gongjili[2]) / 200f;
                 xingjianshi_jineng[d] = xingjianshi_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[3] + youxi.jilu.jilu1_ewai_gongjili[3]) / 200f;
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 2L)
             {
                 niuniu_jineng[d] = niuniu_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[0] + youxi.jilu.jilu2_ewai_gongjili[0]) / 200f;
                 shine_jineng[d] = shine_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[1] + youxi.jilu.jilu2_ewai_gongjili[1]) / 200f;
                 nvpu_jineng[d] = nvpu_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[2] + youxi.jilu.jilu2_ewai_gongjili[2]) / 200f;
                 xingjianshi_jineng[d] = xingjianshi_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[3] + youxi.jilu.jilu2_ewai_gongjili[3]) / 200f;
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 3L)
             {
                 niuniu_jineng[d] = niuniu_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[0] + youxi.jilu.jilu3_ewai_gongjili[0]) / 200f;
                 shine_jineng[d] = shine_jineng[d] + (youxi.jilu.jilu_ewai_gongjili[1] + youxi.jilu.jilu3_ewai_gongjili[1]) / 200f;
@@ -1277,19 +1277,19 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         for (int a = 1; a < 1000; a++)
             jineng_jiesuo[a] = false;
-        if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
+        if (youxi.jilu.dangqian_jiluwenjian == 1L)
         {
             for (int b = 0; b < (int)youxi.jilu.jilu1_jinengshuliang; b++)
                 if ((int)youxi.jilu.jilu1_jinengliebiao[b] != 0)
                     jineng_jiesuo[(int)youxi.jilu.jilu1_jinengliebiao[b]] = true;
         }
-        else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
+        else if (youxi.jilu.dangqian_jiluwenjian == 2L)
         {
             for (int c = 0; c < (int)youxi.jilu.jilu2_jinengshuliang; c++)
                 if ((int)youxi.jilu.jilu2_jinengliebiao[c] != 0)
                     jineng_jiesuo[(int)youxi.jilu.jilu2_jinengliebiao[c]] = true;
         }
-        else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
+        else if (youxi.jilu.dangqian_jiluwenjian == 3L)
         {
             for (int d = 0; d < (int)youxi.jilu.jilu3_jinengshuliang; d++)
                 if ((int)youxi.jilu.jilu3_jinengliebiao[d] != 0)
@@ -1306,17 +1306,17 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     public virtual void jineng_hebingdao_jilu()
     {
         for (int a = 0; a < (int)youxi.jilu.jilu_bencengshuliang; a++)
-            if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
+            if (youxi.jilu.dangqian_jiluwenjian == 1L)
             {
                 youxi.jilu.jilu1_jinengliebiao[(int)youxi.jilu.jilu1_jinengshuliang] = youxi.jilu.jilu_bencengliebiao[a];
                 youxi.jilu.jilu1_jinengshuliang = youxi.jilu.jilu1_jinengshuliang + 1L;
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 2L)
             {
                 youxi.jilu.jilu2_jinengliebiao[(int)youxi.jilu.jilu2_jinengshuliang] = youxi.jilu.jilu_bencengliebiao[a];
                 youxi.jilu.jilu2_jinengshuliang = youxi.jilu.jilu2_jinengshuliang + 1L;
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 3L)
             {
                 youxi.jilu.jilu3_jinengliebiao[(int)youxi.jilu.jilu3_jinengshuliang] = youxi.jilu.jilu_bencengliebiao[a];
                 youxi.jilu.jilu3_jinengshuliang = youxi.jilu.jilu3_jinengshuliang + 1L;
@@ -1328,17 +1328,17 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     public virtual void ewai_shuxing_hebingdao_jilu()
     {
         for (int a = 0; a < 4; a++)
-            if ((long)youxi.jilu.dangqian_jiluwenjian == 1L)
+            if (youxi.jilu.dangqian_jiluwenjian == 1L)
             {
                 youxi.jilu.jilu1_ewai_hp[a] = youxi.jilu.jilu1_ewai_hp[a] + youxi.jilu.jilu_ewai_hp[a];
                 youxi.jilu.jilu1_ewai_gongjili[a] = youxi.jilu.jilu1_ewai_gongjili[a] + youxi.jilu.jilu_ewai_gongjili[a];
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 2L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 2L)
             {
                 youxi.jilu.jilu2_ewai_hp[a] = youxi.jilu.jilu2_ewai_hp[a] + youxi.jilu.jilu_ewai_hp[a];
                 youxi.jilu.jilu2_ewai_gongjili[a] = youxi.jilu.jilu2_ewai_gongjili[a] + youxi.jilu.jilu_ewai_gongjili[a];
             }
-            else if ((long)youxi.jilu.dangqian_jiluwenjian == 3L)
+            else if (youxi.jilu.dangqian_jiluwenjian == 3L)
             {
                 youxi.jilu.jilu3_ewai_hp[a] = youxi.jilu.jilu3_ewai_hp[a] + youxi.jilu.jilu_ewai_hp[a];
                 youxi.jilu.jilu3_ewai_gongjili[a] = youxi.jilu.jilu3_ewai_gongjili[a] + youxi.jilu.jilu_ewai_gongjili[a];
