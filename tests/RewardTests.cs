@@ -6,9 +6,9 @@ using Xunit;
 public class RewardTests
 {
 	// What guanka_jiaoben does when the last wave of a battle on a square of this kind is cleared.
-	static jiesuan_shengli_jiaoben Shengli(youxi_jiaoben youxi, long wupin_id)
+	static jiesuan_shengli_jiaoben Shengli(youxi_jiaoben youxi, long fangkuai_id)
 	{
-		youxi.gk.fangkuai_id = wupin_id;
+		youxi.gk.fangkuai_id = fangkuai_id;
 		youxi.gk.tuichuzhandou();
 		Player.Frames(40);
 		return youxi.jiesuan_shengli;
